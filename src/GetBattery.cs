@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; it adds no behaviour beyond MonoBehaviour.
+/// </summary>
+public class GetBattery : MonoBehaviour {
+}
