@@ -7,6 +7,8 @@ public class Background__Bg__Complex : MonoBehaviour
   public UISprite[][] sprites;
   public UISprite[] sprites_Back;
   public UISprite[] sprites_Front;
+  // The rows of sprites, in the order of Background__Bg._depth (back, front).
+  enum Id { Back, Front }
   
   public void Init()
   {

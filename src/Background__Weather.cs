@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using static MyExtension;
 
 /// <summary>
 /// Weather layer behind the scene. One weather id is active at a time. Each layer moves through the

@@ -1,5 +1,6 @@
 using UnityStandardAssets.ImageEffects;
 using UnityEngine;
+using static MyExtension;
 
 
 
@@ -620,6 +621,24 @@ public partial class Camera__Manager : MyBehaviour
             }
         }
 
+        return false;
+    }
+    /// <summary>
+    /// X is the point's horizontal distance from the player, across the wrap when Direction is
+    /// right or left. On screen, the display position is the player root plus the point's offset
+    /// from the player, as Converter.Position__Input__To__World takes it back.
+    /// </summary>
+    bool Term__Display__X(float X, float Width_Half, bool Is_Return, ref Vector2 Position_Display, int Direction, Vector2 Calculate)
+    {
+        if (X < Width_Half)
+        {
+            if (Is_Return)
+            {
+                float _x = (Direction == middle) ? Calculate.x : X * Direction;
+                Set(ref Position_Display, PosXY(mag.player.root) + new Vector2(_x, Calculate.y));
+            }
+            return true;
+        }
         return false;
     }
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 public class Camera__View_Mask : MyBehaviour
 {

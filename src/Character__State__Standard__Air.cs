@@ -225,7 +225,7 @@ public class Character__State__Standard__Air : MyBehaviour
     {
         // The umbrella offset is derived from the body offset here, so it is a plain field rather
         // than readonly and has no value until Init runs.
-        _ = Set (ref _umberlla_Float.anim.umberlla.angle_Offset, MyExtension.Half (_umberlla_Float.anim.body.angle_Offset));
+        Set (ref _umberlla_Float.anim.umberlla.angle_Offset, MyExtension.Half (_umberlla_Float.anim.body.angle_Offset));
 
         // Keys are added in increasing time order. Each later step adds to the running time, so
         // every ratio must stay non-negative or keys will land out of order.
@@ -237,7 +237,7 @@ public class Character__State__Standard__Air : MyBehaviour
 
         // The first swing takes only part of an active phase, so it reaches one side from the
         // centre; the full active phase below then crosses from one side to the other.
-        _ = Add (ref time, _umberlla_Float.anim.time * MyExtension.Half (_umberlla_Float.anim.time_Ratio.active));
+        Add (ref time, _umberlla_Float.anim.time * MyExtension.Half (_umberlla_Float.anim.time_Ratio.active));
 
         _umberlla_Float.anim.body.   angle.AddKey(time, _umberlla_Float.anim.body.angle_Offset);
         // The umbrella is keyed with the sign opposite to the body at each step, so the two sway
@@ -246,17 +246,17 @@ public class Character__State__Standard__Air : MyBehaviour
 
         // Repeating the same value after a stop phase holds the pose still for that time before
         // the next swing.
-        _ = Add (ref time, _umberlla_Float.anim.time * _umberlla_Float.anim.time_Ratio.stop);
+        Add (ref time, _umberlla_Float.anim.time * _umberlla_Float.anim.time_Ratio.stop);
 
         _umberlla_Float.anim.body.   angle.AddKey(time, _umberlla_Float.anim.body.angle_Offset);
         _umberlla_Float.anim.umberlla.angle.AddKey(time, MyExtension.Opposite (_umberlla_Float.anim.umberlla.angle_Offset));
 
-        _ = Add (ref time, _umberlla_Float.anim.time * _umberlla_Float.anim.time_Ratio.active);
+        Add (ref time, _umberlla_Float.anim.time * _umberlla_Float.anim.time_Ratio.active);
 
         _umberlla_Float.anim.body.   angle.AddKey(time, MyExtension.Opposite (_umberlla_Float.anim.body.angle_Offset));
         _umberlla_Float.anim.umberlla.angle.AddKey(time, _umberlla_Float.anim.umberlla.angle_Offset);
 
-        _ = Add (ref time, _umberlla_Float.anim.time * _umberlla_Float.anim.time_Ratio.stop);
+        Add (ref time, _umberlla_Float.anim.time * _umberlla_Float.anim.time_Ratio.stop);
 
         _umberlla_Float.anim.body.   angle.AddKey (time, MyExtension.Opposite (_umberlla_Float.anim.body.angle_Offset));
         _umberlla_Float.anim.umberlla.angle.AddKey (time, _umberlla_Float.anim.umberlla.angle_Offset);
@@ -287,17 +287,17 @@ public class Character__State__Standard__Air : MyBehaviour
         float offset_Y = 0;
         if (term.standard.Broom_Fly__Sprite__Standard (State))
         {
-            _ = Set (ref offset_X, -7);
+            Set (ref offset_X, -7);
             // Unity's float Random.Range includes both ends, so the jitter falls between plus and
             // minus position_Offset, for example -4 to 4 across the broom.
-            _ = Set (ref offset_Y, UnityEngine.Random.Range (MyExtension.Opposite (_broom_Fly.effect.position_Offset), _broom_Fly.effect.position_Offset));
+            Set (ref offset_Y, UnityEngine.Random.Range (MyExtension.Opposite (_broom_Fly.effect.position_Offset), _broom_Fly.effect.position_Offset));
         }
         else if (term.standard.Broom_Fly__Sprite__Side (State))
         {
             // For the side sprite the axes swap. The jitter runs along X and the fixed -7 moves to
             // Y.
-            _ = Set (ref offset_X, UnityEngine.Random.Range (MyExtension.Opposite (_broom_Fly.effect.position_Offset), _broom_Fly.effect.position_Offset));
-            _ = Set (ref offset_Y, -7);
+            Set (ref offset_X, UnityEngine.Random.Range (MyExtension.Opposite (_broom_Fly.effect.position_Offset), _broom_Fly.effect.position_Offset));
+            Set (ref offset_Y, -7);
         }
         Vector2 pivot_Offset = new Vector2 (offset_X, offset_Y);
         Vector2  input_Pos = mag.ui.Positor (Image.handheld_Pivot, pivot_Offset, mag.camera.root_Objs [mag.camera._id._default]);
@@ -313,29 +313,29 @@ public class Character__State__Standard__Air : MyBehaviour
                 // value for each of the nine colours below. If a colour is added, the bound must
                 // grow with it.
                 int ran = UnityEngine.Random.Range (0, 9);
-                if (ran == 0) _ = Set (ref color, _Palette.red);
-                else if (ran == 1) _ = Set (ref color, _Palette._orange.a._3);
-                else if (ran == 2) _ = Set (ref color, _Palette._yellow._3);
-                else if (ran == 3) _ = Set (ref color, _Palette._green.light);
-                else if (ran == 4) _ = Set (ref color, _Palette._blue.light);
-                else if (ran == 5) _ = Set (ref color, _Palette._purple.light);
-                else if (ran == 6) _ = Set (ref color, _Palette._pink.a._1);
-                else if (ran == 7) _ = Set (ref color, _Palette._brown.a._3);
-                else if (ran == 8) _ = Set (ref color, _Palette.white);
+                if (ran == 0) Set (ref color, _Palette.red);
+                else if (ran == 1) Set (ref color, _Palette._orange.a._3);
+                else if (ran == 2) Set (ref color, _Palette._yellow._3);
+                else if (ran == 3) Set (ref color, _Palette._green.light);
+                else if (ran == 4) Set (ref color, _Palette._blue.light);
+                else if (ran == 5) Set (ref color, _Palette._purple.light);
+                else if (ran == 6) Set (ref color, _Palette._pink.a._1);
+                else if (ran == 7) Set (ref color, _Palette._brown.a._3);
+                else if (ran == 8) Set (ref color, _Palette.white);
             }
-            else if (Handheld_Id == _Dressing._id.handheld.broom._color.red)    _ = Set (ref color, _Palette.red);
-            else if (Handheld_Id == _Dressing._id.handheld.broom._color.orange) _ = Set (ref color, _Palette._orange.a._3);
-            else if (Handheld_Id == _Dressing._id.handheld.broom._color.yellow) _ = Set (ref color, _Palette._yellow._3);
-            else if (Handheld_Id == _Dressing._id.handheld.broom._color.green)  _ = Set (ref color, _Palette._green.light);
-            else if (Handheld_Id == _Dressing._id.handheld.broom._color.blue)   _ = Set (ref color, _Palette._blue.light);
-            else if (Handheld_Id == _Dressing._id.handheld.broom._color.purple) _ = Set (ref color, _Palette._purple.light);
-            else if (Handheld_Id == _Dressing._id.handheld.broom._color.pink)   _ = Set (ref color, _Palette._pink.a._1);
-            else if (Handheld_Id == _Dressing._id.handheld.broom._color.black)  _ = Set (ref color, _Palette._brown.a._3);
-            else if (Handheld_Id == _Dressing._id.handheld.broom._color.white)  _ = Set (ref color, _Palette.white);
+            else if (Handheld_Id == _Dressing._id.handheld.broom._color.red)    Set (ref color, _Palette.red);
+            else if (Handheld_Id == _Dressing._id.handheld.broom._color.orange) Set (ref color, _Palette._orange.a._3);
+            else if (Handheld_Id == _Dressing._id.handheld.broom._color.yellow) Set (ref color, _Palette._yellow._3);
+            else if (Handheld_Id == _Dressing._id.handheld.broom._color.green)  Set (ref color, _Palette._green.light);
+            else if (Handheld_Id == _Dressing._id.handheld.broom._color.blue)   Set (ref color, _Palette._blue.light);
+            else if (Handheld_Id == _Dressing._id.handheld.broom._color.purple) Set (ref color, _Palette._purple.light);
+            else if (Handheld_Id == _Dressing._id.handheld.broom._color.pink)   Set (ref color, _Palette._pink.a._1);
+            else if (Handheld_Id == _Dressing._id.handheld.broom._color.black)  Set (ref color, _Palette._brown.a._3);
+            else if (Handheld_Id == _Dressing._id.handheld.broom._color.white)  Set (ref color, _Palette.white);
         }
         // This picks 0 or 1, because the upper bound is excluded.
         int type = UnityEngine.Random.Range (0, 2);
-        _ = mag.effect.Set__Type__Color (mag.effect._id.broom.star, window_Pos, type, color, 0);
+        mag.effect.Set__Type__Color (mag.effect._id.broom.star, window_Pos, type, color, 0);
     }
     #endregion
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 public class Character__State__Standard__Interact : MyBehaviour
 {

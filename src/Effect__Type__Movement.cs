@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Sets up and updates movement-related effects inside Effect__Manager slots addressed by Id.

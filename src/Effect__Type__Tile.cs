@@ -195,16 +195,16 @@ public class Effect__Type__Tile : MyBehaviour
 		Explode__Init 	();
 	}
 
-	public void Tile (Tile__Manager.Tile[,,] Tiles, int Effect_Id, Vector2 Position, int Depth, int Id)
+	public void Tile (Tile__Manager.Tile[,,] Tiles, int Effect_Id, Vector2 Position, int Depth, int Id = 0)
 	{
-		if (Effect_Id == eff._id.tile._add)
+		if (Effect_Id == eff._id.tile.add)
 		{
 			int Width  = _Tile.tiles[Id].size.width;
 			int Height = _Tile.tiles[Id].size.height;
 
 			Tile_ ((int)Position.x, (int)Position.y, Width, Height);
 		}
-		else if (Effect_Id == eff._id.tile._remove)
+		else if (Effect_Id == eff._id.tile.remove)
 		{
 			if (Depth == depth_All)
 			{
@@ -317,7 +317,7 @@ public class Effect__Type__Tile : MyBehaviour
 				// half a tile's pixel size is added.
 				Vector2 Effect_Position = new Vector2(Tile_X.TPS() + _Tile.pixel_Size.Half(), Tile_Y.TPS() + _Tile.pixel_Size.Half());
 				
-				eff._Set (eff._id.tile._add, Effect_Position, 0);
+				eff._Set (eff._id.tile.add, Effect_Position, 0);
 			}
 		}		
 	}
@@ -334,7 +334,7 @@ public class Effect__Type__Tile : MyBehaviour
 
 	public bool Term__Tile (int Id)
 	{
-		if (Id == eff._id.tile._add || Id == eff._id.tile._remove)
+		if (Id == eff._id.tile.add || Id == eff._id.tile.remove)
 		{
 			return true;
 		}

@@ -419,21 +419,21 @@ public class Global : MyBehaviour{
 				}
 			}
 			/// <summary>
-			/// The default server follows the saved language id, so Data__Repair must have written
+			/// The default server follows the saved language name, so Data__Repair must have written
 			/// the language key before this runs. On a first launch it therefore sees the English
 			/// default, not a Chinese language, and picks the US East server.
 			/// </summary>
 			private static void Data__Repair__Multiplayer__Server_Id(ref bool Is_Repaired){
-				int Language_Id = 0;
+				string Language = string.Empty;
 				int Multiplayer_Server_Id = 0;
 
-				// Get Language_Id
-				if(PlayerPrefs_HasKey(_data_Name.setting.language)) Set(ref Language_Id, PlayerPrefs.GetInt(_data_Name.setting.language));
+				// Get Language
+				if(PlayerPrefs_HasKey(_data_Name.setting.language)) Set(ref Language, PlayerPrefs.GetString(_data_Name.setting.language).Trim());
 
 				// Get Server_Id
-				if(Language_Id == _Language.type.chinese_Simplified.id){
+				if(Language == _Language.type.chinese_Simplified.data_Name){
 					Set(ref Multiplayer_Server_Id, _Network.server.id.china);
-				}else if(Language_Id == _Language.type.chinese_Traditional.id || Language_Id == _Language.type.chinese_Traditional__Hong_Kong.id){
+				}else if(Language == _Language.type.chinese_Traditional.data_Name || Language == _Language.type.chinese_Traditional__Hong_Kong.data_Name){
 					Set(ref Multiplayer_Server_Id, _Network.server.id.taiwan);
 				}else{
 					Set(ref Multiplayer_Server_Id, _Network.server.id.us_East);

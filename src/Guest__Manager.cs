@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using static MyExtension;
 
 public class Guest__Manager : MyBehaviour {
 	//-------------------------------------------------> Initial

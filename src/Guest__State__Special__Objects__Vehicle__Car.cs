@@ -302,17 +302,17 @@ public class Guest__State__Special__Objects__Vehicle__Car : MyBehaviour {
 	}
 	/// <summary>
 	/// Step 1 returns the body to rest and any other step offsets it, so looping the steps makes
-	/// the body jitter. A bound motorcycle body pivot is moved with it.
+	/// the body jitter. A bound car body pivot is moved with it.
 	/// </summary>
 	void Shake__Refresh() {
 		if (guest.__state._car.step == 1) {
 			guest.Root_Offset_Zero();
-			if (guest.objects.motorcycle) {PosSet(guest.objects.motorcycle.body_Pivot, Vector2.zero);}
+			if (guest.objects.car) {PosSet(guest.objects.car.body_Pivot, Vector2.zero);}
 		}
 		else
 		{
 			guest.Root_Offset(mag.character.state.special.objects._car.sprite.shake.position_Offset);
-			if (guest.objects.motorcycle) {PosSet(guest.objects.motorcycle.body_Pivot, mag.character.state.special.objects._car.sprite.shake.position_Offset);}
+			if (guest.objects.car) {PosSet(guest.objects.car.body_Pivot, mag.character.state.special.objects._car.sprite.shake.position_Offset);}
 		}
 	}
 

@@ -237,7 +237,7 @@ public class Guest__State__Special__Objects__Vehicle__Motorcycle : MyBehaviour {
   /// state._Set without the motorcycle image step.
   /// </summary>
   void State__Set(int State) {
-    state._Set(State, _Image.__state.step.motorcycle);
+    state._Set(State, _Image.__state.step.motorcycle, 0);
   }
   public void Idle__Ground() {
     // Landing in ground idle kills all speed. Idle in the air keeps momentum.

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Ground movement states for the guest: run, dash, dash slide, brake and slide. Each entry method

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Squat states: squat idle, interact, fart, rock-paper-scissors, kneel-give and sneeze.

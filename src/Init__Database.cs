@@ -1923,6 +1923,12 @@ public partial class Init__Database : MyBehaviour
         }
     }
 
+    public void Vector2_Set(ref Vector2 Vector, int Line, int Column_X, int Column_Y)
+    {
+        float.TryParse(db[Line][Column_X], out Vector.x);
+        float.TryParse(db[Line][Column_Y], out Vector.y);
+    }
+
 
 
 

@@ -38,7 +38,7 @@ public class Input__Began__Gameplay : MyBehaviour
 
                   else if ( Hit_Object == mag.ui.gameplay.storage.button_Root )          { mag.ui.gameplay.storage._Switch();                                 return true; }
                   else if ( Hit_Object == mag.ui.gameplay.storage.button_Toggle_Obj )    { mag.ui.gameplay.storage.Toggle();                                  return true; }
-                  else if ( Hit_Object == mag.ui.gameplay.storage.button_Hide_Obj )      { mag.ui.gameplay.Hide( _State.gameplay.hide );                       return true; }
+                  else if ( Hit_Object == mag.ui.gameplay.storage.button_Hide_Obj )      { mag.ui.gameplay.Hide( _State.gameplay.hide, false );                       return true; }
                   else if ( Hit_Object == mag.ui.gameplay.storage.button_Weather_Obj )   { mag.ui.gameplay.window.Input( mag.ui.gameplay.window._states.weather );       return true; }
                   else if ( Hit_Object == mag.ui.gameplay.storage.button_Period_Obj )    { mag.ui.gameplay.window.Input( mag.ui.gameplay.window._states.period );        return true; }
                   else if ( Hit_Object == mag.ui.gameplay.storage.button_Background_Obj ){ mag.ui.gameplay.window.Input( mag.ui.gameplay.window._states.background );    return true; }
@@ -145,7 +145,7 @@ public class Input__Began__Gameplay : MyBehaviour
                   // an earlier branch but was not consumed still reaches these checks. That
                   // happens with a tutorial-locked menu or toolbar button, or a network button
                   // when no mode matched. Joining this to the chain would change that.
-                  if ( Hit_Object == mag.ui.gameplay.button_Hide )                       { mag.ui.gameplay.Hide( _State.gameplay.hide );                       return true; }
+                  if ( Hit_Object == mag.ui.gameplay.button_Hide )                       { mag.ui.gameplay.Hide( _State.gameplay.hide, false );                       return true; }
            
                   else if ( Hit_Object == mag.ui.gameplay.button_Take_Photo )            { mag.ui.gameplay.photo.Take_Photo(); MyBehaviour.False( ref Is_Effect ); return true; }
 

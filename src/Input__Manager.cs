@@ -261,6 +261,16 @@ public class Input__Manager : MyBehaviour
         Sprite_Alpha(ref effect_Sprite, 0);
     }
 
+    /// <summary>
+    /// A viewport point (0 to 1 from the bottom left) becomes an offset from the camera's centre in
+    /// the game's screen units, scaled by the camera's orthographicSize as Camera__Manager measures
+    /// the view.
+    /// </summary>
+    void Screen_To_Local(Camera Camera, Vector3 Viewport_Position, ref Vector2 Local_Position)
+    {
+        Set(ref Local_Position, new Vector2((Viewport_Position.x - 0.5f) * _Screen.width, (Viewport_Position.y - 0.5f) * _Screen.height) * Camera.orthographicSize);
+    }
+
     void Screen_To_Local_Mouse(Camera Camera, ref Vector2 Local_Position)
     {
         Screen_To_Local(Camera, Camera.ScreenToViewportPoint(Input.mousePosition), ref Local_Position);

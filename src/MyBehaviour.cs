@@ -9,7 +9,7 @@ using UnityEngine;
 /// Shared base for game scripts. Every helper is static, and the index constants below are the
 /// codes other scripts and saved strings rely on.
 /// </summary>
-public class MyBehaviour : MonoBehaviour
+public partial class MyBehaviour : MonoBehaviour
 {
 	// Constants.
 	//- Axis.
@@ -385,7 +385,7 @@ public class MyBehaviour : MonoBehaviour
 	{
 		for (int a = End_(A.Length, End), b = Start; b < a; b++)
 		{
-			if (A.Length > b && B.Length > b)
+			if (A.Length > b)
 			{
 				Set(ref A[b], B);
 			}
@@ -439,6 +439,14 @@ public class MyBehaviour : MonoBehaviour
 		{
 			A = B;
 		}
+	}
+	public static void Set(ref Vector2 A, float B)
+	{
+		A = new Vector2(B, B);
+	}
+	public static void Set<T>(ref T A, T B)
+	{
+		A = B;
 	}
 	// System - Change.
 	//- Position.
@@ -735,6 +743,18 @@ public class MyBehaviour : MonoBehaviour
 			PosSetY(Object[a], Pos_Y);
 		}
 	}
+	public static void PosSet(ref Vector2 Position, float Pos_X, float Pos_Y)
+	{
+		Position = new Vector2(Pos_X, Pos_Y);
+	}
+	public static void PosSetX(ref Vector2 Position, float Pos_X)
+	{
+		Position.x = Pos_X;
+	}
+	public static void PosSetY(ref Vector2 Position, float Pos_Y)
+	{
+		Position.y = Pos_Y;
+	}
 	public static void PosZero(GameObject Object)
 	{
 		if (Object.transform.localPosition != Vector3.zero)
@@ -800,6 +820,14 @@ public class MyBehaviour : MonoBehaviour
 	{
 		Object.transform.localPosition = new Vector3(Object.PosX(), Object.PosY() + Pos_Y, Object.PosZ());
 	}
+	public static void PosAdd(ref Vector2 Position, Vector2 Pos)
+	{
+		Position += Pos;
+	}
+	public static void PosAddY(ref Vector2 Position, float Pos_Y)
+	{
+		Position.y += Pos_Y;
+	}
 	public static void PosAddsX(GameObject[] Object, float Pos_X)
 	{
 		for (int a = 0; a < Object.Length; a++)
@@ -812,7 +840,7 @@ public class MyBehaviour : MonoBehaviour
 	{
 		Vector = new Vector2(Vector.x + X, Vector.y + Y);
 	}
-	public static void VectorAddX(Vector2 Vector, float X)
+	public static void VectorAddX(ref Vector2 Vector, float X)
 	{
 		Vector = new Vector2(Vector.x + X, Vector.y);
 	}
@@ -2841,22 +2869,22 @@ public class MyBehaviour : MonoBehaviour
 	{
 		if (Vector.x > Limit)
 		{
-			VectorAddX(Vector, Limit * negative);
+			VectorAddX(ref Vector, Limit * negative);
 		}
 		else if (Vector.x < 0f)
 		{
-			VectorAddX(Vector, Limit);
+			VectorAddX(ref Vector, Limit);
 		}
 	}
 	public static void Vector_Loop(ref Vector2 Vector, float Limit)
 	{
 		if (Vector.x > Limit)
 		{
-			VectorAddX(Vector, Limit * negative);
+			VectorAddX(ref Vector, Limit * negative);
 		}
 		else if (Vector.x < 0f)
 		{
-			VectorAddX(Vector, Limit);
+			VectorAddX(ref Vector, Limit);
 		}
 	}
 	// Repeats 2.

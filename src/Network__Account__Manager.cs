@@ -1501,7 +1501,7 @@ public class Network__Account__Manager : MyBehaviour
         int               _hat=       Portrait_Id[_Portrait._type.hat];
 
 
-        mag.character.sprite.Set__Head(ref Portrait_Cls.head,_Image.state.idle.standard.standard,mag.character.state._id.idle.standard,_head,_hat);
+        mag.character.sprite.Set__Head(ref Portrait_Cls.head,_Image.state.idle.standard.standard,mag.character.state._id.idle.standard,_head,_hat,true,0);
 
         One(ref mag.ui.menu.image.blink.step);
 

@@ -7,6 +7,7 @@ using System.Text;
 using System.Security.Cryptography;
 using System.Linq;
 using UnityEngine.SceneManagement;
+using static MyExtension;
 
 public class Network__Account__Message_Chat : MyBehaviour
 {

@@ -344,7 +344,7 @@ public class Network__Account__Reset_Password : MyBehaviour
 
         Zero(ref mag.ui.loading._progress.timer);
 
-        mag.ui.message.Progress(_reset._text.reseting, is_Active: false);
+        mag.ui.message.Progress(_reset._text.reseting, Is_Close: false);
         mag.ui.loading.Progress_New(mag.ui.loading.types.flower, mag.ui.loading._progress.max);
 
         account.Connect__Timer__Start(account._connect._time.standard);

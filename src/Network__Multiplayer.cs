@@ -351,7 +351,7 @@ public class Network__Multiplayer : MyBehaviour
 
                 Sprite_Refresh(ref mag.ui.menu.button_1_Button_Icon_Sprites[i], _player_List.sprite_Name);
                
-                Language_Set(mag.ui.menu.button_1_Button_Text_Objs[i], ref mag.ui.menu.button_1_Button_Text_Labels[i], mag.guest.guests[_Id].account.user_Name, Language.display.dynamic);
+                Language_Set(mag.ui.menu.button_1_Button_Text_Objs[i], ref mag.ui.menu.button_1_Button_Text_Labels[i], mag.guest.guests[_Id].account.user_Name, _Language.font_Type.dynamic);
             }
             else
             {

@@ -100,7 +100,7 @@ public class Network__Multiplayer__Passage : MyBehaviour {
 	public void Tile_Replace(Vector2 Position, int Depth, int Id, int Is_Effect, string String) {
 		Tile_Replace_ (Position, Depth, Id, Is_Effect, String);
 	}
-	public void Tile_Replace(Vector2 Position, int Depth, int Id, int Is_Effect, bool Enforcement = false) {
+	public void Tile_Replace(Vector2 Position, int Depth, int Id, int Is_Effect = 0, bool Enforcement = false) {
 		Tile_Replace_ (Position, Depth, Id, Is_Effect, string.Empty, Enforcement);
 	}
 	/// <summary>
@@ -116,7 +116,7 @@ public class Network__Multiplayer__Passage : MyBehaviour {
 			}
 		}
 	}
-	public void Tile_Add(Vector2 Position, int Depth, int Id, int Is_Effect, string String = "", bool Enforcement = false) {
+	public void Tile_Add(Vector2 Position, int Depth, int Id, int Is_Effect = 0, string String = "", bool Enforcement = false) {
 		if (Term () && multi.Term_Multiplay_World ()) {
 			if (multi.Term_Server_Mode ()) {
 				world.server_Transfer.Tile__Add__Send (Position, Depth, Id, Is_Effect, String);
@@ -125,7 +125,7 @@ public class Network__Multiplayer__Passage : MyBehaviour {
 			}
 		}
 	}
-	public void Tile_Remove(Vector2 Position, int Depth, int Effect_Type, bool Enforcement = false) {
+	public void Tile_Remove(Vector2 Position, int Depth, int Effect_Type = 0, bool Enforcement = false) {
 		if (Term () && multi.Term_Multiplay_World ()) {
 			if (multi.Term_Server_Mode ()) {
 				world.server_Transfer.Tile__Remove__Send (Position, Depth, Effect_Type);

@@ -45,7 +45,7 @@ public class Network__Single__Multiplayer__World__Join : MyBehaviour {
 		mag.ui.message.Disable(_State.network.single._multiplayer.world.join.process, true);
 		mag.ui.menu.Enable(mag.ui.menu._id.button_3);
 		mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-		mag.ui.menu.Title(_process._text.title, ui_Button_State: -1);
+		mag.ui.menu.Title(_process._text.title, -1);
 		mag.ui.menu.Page_Disable();
 		mag.ui.menu.Bottom_Disable();
 		Active(mag.ui.menu.item_Page_Root, false);

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System;
+using static MyExtension;
 
 public class Objects__Bullet : MyBehaviour
 {

@@ -257,7 +257,7 @@ public class Objects__Duck : MyBehaviour
         // only animates its wings, with no physics or state logic.
         if (om.Term_Update() == true)
         {
-            if (om.Term_Is_Display(Active_Display_Check: false) == true)
+            if (om.Term_Is_Display(false) == true)
             {
                 om.Speed_Add_Zero					();
                 State_Update						();
@@ -486,7 +486,7 @@ public class Objects__Duck : MyBehaviour
     {
         // Flight frames hold for different times: frame 2 uses the shorter 0.05 interval and the
         // others 0.075, which makes a flapping rhythm over the three frames.
-        if (Term_Timer_Step_Loop(ref sprite.step, sprite.step_Min, sprite.step_Max, ref sprite.timer, sprite.time, Is_Direction: true) == true)
+        if (Term_Timer_Step_Loop(ref sprite.step, sprite.step_Min, sprite.step_Max, ref sprite.timer, sprite.time, true) == true)
         {
             if (sprite.step == 2)	Set									(ref sprite.time, states.fly.sprite.interval._2);
             else					Set									(ref sprite.time, states.fly.sprite.interval._1);

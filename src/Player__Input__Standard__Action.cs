@@ -1696,7 +1696,7 @@ public class Player__Input__Standard__Action : MyBehaviour
 
 				else if (Term__Pick__Objects__Up(ref ply.objects.temp.kind_Id, ref ply.objects.temp.object_Id))
 				{
-					state.standard.ground._static.Pick__Objects__Up();
+					state.standard.ground._static.Pick__Objects__Up(false);
 					return true;
 				}
 			}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Drives a dash slide along tile edges, with straight runs on border colliders and quarter arcs on

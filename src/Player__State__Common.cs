@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 public class Player__State__Common :MyBehaviour
 {

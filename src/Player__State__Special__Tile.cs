@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using static MyExtension;
 
 public class Player__State__Special__Tile : MyBehaviour
 {
@@ -238,7 +239,7 @@ public class Player__State__Special__Tile : MyBehaviour
 			mag.tile.change.Add(_position, _side, string.Empty);
 			
 			//send
-			mag.multi.passage.Tile_Replace(_position, _Tile.depth.front, _side, off, Is_Sound:true);
+			mag.multi.passage.Tile_Replace(_position, _Tile.depth.front, _side, off, Enforcement:true);
 
 			//additional
 			mag.sound.Play(_Sound._id.se.pick);
@@ -316,7 +317,7 @@ public class Player__State__Special__Tile : MyBehaviour
 	}
 	public void Sit__Clink__Action(Vector2 Effect_Position)
 	{
-		if (state.common.Term__Drink__Clink__Sit(Is_Bool:true))
+		if (state.common.Term__Drink__Clink__Sit(Is_Interact:true))
 		{
 			standard.action.handheld.Clink__Action__Effect(Effect_Position);
 		}
@@ -1205,7 +1206,7 @@ public class Player__State__Special__Tile : MyBehaviour
 	public void Hide__End()
 	{
 		//ui
-		special.UI_Enable(Is_Enable:true);
+		special.UI_Enable(Enable:true);
 
 		//lock
 		special.Tile_Lock__End();

@@ -1,5 +1,4 @@
 using UnityEngine;
-using SE = _Sound._id.se;
 
 public class Player__State__Special__Tile__Kneel : MyBehaviour
 {
@@ -229,7 +228,7 @@ public class Player__State__Special__Tile__Kneel : MyBehaviour
 	public void Drink__Action()
 	{
 		state._Set(mag.character.state._id.kneel.drink.standard.action,0,mag.character.state.standard.action._drink.sound.loop_Time);
-		mag.sound.Play(SE.drink);
+		mag.sound.Play(_Sound._id.se.drink);
 	}
 	public void Clink__Ready()
 	{
@@ -321,7 +320,7 @@ public class Player__State__Special__Tile__Kneel : MyBehaviour
 		// Frame 1 is the handheld pose shared by ready and end. The action state uses the bubble
 		// step instead.
 		mag.character.state.standard.action.Blow_Bubble_Handheld_Sprite(ref ply.image, 1);
-		mag.sound.Play(SE.inhale);
+		mag.sound.Play(_Sound._id.se.inhale);
 	}
 	public void Blow_Bubble__Ready__Update()
 	{

@@ -216,7 +216,7 @@ public class Player__State__Special__Tile__Sit_Side : MyBehaviour {
 	void Rock_Paper_Scissors__Ready__Animation__Add_Refresh () {
 		// The ready pose cycles through its frames on each timer tick, using the looped step as
 		// the frame index.
-		Add_Loop (ref ply.__state.step);
+		Add_Loop (ref ply.__state.step, 0, 1);
 		Rock_Paper_Scissors__Ready__Sprite_Refresh ();
 	}
 	public void Rock_Paper_Scissors__Rock () {

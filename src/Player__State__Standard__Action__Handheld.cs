@@ -981,7 +981,7 @@ public class Player__State__Standard__Action__Handheld : MyBehaviour {	// Any St
 			{
 				mag.tile.record.Set (mag.tile.record._states.remove, Position, id_Before);						// id_Before
 				mag.tile.change.Remove (Position, Depth);
-				mag.multi.passage.Tile_Remove (Position, Depth, false, true);
+				mag.multi.passage.Tile_Remove (Position, Depth, off, true);
 			}
 			else	// Replace
 			{
@@ -991,7 +991,7 @@ public class Player__State__Standard__Action__Handheld : MyBehaviour {	// Any St
 				mag.tile.record.Set_Change (Position, id_Before, string.Empty, Position, id_After, string.Empty);	// id_Before, id_After
 				mag.tile.change.Remove (Position, Depth);
 				mag.tile.change.Add (Position, id_After);
-				mag.multi.passage.Tile_Replace (Position, Depth, id_After, false, true);
+				mag.multi.passage.Tile_Replace (Position, Depth, id_After, off, true);
 			}
 		}
 

@@ -132,10 +132,10 @@ public class Tile_Sprite__Home__Furniture__B : MyBehaviour
     {
         int x = 0;
 
-        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[x], ts.tp.sprite_Names[x], uniqueArg: 0); x++;
-        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[x], ts.tp.sprite_Names[x], uniqueArg: Step); x++;
-        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[x], ts.tp.sprite_Names[x], uniqueArg: Step); x++;
-        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[x], ts.tp.sprite_Names[x], uniqueArg: Step); x++;
+        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[x], ts.tp.sprite_Names[x], Step: 0); x++;
+        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[x], ts.tp.sprite_Names[x], Step: Step); x++;
+        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[x], ts.tp.sprite_Names[x], Step: Step); x++;
+        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[x], ts.tp.sprite_Names[x], Step: Step); x++;
 
         // Tinting must come after the refreshes above, because the sprite references it works on
         // are only assigned there.
@@ -906,7 +906,7 @@ public class Tile_Sprite__Home__Furniture__B : MyBehaviour
 
 
         // Slot 2 is forced back to white after the colour pair, so it never keeps the wood tint.
-        ts._Sprite_Color(_Palette.white, x: 2);
+        ts._Sprite_Color(_Palette.white, Start: 2);
     }
 
     
@@ -968,7 +968,7 @@ public class Tile_Sprite__Home__Furniture__B : MyBehaviour
 
 
         // This runs after the colour branch so it overrides any tint the pair put on slot 2.
-        ts._Sprite_Color(_Palette.white, x: 2);
+        ts._Sprite_Color(_Palette.white, Start: 2);
     }
 
 
@@ -1013,9 +1013,9 @@ public class Tile_Sprite__Home__Furniture__B : MyBehaviour
         ts.Tile_Reset_Multi(Id, 3, _armoire.sprite_Name.hide, true);
 
 
-        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[0], ts.tp.sprite_Names[0], uniqueArg: Step);
-        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[1], ts.tp.sprite_Names[1], uniqueArg: Step);
-        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[2], ts.tp.sprite_Names[2], uniqueArg: Step);
+        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[0], ts.tp.sprite_Names[0], Step: Step);
+        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[1], ts.tp.sprite_Names[1], Step: Step);
+        MyBehaviour.Sprite_Refresh(ref ts.tp.sprites[2], ts.tp.sprite_Names[2], Step: Step);
 
 
 
@@ -1049,7 +1049,7 @@ public class Tile_Sprite__Home__Furniture__B : MyBehaviour
         }
 
 
-        ts._Sprite_Color(_Palette.white, x: 2);
+        ts._Sprite_Color(_Palette.white, Start: 2);
     }
 
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Runtime.InteropServices;
+using static MyExtension;
 
 public class Tile_Sprite__Home__Kitchen : MyBehaviour
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Drives timed animations of interactive tiles; the list holds the animated tile positions and is
@@ -121,7 +122,7 @@ public class Tile_Sprite__State : MyBehaviour
                 }
             }
 
-            ts._Set(Tiles, depth, x, y, i, j, Use_Z_Position: true);
+            ts._Set(Tiles, depth, x, y, i, j, Is_Animation: true);
         }
     }
 
@@ -154,7 +155,7 @@ public class Tile_Sprite__State : MyBehaviour
             // The stored step is one less than the computed step, so the comparison above sees a
             // change on every frame and the sprite is redrawn each frame.
             Set(ref Tiles[x, y, depth].state.step, step - 1);
-            ts._Set(Tiles, depth, x, y, i, j, Use_Z_Position: true);
+            ts._Set(Tiles, depth, x, y, i, j, Is_Animation: true);
 
             // Steps 6 and 16 are the points in the cycle where the swing sound plays.
             if (mag.tile.tiles[x, y, depth].state.step == 6 ||
@@ -237,7 +238,7 @@ public class Tile_Sprite__State : MyBehaviour
                 }
             }
 
-            ts._Set(Tiles, depth, x, y, i, j, Use_Z_Position: true);
+            ts._Set(Tiles, depth, x, y, i, j, Is_Animation: true);
         }
     }
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 using _Random = UnityEngine.Random;
+using static MyExtension;
 
 /// <summary>
 /// Picks the sprite name, variant strings and colours of street furniture tiles by id, using

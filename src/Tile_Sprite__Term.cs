@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Sorts tile ids into footstep-sound groups; most checks rely on Inside_Equal over ranges of

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 using _Random = UnityEngine.Random;
+using static MyExtension;
 
 /// <summary>
 /// Picks sprite, variant and colours for bicycle, motorcycle and car tiles by id.

@@ -1041,6 +1041,27 @@ public partial class Tile__Manager : MyBehaviour {
 		Collider__Combine(X, Y);
 	}
 
+	/// <summary>
+	/// Rebuilds the combined flags of cell (X, Y) from every depth layer, lowest layer first, so the
+	/// through and smooth precedence of the steps below holds.
+	/// </summary>
+	private void Collider__Combine(int X, int Y) {
+		Falses(ref colliders[X, Y]);
+		bool[][] layers = new bool[tiles.GetLength(2)][];
+		for (int i = 0; i < layers.Length; i++) {
+			layers[i] = tiles[X, Y, i].colliders;
+		}
+		for (int i = 0; i < layers.Length; i++) {
+			Collider__Combine__Border(layers, i, X, Y, _collider.border.top.enable, _collider.border.top.through);
+			Collider__Combine__Border(layers, i, X, Y, _collider.border.bottom.enable, _collider.border.bottom.through);
+			Collider__Combine__Border(layers, i, X, Y, _collider.border.left.enable, _collider.border.left.through);
+			Collider__Combine__Border(layers, i, X, Y, _collider.border.right.enable, _collider.border.right.through);
+			Collider__Combine__Slope(layers, i, X, Y, _collider.slope.left.enable, _collider.slope.left.through, _collider.slope.left.smooth);
+			Collider__Combine__Slope(layers, i, X, Y, _collider.slope.right.enable, _collider.slope.right.through, _collider.slope.right.smooth);
+			Collider__Combine__Slide(layers, i, X, Y);
+		}
+	}
+
 	private void Collider__Combine__Border(bool[][] Colliders, int Id, int X, int Y, int Enable, int Through) {
 		if (Colliders[Id][Enable]) {
 			True(ref colliders[X, Y][Enable]);

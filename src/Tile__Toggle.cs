@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Toggle handling for interactive tiles: applies trigger types to tile state, plays sounds, saves

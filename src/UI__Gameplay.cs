@@ -1,5 +1,6 @@
 using UnityEngine;
 using DateTime = System.DateTime;
+using static MyExtension;
 
 public class UI__Gameplay : MyBehaviour
 {

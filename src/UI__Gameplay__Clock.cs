@@ -117,6 +117,40 @@ public partial class UI__Gameplay__Clock : MyBehaviour {
     }
   }
 
+  /// <summary>
+  /// Shows the board of the clock's shape, coloured as Tile_Sprite__Home__Object colours the tile
+  /// (board white or yellow, border in the tile's colour), and starts the hands at the device time.
+  /// </summary>
+  void Setup(int Tile_Id) {
+    Tile_Sprite__Home__Object t = mag.tile_Sprite._home_Object;
+    Set(ref type, t.Term__Clock__Standard__Square(Tile_Id) ? _type.square : _type.circle);
+
+    Color board = t.Term__Clock__Standard__Board__Yellow(Tile_Id) ? _Palette._yellow._3 : _Palette.white;
+    Color border = _Palette._grey._95;
+    if (t.Term__Clock__Standard__Border__Red(Tile_Id)) border = _Palette.red;
+    else if (t.Term__Clock__Standard__Border__Orange_A(Tile_Id)) border = _Palette._orange.a._3;
+    else if (t.Term__Clock__Standard__Border__Orange_B(Tile_Id)) border = _Palette._orange.b._3;
+    else if (t.Term__Clock__Standard__Border__Green_A(Tile_Id)) border = _Palette._green.a._3;
+    else if (t.Term__Clock__Standard__Border__Green_B(Tile_Id)) border = _Palette._green.b._3;
+    else if (t.Term__Clock__Standard__Border__Blue(Tile_Id)) border = _Palette._blue.b._3;
+    else if (t.Term__Clock__Standard__Border__Purple(Tile_Id)) border = _Palette._purple.b._2;
+    else if (t.Term__Clock__Standard__Border__Pink(Tile_Id)) border = _Palette._pink.b._2;
+    else if (t.Term__Clock__Standard__Border__Brown_B(Tile_Id)) border = _Palette._brown.b._2;
+    else if (t.Term__Clock__Standard__Border__Grey(Tile_Id)) border = _Palette._grey._50;
+    else if (t.Term__Clock__Standard__Border__White(Tile_Id)) border = _Palette.white;
+
+    for (int i = 0; i < cls.board_Sprites.GetLength(0); i++) {
+      for (int j = 0; j < cls.board_Sprites.GetLength(1); j++) {
+        Active(cls.board_Sprites[i, j].gameObject, i == type);
+        Sprite_Color(ref cls.board_Sprites[i, j], j == _sprite.board ? board : border);
+      }
+    }
+
+    Time_Get();
+    Zero(ref timer);
+    Refresh_Time();
+  }
+
   void Instantiate() {
     if (Term__ObjInstantiate(ref obj, prefab, mag.ui.gameplay.root, "Clock")) {
       cls = obj.GetComponent<UI__Gameplay__Clock__Prefab>();

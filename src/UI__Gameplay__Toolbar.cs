@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using static MyExtension;
 
 public class UI__Gameplay__Toolbar : MyBehaviour {
 

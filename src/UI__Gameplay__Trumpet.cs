@@ -160,7 +160,7 @@ public class UI__Gameplay__Trumpet : MyBehaviour
             // A left strong hand mirrors the whole trumpet with an x scale of -1. A right hand
             // keeps a scale of 1.
             int dir = 1;
-            if(Global.setting.player.strong_Hand == _Setting._Player.StrongHand.left) Set(ref dir, -1);
+            if(Global.setting.player.strong_Hand == mag.ui.menu.setting._player.button.strong_Hand.left) Set(ref dir, -1);
             else Set(ref dir, 1);
 
             ScaleSetX(cls.trumpet_Root, dir);

@@ -468,7 +468,7 @@ public class UI__Language : MyBehaviour {
 		Text_( ref mag.ui.menu.about._text.title                        , _Language.text.id.menu._about.title                   );
 		Text_( ref mag.ui.menu.about._text.version                      , _Language.text.id.menu._about.version                 );
 		Text_( ref mag.ui.menu.about._text.maker                        , _Language.text.id.menu._about.maker                   );
-		Text_( ref mag.ui.menu.about._text.lkf                          , _Language.text.id.menu._about.lkf                     );
+		Text_( ref mag.ui.menu.about._text.torsavel                     , _Language.text.id.menu._about.lkf                     );
 		Text_( ref mag.ui.menu.about._text.tester                       , _Language.text.id.menu._about.tester                  );
 		Text_( ref mag.ui.menu.about._text.lts                          , _Language.text.id.menu._about.lts                     );
 		String_Replace_Newline( ref mag.ui.menu.about._text.version );

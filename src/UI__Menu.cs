@@ -1507,7 +1507,7 @@ public class UI__Menu : MyBehaviour
 	}
 
 	//---[ ITEM PAGE ]---
-	public void Item_Page_Setup(float Position, bool Is_Page_Double=true)
+	public void Item_Page_Setup(float Position = 0, bool Is_Page_Double=true)
 	{
 		int right_X = Global.layout.direction;
 		True (item_Page_Root);

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Holds the contact screen's text and button references. The buttons are spaced evenly around the

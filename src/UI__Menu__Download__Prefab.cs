@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Holds the download screen. The app icon and the store badge sit on opposite sides of the centre,

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Dressing menu: the player picks a category on one of three type pages (shape, handheld, colour),

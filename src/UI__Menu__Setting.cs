@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Settings menu controller. Each nested class holds one sub-screen's button ids, sprite names and

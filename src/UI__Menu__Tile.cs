@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 public class UI__Menu__Tile : MyBehaviour
 {
@@ -231,7 +232,7 @@ public class UI__Menu__Tile : MyBehaviour
 		
 		mag.ui.menu.Enable (mag.ui.menu._id.tile);
 		
-		mag.ui.menu.Item_Page_Setup (_layout.item.position_X.ui_Page, character_Check:true);
+		mag.ui.menu.Item_Page_Setup (_layout.item.position_X.ui_Page, Is_Page_Double:true);
 		
 		
 		Set (ref mag.ui.gameplay.toolbar._input.slot, mag.ui.gameplay.toolbar.slot.id._null);
@@ -279,7 +280,7 @@ public class UI__Menu__Tile : MyBehaviour
 		// menu.
 		if (!item.expand.enable)
 		{
-			mag.ui.menu.Close(sfx:true);
+			mag.ui.menu.Close(Is_Sound:true);
 		}
 			
 		else
@@ -617,7 +618,7 @@ public class UI__Menu__Tile : MyBehaviour
 			
 			if (_type == _Tile.type.tile || _type == _Tile.type.objects)
 			{
-				mag.ui.menu.Close(sfx:true);
+				mag.ui.menu.Close(Is_Sound:true);
 			
 			
 				Set (ref mag.ui.gameplay.toolbar.slot.id.select, tile_Menu_Slot_Select);
@@ -670,7 +671,7 @@ public class UI__Menu__Tile : MyBehaviour
 			
 			if (_type == _Tile.type.tile || _type == _Tile.type.objects)
 			{
-				mag.ui.menu.Close(sfx:true);
+				mag.ui.menu.Close(Is_Sound:true);
 			
 			
 				Set (ref mag.ui.gameplay.toolbar.slot.id.select, tile_Menu_Slot_Select);
@@ -720,7 +721,7 @@ public class UI__Menu__Tile : MyBehaviour
 		{
 			if (keyboard.text.Length > 0)
 			{
-				mag.ui.menu.Close(sfx:true);
+				mag.ui.menu.Close(Is_Sound:true);
 
 		
 				Set (ref mag.ui.gameplay.toolbar.slot.id.select, tile_Menu_Slot_Select);

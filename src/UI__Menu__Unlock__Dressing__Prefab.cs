@@ -1,4 +1,5 @@
 using UnityEngine;
+using static MyExtension;
 
 /// <summary>
 /// Holds the dressing unlock screen. It regroups the per-type slot arrays into jagged arrays

@@ -287,7 +287,7 @@ public class UI__Message : MyBehaviour
         mag.ui.Color__Message();
     }
     //==================================================
-    public void Progress(string Text, bool Is_Close, int Type = -1)
+    public void Progress(string Text, bool Is_Close = false, int Type = -1)
     {
         Activate(states.progress);
         Button_Close_Set(Is_Close);

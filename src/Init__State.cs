@@ -1,0 +1,275 @@
+using UnityEngine;
+
+/// <summary>
+/// Initialization step "state": gives every _State id its own number, so Main__State can tell the
+/// states apart and its range checks (gameplay, menu over the gameplay, menu, network) work.
+/// </summary>
+public class Init__State : MyBehaviour
+{
+	/// <summary>
+	/// Ids are handed out from one counter starting at -1, so _State.init is 0, the value a new
+	/// Main__State starts with. Each range lies between its start and end markers, so a state added
+	/// to a group must be ordered between them.
+	/// </summary>
+	public void Init()
+	{
+		int id = -1;
+
+		// Scene: the gameplay init and the loading animation belong to no range.
+		Order (ref id, ref _State.init);
+		Order (ref id, ref _State.loading_Animation);
+
+		// Gameplay: start and end mark the range Term__State__Gameplay checks.
+		Order (ref id, ref _State.gameplay.start);
+		Order (ref id, ref _State._update.updated);
+		Order (ref id, ref _State._update.new_Version);
+		Order (ref id, ref _State.gameplay.active);
+		Order (ref id, ref _State.gameplay.tile_Edit);
+		Order (ref id, ref _State.gameplay.toggle);
+		Order (ref id, ref _State.gameplay.playback_Fade);
+		Order (ref id, ref _State.gameplay.playback);
+		Order (ref id, ref _State.gameplay.hide);
+		Order (ref id, ref _State.gameplay.take_Photo);
+		Order (ref id, ref _State.gameplay.free_Candys_Confirm);
+		Order (ref id, ref _State.gameplay.tutorial_Skip_Confirm);
+		Order (ref id, ref _State.gameplay.clock);
+		Order (ref id, ref _State.gameplay.calendar);
+		Order (ref id, ref _State.gameplay.compass);
+		Order (ref id, ref _State.gameplay.calculator);
+		Order (ref id, ref _State.gameplay.eye_Test_Paper);
+		Order (ref id, ref _State.gameplay.crocodile_Dentist);
+		Order (ref id, ref _State.gameplay.penguin_Trap);
+		Order (ref id, ref _State.gameplay.connect_Four);
+		Order (ref id, ref _State.gameplay.end);
+
+		// Menu over the gameplay: gameplay_Start and gameplay_End mark Term__State__Menu__Gameplay.
+		Order (ref id, ref _State.menu.gameplay_Start);
+		Order (ref id, ref _State.menu.tile);
+		Order (ref id, ref _State.menu._tile.buy);
+		Order (ref id, ref _State.menu._tile.candy_Not_Enough);
+		Order (ref id, ref _State.menu._tile.keyboard);
+		Order (ref id, ref _State.menu.dressing);
+		Order (ref id, ref _State.menu._dressing.buy);
+		Order (ref id, ref _State.menu._dressing.candy_Not_Enough);
+		Order (ref id, ref _State.menu.photo);
+		Order (ref id, ref _State.menu.photo_WeChat);
+		Order (ref id, ref _State.menu.gameplay_End);
+
+		// Menu over the menu: menu_Start and menu_End mark Term__State__Menu__Menu.
+		Order (ref id, ref _State.menu.menu_Start);
+		Order (ref id, ref _State.menu._world._new.main);
+		Order (ref id, ref _State.menu._world._new.confirm);
+		Order (ref id, ref _State.menu._world._new.terrain);
+		Order (ref id, ref _State.menu._world._new.geology);
+		Order (ref id, ref _State.menu._world._new.size);
+		Order (ref id, ref _State.menu._world.slot.buy);
+		Order (ref id, ref _State.menu._world.slot.candy_Not_Enough);
+		Order (ref id, ref _State.menu._world.save);
+		Order (ref id, ref _State.menu._world.save_Confirm);
+		Order (ref id, ref _State.menu._world.save_Progress);
+		Order (ref id, ref _State.menu._world.load);
+		Order (ref id, ref _State.menu._world.load_Confirm);
+		Order (ref id, ref _State.menu._world.load_Progress);
+		Order (ref id, ref _State.menu._world.delete);
+		Order (ref id, ref _State.menu._world.delete_Confirm);
+		Order (ref id, ref _State.menu._world.delete_Progress);
+		Order (ref id, ref _State.menu._world.snapshot_Progress);
+		Order (ref id, ref _State.menu.unlock.tile._all.confirm);
+		Order (ref id, ref _State.menu.unlock.tile._all.progress);
+		Order (ref id, ref _State.menu.unlock.tile._all.candy_Not_Enough);
+		Order (ref id, ref _State.menu.unlock.tile._type.confirm);
+		Order (ref id, ref _State.menu.unlock.tile._type.progress);
+		Order (ref id, ref _State.menu.unlock.tile._type.candy_Not_Enough);
+		Order (ref id, ref _State.menu.unlock.tile.menu);
+		Order (ref id, ref _State.menu.unlock.tile.type);
+		Order (ref id, ref _State.menu.unlock.dressing._all.confirm);
+		Order (ref id, ref _State.menu.unlock.dressing._all.progress);
+		Order (ref id, ref _State.menu.unlock.dressing._all.candy_Not_Enough);
+		Order (ref id, ref _State.menu.unlock.dressing._type.confirm);
+		Order (ref id, ref _State.menu.unlock.dressing._type.progress);
+		Order (ref id, ref _State.menu.unlock.dressing._type.candy_Not_Enough);
+		Order (ref id, ref _State.menu.unlock.dressing.menu);
+		Order (ref id, ref _State.menu.unlock.dressing.type);
+		Order (ref id, ref _State.menu._setting.sound);
+		Order (ref id, ref _State.menu._setting.ui);
+		Order (ref id, ref _State.menu._setting.graphic);
+		Order (ref id, ref _State.menu._setting.multiplayer);
+		Order (ref id, ref _State.menu._setting.player);
+		Order (ref id, ref _State.menu._setting.language);
+		Order (ref id, ref _State.menu._setting.update);
+		Order (ref id, ref _State.menu._setting.advertise);
+		Order (ref id, ref _State.menu._setting.protect);
+		Order (ref id, ref _State.menu._tutorial.confirm);
+		Order (ref id, ref _State.menu._tutorial.fade);
+		Order (ref id, ref _State.menu._quit.confirm);
+		Order (ref id, ref _State.menu._quit.fade);
+		Order (ref id, ref _State.menu.main);
+		Order (ref id, ref _State.menu.world);
+		Order (ref id, ref _State.menu.shop);
+		Order (ref id, ref _State.menu.get_Candys);
+		Order (ref id, ref _State.menu.free_Candys_Confirm);
+		Order (ref id, ref _State.menu.iap_Closed_Message);
+		Order (ref id, ref _State.menu.profile);
+		Order (ref id, ref _State.menu.profile_Keyboard);
+		Order (ref id, ref _State.menu.task);
+		Order (ref id, ref _State.menu.setting);
+		Order (ref id, ref _State.menu.rate_It_Confirm);
+		Order (ref id, ref _State.menu.download);
+		Order (ref id, ref _State.menu.message);
+		Order (ref id, ref _State.menu.contact);
+		Order (ref id, ref _State.menu.about);
+		Order (ref id, ref _State.menu.homepage_Confirm);
+		Order (ref id, ref _State.menu.texture);
+		Order (ref id, ref _State.menu.menu_End);
+
+		// Network: start and end mark Term__State__Network.
+		Order (ref id, ref _State.network.start);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.process.quick_Create.creating);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.process.quick_Create.create_Fail);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.process.main);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.room_Name.main);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.room_Name.keyboard);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.type.main);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.type.keyboard);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.setting.main);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.setting.confirm);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.setting.creating);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.setting.create_Fail);
+		Order (ref id, ref _State.network.single._multiplayer.world.create.region);
+		Order (ref id, ref _State.network.single._multiplayer.world.join.process);
+		Order (ref id, ref _State.network.single._multiplayer.world.join.region);
+		Order (ref id, ref _State.network.single._multiplayer.world.join.select_Room);
+		Order (ref id, ref _State.network.single._multiplayer.world.join.search_Keyboard);
+		Order (ref id, ref _State.network.single._multiplayer.world.join.password_Keyboard);
+		Order (ref id, ref _State.network.single._multiplayer.world.join.password_Wrong);
+		Order (ref id, ref _State.network.single._multiplayer.world.join.invite);
+		Order (ref id, ref _State.network.single._multiplayer.world.join.join_Fail);
+		Order (ref id, ref _State.network.single._multiplayer.world.join.invite_Rejected);
+		Order (ref id, ref _State.network.single._multiplayer.world.join.data_Transfer);
+		Order (ref id, ref _State.network.single._multiplayer.world.main);
+		Order (ref id, ref _State.network.single._multiplayer.beside.create.setting.main);
+		Order (ref id, ref _State.network.single._multiplayer.beside.create.setting.confirm);
+		Order (ref id, ref _State.network.single._multiplayer.beside.create.process);
+		Order (ref id, ref _State.network.single._multiplayer.beside.join.confirm);
+		Order (ref id, ref _State.network.single._multiplayer.beside.join.search_Server);
+		Order (ref id, ref _State.network.single._multiplayer.beside.join.no_Server);
+		Order (ref id, ref _State.network.single._multiplayer.beside.join.select_Server);
+		Order (ref id, ref _State.network.single._multiplayer.beside.join.invite);
+		Order (ref id, ref _State.network.single._multiplayer.beside.join.invite_Rejected);
+		Order (ref id, ref _State.network.single._multiplayer.beside.join.data_Transfer);
+		Order (ref id, ref _State.network.single._multiplayer.beside.main);
+		Order (ref id, ref _State.network.single.world_Cloud.share.upload.prepare);
+		Order (ref id, ref _State.network.single.world_Cloud.share.upload.tile);
+		Order (ref id, ref _State.network.single.world_Cloud.share.upload.title);
+		Order (ref id, ref _State.network.single.world_Cloud.share.upload.timeout);
+		Order (ref id, ref _State.network.single.world_Cloud.share.select);
+		Order (ref id, ref _State.network.single.world_Cloud.share.detail);
+		Order (ref id, ref _State.network.single.world_Cloud.share.detail_Keyboard);
+		Order (ref id, ref _State.network.single.world_Cloud.download.select);
+		Order (ref id, ref _State.network.single.world_Cloud.download.select_Keyboard_Filter);
+		Order (ref id, ref _State.network.single.world_Cloud.download.select_Keyboard_Keyword);
+		Order (ref id, ref _State.network.single.world_Cloud.download.detail);
+		Order (ref id, ref _State.network.single.world_Cloud.download.data);
+		Order (ref id, ref _State.network.single.world_Cloud.download.data_Confirm);
+		Order (ref id, ref _State.network.single.world_Cloud.download.downloading);
+		Order (ref id, ref _State.network.single.world_Cloud.download.timeout);
+		Order (ref id, ref _State.network.single.world_Cloud.download.data_Success);
+		Order (ref id, ref _State.network.single.world_Cloud.main);
+		Order (ref id, ref _State.network.single.menu);
+		Order (ref id, ref _State.network.single.multiplayer);
+		Order (ref id, ref _State.network.account.login.elvito_Id.entry);
+		Order (ref id, ref _State.network.account.login.elvito_Id.keyboard);
+		Order (ref id, ref _State.network.account.login.password.entry);
+		Order (ref id, ref _State.network.account.login.password.keyboard);
+		Order (ref id, ref _State.network.account.login._login.connect);
+		Order (ref id, ref _State.network.account.login._login.fail);
+		Order (ref id, ref _State.network.account.reset_Password.email.entry);
+		Order (ref id, ref _State.network.account.reset_Password.email.keyboard);
+		Order (ref id, ref _State.network.account.reset_Password.reset.confirm);
+		Order (ref id, ref _State.network.account.reset_Password.reset.connect);
+		Order (ref id, ref _State.network.account.reset_Password.reset.success);
+		Order (ref id, ref _State.network.account.reset_Password.reset.fail);
+		Order (ref id, ref _State.network.account.sign_Up.elvito_Id.entry);
+		Order (ref id, ref _State.network.account.sign_Up.elvito_Id.keyboard);
+		Order (ref id, ref _State.network.account.sign_Up.password.entry);
+		Order (ref id, ref _State.network.account.sign_Up.password.keyboard);
+		Order (ref id, ref _State.network.account.sign_Up._sign_Up.connect);
+		Order (ref id, ref _State.network.account.sign_Up._sign_Up.success);
+		Order (ref id, ref _State.network.account.sign_Up._sign_Up.same_Id);
+		Order (ref id, ref _State.network.account.sign_Up._sign_Up.fail);
+		Order (ref id, ref _State.network.account.message.chat.main);
+		Order (ref id, ref _State.network.account.message.chat.keyboard);
+		Order (ref id, ref _State.network.account.message.list);
+		Order (ref id, ref _State.network.account.friend._detail.keyboard);
+		Order (ref id, ref _State.network.account.friend._more.confirm.reject_Message);
+		Order (ref id, ref _State.network.account.friend._more.confirm.relieve_Reject);
+		Order (ref id, ref _State.network.account.friend._more.confirm.remove_Friend);
+		Order (ref id, ref _State.network.account.friend._more.keyboard);
+		Order (ref id, ref _State.network.account.friend.list);
+		Order (ref id, ref _State.network.account.friend.main);
+		Order (ref id, ref _State.network.account.friend.detail);
+		Order (ref id, ref _State.network.account.friend.more);
+		Order (ref id, ref _State.network.account.friend_Verify.verify.main);
+		Order (ref id, ref _State.network.account.friend_Verify.verify.adding);
+		Order (ref id, ref _State.network.account.friend_Verify.verify.fail);
+		Order (ref id, ref _State.network.account.friend_Verify.list);
+		Order (ref id, ref _State.network.account.friend_Verify.decline_Confirm);
+		Order (ref id, ref _State.network.account.friend_Verify.detail);
+		Order (ref id, ref _State.network.account.friend_Verify.success);
+		Order (ref id, ref _State.network.account.add_Friend.search.main);
+		Order (ref id, ref _State.network.account.add_Friend.search.keyboard);
+		Order (ref id, ref _State.network.account.add_Friend.search.search);
+		Order (ref id, ref _State.network.account.add_Friend.submit.main);
+		Order (ref id, ref _State.network.account.add_Friend.submit.keyboard);
+		Order (ref id, ref _State.network.account.add_Friend.submit.submitting);
+		Order (ref id, ref _State.network.account.add_Friend.submit.fail);
+		Order (ref id, ref _State.network.account.add_Friend.detail);
+		Order (ref id, ref _State.network.account.blacklist.list);
+		Order (ref id, ref _State.network.account.blacklist.main);
+		Order (ref id, ref _State.network.account.blacklist.confirm);
+		Order (ref id, ref _State.network.account.blacklist.detail);
+		Order (ref id, ref _State.network.account.my_Account.edit_Email.upload.connect);
+		Order (ref id, ref _State.network.account.my_Account.edit_Email.upload.fail);
+		Order (ref id, ref _State.network.account.my_Account.edit_Email.entry);
+		Order (ref id, ref _State.network.account.my_Account.edit_Email.keyboard);
+		Order (ref id, ref _State.network.account.my_Account.edit_Portrait.edit);
+		Order (ref id, ref _State.network.account.my_Account.edit_Portrait.buy);
+		Order (ref id, ref _State.network.account.my_Account.edit_Portrait.candy_Not_Enough);
+		Order (ref id, ref _State.network.account.my_Account.detail);
+		Order (ref id, ref _State.network.account.my_Account.keyboard);
+		Order (ref id, ref _State.network.account.change_Password.old_Password.entry);
+		Order (ref id, ref _State.network.account.change_Password.old_Password.keyboard);
+		Order (ref id, ref _State.network.account.change_Password.old_Password.check);
+		Order (ref id, ref _State.network.account.change_Password.old_Password.check__Fail);
+		Order (ref id, ref _State.network.account.change_Password.new_Password.entry);
+		Order (ref id, ref _State.network.account.change_Password.new_Password.keyboard);
+		Order (ref id, ref _State.network.account.change_Password.change.connect);
+		Order (ref id, ref _State.network.account.change_Password.change.success);
+		Order (ref id, ref _State.network.account.change_Password.change.fail);
+		Order (ref id, ref _State.network.account.logout.confirm);
+		Order (ref id, ref _State.network.account.offline);
+		Order (ref id, ref _State.network.account.main);
+		Order (ref id, ref _State.network.multiplayer.common.menu.give_Candy.set_Value);
+		Order (ref id, ref _State.network.multiplayer.common.menu.give_Candy.confirm);
+		Order (ref id, ref _State.network.multiplayer.common.menu.give_Candy.message_Confirm);
+		Order (ref id, ref _State.network.multiplayer.common.menu.disconnect.confirm);
+		Order (ref id, ref _State.network.multiplayer.common.menu.player_List);
+		Order (ref id, ref _State.network.multiplayer.common.menu.guest_Profile);
+		Order (ref id, ref _State.network.multiplayer.common.menu.guest_Detail);
+		Order (ref id, ref _State.network.multiplayer.common.menu.kick_Confirm);
+		Order (ref id, ref _State.network.multiplayer.common.menu.room);
+		Order (ref id, ref _State.network.multiplayer.common.chat);
+		Order (ref id, ref _State.network.multiplayer.common.chat_Keyboard);
+		Order (ref id, ref _State.network.multiplayer.common.disconnect);
+		Order (ref id, ref _State.network.multiplayer.server.invite_Verify.list);
+		Order (ref id, ref _State.network.multiplayer.server.invite_Verify.confirm);
+		Order (ref id, ref _State.network.multiplayer.server.invite_Verify.full);
+		Order (ref id, ref _State.network.multiplayer.server.invite_Verify.world_Data_Transfer);
+		Order (ref id, ref _State.network.multiplayer.server.invite_Verify.beside_Data_Transfer);
+		Order (ref id, ref _State.network.multiplayer.server.menu);
+		Order (ref id, ref _State.network.multiplayer.server.setting);
+		Order (ref id, ref _State.network.multiplayer.client.disconnect.message);
+		Order (ref id, ref _State.network.multiplayer.client.menu);
+		Order (ref id, ref _State.network.end);
+	}
+}

@@ -1,0 +1,79 @@
+// The start: tells the engine stand-in which root component each scene holds, loads Init, and runs the game
+// on typed commands from standard input, one a line (see README.md):
+//   wait N | tap X Y | tap PATH | hold X Y N | hold PATH N | key NAME | look | quit
+// Each command is answered on standard output (`ok`, or `error: ...`); `look` first prints, by object path,
+// each active UILabel's text and UISprite's sprite name that shows something. The end of input quits the
+// game as the app would.
+using System;
+using System.Globalization;
+using UnityEngine;
+
+public static class Program
+{
+	public static void Main(string[] args)
+	{
+		Scenes();
+		Host.Load("Init");
+		string line;
+		while (!Host.QuitRequested && (line = Console.ReadLine()) != null)
+		{
+			line = line.Trim();
+			if (line.Length == 0) continue;
+			Console.WriteLine(Command(line));
+		}
+		Host.Quit();
+	}
+
+	// Which root component each scene holds.
+	public static void Scenes()
+	{
+		Host.Scene("Init", typeof(Initialization));
+		Host.Scene("Title", typeof(Title));
+		Host.Scene("Main", typeof(Manager));
+	}
+
+	static bool Number(string s, out float f) => float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out f);
+
+	static string Command(string line)
+	{
+		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		string rest = line.Substring(w[0].Length).Trim();
+		float x, y, n;
+		switch (w[0])
+		{
+			case "wait":
+				if (w.Length != 2 || !int.TryParse(w[1], out int frames)) return "error: wait N";
+				Host.Frames(frames);
+				return "ok";
+			case "tap":
+				if (w.Length == 3 && Number(w[1], out x) && Number(w[2], out y)) { Host.Touch(x, y, 0); return "ok"; }
+				return Host.Touch(rest, 0) ? "ok" : "error: no active object with a collider at " + rest;
+			case "hold":
+				if (w.Length == 4 && Number(w[1], out x) && Number(w[2], out y) && Number(w[3], out n)) { Host.Touch(x, y, (int)n); return "ok"; }
+				if (w.Length >= 3 && Number(w[w.Length - 1], out n))
+				{
+					string path = rest.Substring(0, rest.Length - w[w.Length - 1].Length).Trim();
+					return Host.Touch(path, (int)n) ? "ok" : "error: no active object with a collider at " + path;
+				}
+				return "error: hold X Y N | hold PATH N";
+			case "key":
+				if (w.Length != 2 || !Enum.TryParse(w[1], true, out KeyCode key)) return "error: key NAME";
+				Host.Key(key);
+				return "ok";
+			case "look":
+				foreach (var kv in Host.Active())
+				{
+					foreach (var label in kv.Value.GetComponents<UILabel>())
+						if (label.enabled && !string.IsNullOrEmpty(label.text)) Console.WriteLine(kv.Key + " label \"" + label.text + "\"");
+					foreach (var sprite in kv.Value.GetComponents<UISprite>())
+						if (sprite.enabled && !string.IsNullOrEmpty(sprite.spriteName)) Console.WriteLine(kv.Key + " sprite " + sprite.spriteName);
+				}
+				return "ok";
+			case "quit":
+				Host.Quit();
+				return "ok";
+			default:
+				return "error: unknown command " + w[0];
+		}
+	}
+}

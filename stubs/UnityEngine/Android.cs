@@ -1,0 +1,45 @@
+// Stand-in for Unity's Android bridge (AndroidJavaClass/Object/Runnable, UnityEngine.Android.Permission):
+// there is no Java here, so calls do nothing and return defaults; no permission is granted.
+using System;
+
+namespace UnityEngine
+{
+	public delegate void AndroidJavaRunnable();
+
+	// Every call answers a default value; one that answers a Java object answers a blank one, so chained
+	// calls (activity.Call(...)) do nothing too.
+	public class AndroidJavaObject : IDisposable
+	{
+		public AndroidJavaObject(string className, params object[] args) { }
+		static T Blank<T>() => typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject("") : default;
+		public void Call(string methodName, params object[] args) { }
+		public T Call<T>(string methodName, params object[] args) => Blank<T>();
+		public void CallStatic(string methodName, params object[] args) { }
+		public T CallStatic<T>(string methodName, params object[] args) => Blank<T>();
+		public T Get<T>(string fieldName) => Blank<T>();
+		public void Set<T>(string fieldName, T val) { }
+		public T GetStatic<T>(string fieldName) => Blank<T>();
+		public void SetStatic<T>(string fieldName, T val) { }
+		public void Dispose() { }
+	}
+
+	public class AndroidJavaClass : AndroidJavaObject
+	{
+		public AndroidJavaClass(string className) : base(className) { }
+	}
+}
+
+namespace UnityEngine.Android
+{
+	public struct Permission
+	{
+		public const string Camera = "android.permission.CAMERA";
+		public const string Microphone = "android.permission.RECORD_AUDIO";
+		public const string FineLocation = "android.permission.ACCESS_FINE_LOCATION";
+		public const string CoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
+		public const string ExternalStorageRead = "android.permission.READ_EXTERNAL_STORAGE";
+		public const string ExternalStorageWrite = "android.permission.WRITE_EXTERNAL_STORAGE";
+		public static bool HasUserAuthorizedPermission(string permission) => false;
+		public static void RequestUserPermission(string permission) { }
+	}
+}

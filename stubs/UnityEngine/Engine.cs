@@ -1,0 +1,609 @@
+// Stand-in for the Unity player loop: the frame loop (fixed Time.deltaTime of 1/60 s), the component life cycle
+// (Awake on add, Start before the first Update, Update/LateUpdate while active and enabled), coroutines,
+// Invoke, Destroy, Instantiate (copies of object trees), scenes (LoadLevel drops all but the kept objects) and
+// the placeholder filling of serialized fields (scene data is not written; see shared/DESIGN.md).
+// Internal helpers here (LiveComponents, Call, SendMessage, Broadcast, BeforeFrame/AfterFrame) are for the other
+// stand-ins of this assembly (NGUI, Photon) that deliver callbacks by method name.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+#pragma warning disable SYSLIB0050 // FieldAttributes.NotSerialized and TypeAttributes.Serializable are what Unity reads
+
+namespace UnityEngine
+{
+	internal static class Engine
+	{
+		// How many elements a null serialized array field gets when it is filled with placeholders.
+		internal const int PlaceholderArrayLength = 8;
+
+		internal static readonly List<GameObject> objects = new List<GameObject>();
+		static readonly List<Component> comps = new List<Component>();
+		static readonly List<Coroutine> coroutines = new List<Coroutine>();
+		static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
+		static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
+		internal static readonly List<KeyValuePair<string, Type>> scenes = new List<KeyValuePair<string, Type>>();
+		internal static string pendingScene;
+		internal static string sceneName = "";
+		internal static int sceneIndex = -1;
+		internal static int frame;
+		static int suspend;
+
+		// Hooks for the other stand-ins (e.g. Photon's service loop): run at the start and the end of each frame.
+		internal static event Action BeforeFrame;
+		internal static event Action AfterFrame;
+
+		class InvokeEntry { public MonoBehaviour owner; public string name; public float at, repeat; }
+
+		internal static bool IsGame(Type t) => t.Assembly != typeof(Engine).Assembly;
+
+		// ---------- registry ----------
+		internal static void Register(GameObject g) => objects.Add(g);
+
+		internal static IEnumerable<Component> LiveComponents(Type type)
+		{
+			foreach (var c in comps.ToArray()) if (!c.destroyed && type.IsInstanceOfType(c)) yield return c;
+		}
+
+		internal static int RootIndex(GameObject g)
+		{
+			int i = 0;
+			foreach (var o in objects) { if (o == g) return i; if (o.transform.parent == null) i++; }
+			return -1;
+		}
+
+		internal static IEnumerable<GameObject> Roots() => objects.Where(o => !o.destroyed && o.transform.parent == null).ToArray();
+
+		// ---------- reflection calls by name ----------
+		static readonly Dictionary<(Type, string, bool), MethodInfo> methodCache = new Dictionary<(Type, string, bool), MethodInfo>();
+		// The most derived method of that name taking no parameter (or one, when withArg), else one taking the other count.
+		internal static MethodInfo FindMethod(Type type, string name, bool withArg = false)
+		{
+			if (methodCache.TryGetValue((type, name, withArg), out var m)) return m;
+			m = Find(type, name, withArg ? 1 : 0) ?? Find(type, name, withArg ? 0 : 1);
+			methodCache[(type, name, withArg)] = m;
+			return m;
+		}
+
+		static MethodInfo Find(Type type, string name, int parameters)
+		{
+			for (var t = type; t != null; t = t.BaseType)
+				foreach (var mi in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (mi.Name == name && mi.GetParameters().Length == parameters && !mi.IsGenericMethod) return mi;
+			return null;
+		}
+
+		// Calls the method of that name (no parameter, or one parameter given by arg) if the component has one.
+		internal static bool Call(Component c, string name, object arg = null)
+		{
+			var m = FindMethod(c.GetType(), name, arg != null);
+			if (m == null) return false;
+			var ps = m.GetParameters();
+			object[] args = ps.Length == 0 ? null : new[] { arg ?? (ps[0].ParameterType.IsValueType ? Activator.CreateInstance(ps[0].ParameterType) : null) };
+			try
+			{
+				var r = m.Invoke(c, args);
+				if (r is IEnumerator e && c is MonoBehaviour mb) StartCoroutine(mb, e);
+			}
+			catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException ?? ex); }
+			return true;
+		}
+
+		internal static bool SendMessage(GameObject g, string name, object arg)
+		{
+			bool any = false;
+			foreach (var c in g.components.ToArray()) if (!c.destroyed && c is MonoBehaviour && Call(c, name, arg)) any = true;
+			return any;
+		}
+
+		// Calls the method on every live MonoBehaviour of an active object (as Photon delivers its callbacks).
+		internal static void Broadcast(string name, object arg = null)
+		{
+			foreach (var c in comps.ToArray())
+				if (!c.destroyed && c is MonoBehaviour b && b.go.activeInHierarchy) Call(c, name, arg);
+		}
+
+		// ---------- components and life cycle ----------
+		internal static bool IsAwake(Component c) => c.awoken;
+
+		internal static Component AddRaw(GameObject g, Type type)
+		{
+			if (type == typeof(Transform)) return g.transform;
+			var c = (Component)Activator.CreateInstance(type, true);
+			c.go = g;
+			g.components.Add(c);
+			comps.Add(c);
+			return c;
+		}
+
+		internal static Component AddComponent(GameObject g, Type type)
+		{
+			if (type == typeof(Transform)) return g.transform;
+			var c = AddRaw(g, type);
+			if (IsGame(type)) Fill(c, c, 0);
+			if (suspend == 0 && g.activeInHierarchy && !c.destroyed) Wake(c);
+			return c;
+		}
+
+		static void Wake(Component c)
+		{
+			if (!c.awoken)
+			{
+				c.awoken = true;
+				if (c is MonoBehaviour) Call(c, "Awake");
+			}
+			if (c is Behaviour b && b.enabled && c is MonoBehaviour && !c.destroyed) Call(c, "OnEnable");
+		}
+
+		static void Activate(GameObject g, bool on)
+		{
+			if (!g.activeSelfFlag) return;
+			foreach (var c in g.components.ToArray())
+			{
+				if (c.destroyed) continue;
+				if (on) Wake(c);
+				else if (c is MonoBehaviour b)
+				{
+					if (c.awoken && b.enabled) Call(c, "OnDisable");
+					StopAllCoroutines(b);
+				}
+			}
+			foreach (var ch in g.transform.children.ToArray()) Activate(ch.go, on);
+		}
+
+		internal static void SetActive(GameObject g, bool value)
+		{
+			if (g.activeSelfFlag == value) return;
+			bool was = g.activeInHierarchy;
+			if (value) { g.activeSelfFlag = true; if (!was && g.activeInHierarchy && suspend == 0) Activate(g, true); }
+			else { if (was && suspend == 0) Activate(g, false); g.activeSelfFlag = false; }
+		}
+
+		internal static void ParentChanged(GameObject g, bool wasActive)
+		{
+			if (suspend > 0) return;
+			bool now = g.activeInHierarchy;
+			if (now != wasActive) Activate(g, now);
+		}
+
+		// ---------- frame loop ----------
+		internal static void Frame()
+		{
+			frame++;
+			Time.frameCount = frame;
+			Time.time += Time.deltaTime;
+			Time.unscaledTime += Time.unscaledDeltaTime;
+			Time.realtimeSinceStartup = Time.unscaledTime;
+			BeforeFrame?.Invoke();
+			foreach (var c in comps.ToArray())
+				if (c is MonoBehaviour b && c.awoken && !c.started && !c.destroyed && b.isActiveAndEnabled) { c.started = true; Call(c, "Start"); }
+			foreach (var c in comps.ToArray())
+				if (c is MonoBehaviour b && c.started && !c.destroyed && b.isActiveAndEnabled) Call(c, "Update");
+			RunInvokes();
+			RunCoroutines();
+			foreach (var c in comps.ToArray())
+				if (c is MonoBehaviour b && c.started && !c.destroyed && b.isActiveAndEnabled) Call(c, "LateUpdate");
+			AfterFrame?.Invoke();
+			RunDestroys();
+			if (pendingScene != null) { var s = pendingScene; pendingScene = null; LoadNow(s); }
+		}
+
+		// ---------- coroutines ----------
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+		{
+			if (routine == null) return null;
+			if (owner.go == null || !owner.go.activeInHierarchy)
+			{
+				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
+				return null;
+			}
+			var co = new Coroutine { owner = owner, root = routine };
+			co.stack.Push(routine);
+			Step(co);
+			if (!co.done) coroutines.Add(co);
+			return co;
+		}
+
+		static void Step(Coroutine co)
+		{
+			co.waitFor = null; co.waitUntil = 0f;
+			co.resumeFrame = frame + 1;
+			while (true)
+			{
+				var top = co.stack.Peek();
+				bool moved;
+				try { moved = top.MoveNext(); }
+				catch (Exception ex) { Debug.LogException(ex); co.done = true; return; }
+				if (!moved)
+				{
+					co.stack.Pop();
+					if (co.stack.Count == 0) { co.done = true; return; }
+					continue;
+				}
+				object cur = top.Current;
+				switch (cur)
+				{
+					case WaitForSeconds w: co.waitUntil = Time.time + w.seconds; co.waitFor = w; return;
+					case WaitForSecondsRealtime w: co.waitUntil = Time.time + w.seconds; co.waitFor = w; return;
+					case Coroutine other: if (!other.done) { co.waitFor = other; return; } continue;
+					case CustomYieldInstruction y: co.waitFor = y; return;
+					case WWW www: co.waitFor = www; return;
+					case IEnumerator nested: co.stack.Push(nested); continue;
+					default: co.waitFor = null; return; // null, WaitForEndOfFrame and anything else: the next frame
+				}
+			}
+		}
+
+		static bool Ready(Coroutine co)
+		{
+			switch (co.waitFor)
+			{
+				case WaitForSeconds _: case WaitForSecondsRealtime _: return Time.time >= co.waitUntil - 1e-5f;
+				case Coroutine other: return other.done;
+				case CustomYieldInstruction y: return !y.keepWaiting;
+				case WWW www: return www.isDone;
+				default: return true;
+			}
+		}
+
+		static void RunCoroutines()
+		{
+			foreach (var co in coroutines.ToArray())
+			{
+				if (co.done) continue;
+				if (co.owner.destroyed || !co.owner.go.activeInHierarchy) { co.done = true; continue; }
+				if (frame >= co.resumeFrame && Ready(co)) Step(co);
+			}
+			coroutines.RemoveAll(c => c.done);
+		}
+
+		internal static void StopCoroutine(MonoBehaviour owner, IEnumerator routine, Coroutine handle, string name)
+		{
+			foreach (var co in coroutines)
+				if (co.owner == owner && ((routine != null && co.root == routine) || (handle != null && co == handle) || (name != null && co.methodName == name)))
+					co.done = true;
+		}
+
+		internal static void StopAllCoroutines(MonoBehaviour owner)
+		{
+			foreach (var co in coroutines) if (ReferenceEquals(co.owner, owner)) co.done = true;
+		}
+
+		// ---------- Invoke ----------
+		internal static void Invoke(MonoBehaviour owner, string name, float time, float repeat)
+		{
+			invokes.Add(new InvokeEntry { owner = owner, name = name, at = Time.time + time, repeat = repeat });
+		}
+
+		internal static void CancelInvoke(MonoBehaviour owner, string name) => invokes.RemoveAll(e => ReferenceEquals(e.owner, owner) && (name == null || e.name == name));
+		internal static bool IsInvoking(MonoBehaviour owner, string name) => invokes.Any(e => ReferenceEquals(e.owner, owner) && (name == null || e.name == name));
+
+		static void RunInvokes()
+		{
+			foreach (var e in invokes.ToArray())
+			{
+				if (e.owner.destroyed) { invokes.Remove(e); continue; }
+				if (Time.time < e.at - 1e-5f) continue;
+				if (e.repeat > 0f) e.at += e.repeat; else invokes.Remove(e);
+				Call(e.owner, e.name);
+			}
+		}
+
+		// ---------- Destroy ----------
+		internal static void Destroy(Object obj, float t)
+		{
+			if (obj == null) return;
+			pendingDestroy.Add(new KeyValuePair<Object, float>(obj, Time.time + t));
+		}
+
+		static void RunDestroys()
+		{
+			foreach (var p in pendingDestroy.ToArray())
+				if (Time.time >= p.Value - 1e-5f) { pendingDestroy.Remove(p); DestroyNow(p.Key); }
+		}
+
+		internal static void DestroyNow(Object obj)
+		{
+			if (obj == null) return;
+			if (obj is GameObject g)
+			{
+				if (g.activeInHierarchy) Activate(g, false);
+				DestroyTree(g);
+				g.transform.parentT?.children.Remove(g.transform);
+				g.transform.parentT = null;
+			}
+			else if (obj is Transform t) DestroyNow(t.go);
+			else if (obj is Component c)
+			{
+				if (c is MonoBehaviour b && c.awoken && b.enabled && c.go.activeInHierarchy) Call(c, "OnDisable");
+				if (c is MonoBehaviour && c.awoken) Call(c, "OnDestroy");
+				c.destroyed = true;
+				c.go.components.Remove(c);
+				comps.Remove(c);
+				if (c is MonoBehaviour mb) { StopAllCoroutines(mb); CancelInvoke(mb, null); }
+			}
+			else obj.destroyed = true;
+		}
+
+		static void DestroyTree(GameObject g)
+		{
+			foreach (var ch in g.transform.children.ToArray()) DestroyTree(ch.go);
+			foreach (var c in g.components.ToArray())
+			{
+				if (c is MonoBehaviour mb)
+				{
+					if (c.awoken) Call(c, "OnDestroy");
+					StopAllCoroutines(mb); CancelInvoke(mb, null);
+				}
+				c.destroyed = true;
+				comps.Remove(c);
+			}
+			g.destroyed = true;
+			objects.Remove(g);
+		}
+
+		internal static void Keep(Object target)
+		{
+			GameObject g = target as GameObject ?? (target as Component)?.go;
+			if (g != null) g.transform.root.go.kept = true;
+		}
+
+		// ---------- Find ----------
+		internal static GameObject Find(string name)
+		{
+			if (name.Contains("/"))
+			{
+				string p = name.TrimStart('/');
+				foreach (var o in objects.ToArray())
+					if (o.activeInHierarchy && (Path(o) == p || (!name.StartsWith("/") && Path(o).EndsWith("/" + p)))) return o;
+				return null;
+			}
+			foreach (var o in objects.ToArray()) if (o.activeInHierarchy && o.name == name) return o;
+			return null;
+		}
+
+		internal static GameObject FindWithTag(string tag)
+		{
+			foreach (var o in objects.ToArray()) if (o.activeInHierarchy && o.tag == tag) return o;
+			return null;
+		}
+
+		internal static string Path(GameObject g)
+		{
+			string p = g.name;
+			for (var t = g.transform.parent; t != null; t = t.parent) p = t.go.name + "/" + p;
+			return p;
+		}
+
+		// ---------- scenes ----------
+		internal static void LoadNow(string name)
+		{
+			int idx = scenes.FindIndex(s => s.Key == name);
+			if (idx < 0) { Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been registered."); return; }
+			foreach (var r in Roots()) if (!r.kept) DestroyNow(r);
+			foreach (var p in pendingDestroy.ToArray()) if (p.Key == null) pendingDestroy.Remove(p);
+			sceneName = name;
+			sceneIndex = idx;
+			var type = scenes[idx].Value;
+			if (type != null) new GameObject(type.Name).AddComponent(type);
+			SceneManagement.SceneManager.RaiseLoaded();
+		}
+
+		// ---------- Instantiate ----------
+		internal static Object Instantiate(Object original, Transform parent, bool worldPositionStays)
+		{
+			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
+			GameObject src = original as GameObject ?? (original as Component)?.go;
+			if (src == null)
+			{
+				// an asset: a shallow copy of its fields
+				var a = (Object)Activator.CreateInstance(original.GetType(), true);
+				foreach (var f in AllFields(original.GetType())) f.SetValue(a, f.GetValue(original));
+				a.destroyed = false;
+				a.name = original.name + "(Clone)";
+				return a;
+			}
+			var map = new Dictionary<Object, Object>();
+			suspend++;
+			GameObject copy;
+			try
+			{
+				copy = CloneObjects(src, null, map);
+				copy.name = src.name + "(Clone)";
+				foreach (var kv in map.ToArray())
+					if (kv.Key is Component oc && !(oc is Transform)) CopyFields(oc, (Component)kv.Value, map);
+				if (parent == null)
+				{
+					copy.transform.position = src.transform.position;
+					copy.transform.rotation = src.transform.rotation;
+				}
+				else copy.transform.SetParent(parent, worldPositionStays);
+			}
+			finally { suspend--; }
+			if (copy.activeInHierarchy) Activate(copy, true);
+			return original is GameObject ? copy : map[original];
+		}
+
+		static GameObject CloneObjects(GameObject src, Transform parent, Dictionary<Object, Object> map)
+		{
+			var g = new GameObject(src.name);
+			map[src] = g;
+			map[src.transform] = g.transform;
+			g.activeSelfFlag = src.activeSelfFlag;
+			g.tag = src.tag; g.layer = src.layer; g.placeholder = src.placeholder;
+			if (parent != null) g.transform.SetParent(parent, false);
+			g.transform.CopyFrom(src.transform);
+			foreach (var c in src.components)
+			{
+				if (c is Transform || c.destroyed) continue;
+				var nc = AddRaw(g, c.GetType());
+				if (c is Behaviour b) ((Behaviour)nc).SetEnabledRaw(b.enabled);
+				map[c] = nc;
+			}
+			foreach (var ch in src.transform.children) CloneObjects(ch.go, g.transform, map);
+			return g;
+		}
+
+		// Unity's serialization rules: which fields a scene or prefab keeps.
+		static readonly Dictionary<Type, FieldInfo[]> fieldCache = new Dictionary<Type, FieldInfo[]>();
+		static FieldInfo[] AllFields(Type type)
+		{
+			if (fieldCache.TryGetValue(type, out var fs)) return fs;
+			var l = new List<FieldInfo>();
+			for (var t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Object) && t != typeof(object); t = t.BaseType)
+				l.AddRange(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly));
+			return fieldCache[type] = l.ToArray();
+		}
+
+		static readonly Dictionary<FieldInfo, bool> serializedCache = new Dictionary<FieldInfo, bool>();
+		static bool SerializedField(FieldInfo f)
+		{
+			if (!serializedCache.TryGetValue(f, out bool b)) serializedCache[f] = b = SerializedFieldUncached(f);
+			return b;
+		}
+
+		static bool SerializedFieldUncached(FieldInfo f)
+		{
+			if (f.IsStatic || f.IsInitOnly || f.IsLiteral || (f.Attributes & FieldAttributes.NotSerialized) != 0) return false;
+			if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) return false;
+			return SerializableType(f.FieldType, true);
+		}
+
+		static bool SerializableType(Type t, bool allowCollection)
+		{
+			if (t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal)) return true;
+			if (typeof(Object).IsAssignableFrom(t)) return true;
+			if (t.IsArray) return allowCollection && t.GetArrayRank() == 1 && SerializableType(t.GetElementType(), false);
+			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return allowCollection && SerializableType(t.GetGenericArguments()[0], false);
+			if (t.Namespace == "UnityEngine" && !IsGame(t)) return t.IsValueType || t == typeof(AnimationCurve);
+			if (t.IsGenericType || t.IsAbstract || t.IsInterface || typeof(Delegate).IsAssignableFrom(t)) return false;
+			return (t.Attributes & TypeAttributes.Serializable) != 0 && IsGame(t);
+		}
+
+		static void CopyFields(object src, object dst, Dictionary<Object, Object> map)
+		{
+			foreach (var f in AllFields(src.GetType()))
+			{
+				bool stub = !IsGame(f.DeclaringType);
+				if (!stub && !SerializedField(f)) continue;
+				f.SetValue(dst, CopyValue(f.GetValue(src), map, stub, 0));
+			}
+		}
+
+		static object CopyValue(object v, Dictionary<Object, Object> map, bool stub, int depth)
+		{
+			switch (v)
+			{
+				case null: return null;
+				case Object o: return map.TryGetValue(o, out var m) ? m : o;
+				case string _: return v;
+				case AnimationCurve curve: return new AnimationCurve(curve.keys);
+				case Array arr:
+				{
+					var na = Array.CreateInstance(arr.GetType().GetElementType(), arr.Length);
+					for (int i = 0; i < arr.Length; i++) na.SetValue(CopyValue(arr.GetValue(i), map, stub, depth), i);
+					return na;
+				}
+			}
+			var t = v.GetType();
+			if (t.IsValueType) return v;
+			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+			{
+				var nl = (IList)Activator.CreateInstance(t);
+				foreach (var e in (IList)v) nl.Add(CopyValue(e, map, stub, depth));
+				return nl;
+			}
+			if (!stub && depth < 7 && (t.Attributes & TypeAttributes.Serializable) != 0 && IsGame(t))
+			{
+				var n = Activator.CreateInstance(t, true);
+				foreach (var f in AllFields(t)) if (SerializedField(f)) f.SetValue(n, CopyValue(f.GetValue(v), map, false, depth + 1));
+				return n;
+			}
+			return stub ? v : null;
+		}
+
+		// ---------- placeholder filling of serialized fields (scene data is not written) ----------
+		// owner: the component whose object gets the placeholder children; target: it or a nested serializable object.
+		static void Fill(Component owner, object target, int depth)
+		{
+			foreach (var f in AllFields(target.GetType()))
+			{
+				if (!SerializedField(f) || f.FieldType.IsValueType) continue;
+				object cur = f.GetValue(target);
+				if (cur != null)
+				{
+					// a nested serializable object made by a field initializer: its own fields come from the scene too
+					var ct = cur.GetType();
+					if (depth < 7 && !(cur is Object) && !ct.IsArray && !ct.IsGenericType && ct != typeof(string) && ct != typeof(AnimationCurve) && IsGame(ct)) Fill(owner, cur, depth + 1);
+					continue;
+				}
+				var v = Placeholder(owner, f.FieldType, f.Name, depth, true);
+				if (v != null) f.SetValue(target, v);
+			}
+		}
+
+		static object Placeholder(Component owner, Type t, string name, int depth, bool single)
+		{
+			if (t == typeof(string)) return "";
+			if (t == typeof(AnimationCurve)) return new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(1f, 0f));
+			if (t == typeof(GameObject)) return Child(owner, name).gameObject;
+			if (typeof(Component).IsAssignableFrom(t))
+			{
+				if (t.IsAbstract) return null;
+				if (IsPrefab(name)) { var pa = Child(owner, name).gameObject; return pa.GetComponent(t) ?? AddComponent(pa, t); }
+				if (IsGame(t) && single)
+				{
+					foreach (var c in LiveComponents(t)) return c;
+					return new GameObject(t.Name).AddComponent(t);
+				}
+				var child = Child(owner, name);
+				return child.gameObject.GetComponent(t) ?? AddComponent(child.gameObject, t);
+			}
+			if (typeof(Object).IsAssignableFrom(t))
+			{
+				if (t.IsAbstract) return null;
+				var a = (Object)Activator.CreateInstance(t, true);
+				a.name = name;
+				return a;
+			}
+			if (t.IsArray)
+			{
+				var et = t.GetElementType();
+				var arr = Array.CreateInstance(et, PlaceholderArrayLength);
+				if (!et.IsValueType)
+					for (int i = 0; i < arr.Length; i++) arr.SetValue(Placeholder(owner, et, name + "_" + i, depth, false), i);
+				return arr;
+			}
+			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(t);
+			if (depth < 7 && (t.Attributes & TypeAttributes.Serializable) != 0 && IsGame(t) && !t.IsAbstract)
+			{
+				object n;
+				try { n = Activator.CreateInstance(t, true); } catch (MissingMethodException) { return null; }
+				Fill(owner, n, depth + 1);
+				return n;
+			}
+			return null;
+		}
+
+		static bool IsPrefab(string name) => name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0;
+
+		static Transform Child(Component owner, string name)
+		{
+			var g = new GameObject(name) { placeholder = true };
+			if (IsPrefab(name)) { g.asset = true; g.kept = true; }
+			else g.transform.SetParent(owner.transform, false);
+			return g.transform;
+		}
+
+		// ---------- host state ----------
+		internal static void Reset()
+		{
+			foreach (var r in Roots()) DestroyNow(r);
+			objects.Clear(); comps.Clear(); coroutines.Clear(); invokes.Clear(); pendingDestroy.Clear();
+			pendingScene = null; sceneName = ""; sceneIndex = -1; frame = 0;
+			Time.time = 0f; Time.unscaledTime = 0f; Time.frameCount = 0;
+		}
+	}
+}

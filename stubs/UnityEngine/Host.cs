@@ -1,0 +1,139 @@
+// The host's handle on the engine stand-in (not a Unity API): what src/Program.cs and the tests call to run
+// the game as a player would.
+//   Host.Scene(name, rootType)   register a scene and the root component its one object holds (index = order)
+//   Host.Load(name)              load a scene now (drops all but the kept objects, adds the root, sceneLoaded)
+//   Host.Frames(n)               run n frames of 1/60 s
+//   Host.Touch(x, y, held)       a touch at a screen point: Began, `held` frames Stationary, Ended (held+2 frames)
+//   Host.Touch(path, held)       the same on an object (a path as Host.Active lists it): every raycast of the
+//                                touch hits its BoxCollider (a placeholder object gets one, as its missing scene
+//                                data would have it); false when no such active object or its collider is off
+//   Host.Key(key)                a key press: down for one frame, up the next (2 frames)
+//   Host.Active()                every active object with its path, parents first
+//   Host.Path(obj), Host.Find(path)
+//   Host.Quit()                  as the app is left: OnApplicationPause(true), OnApplicationQuit, PlayerPrefs saved
+//   Host.QuitRequested           the game called Application.Quit
+//   Host.Reset()                 drop every object and scene state (tests start afresh)
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public static class Host
+	{
+		public static void Scene(string name, Type root)
+		{
+			int i = Engine.scenes.FindIndex(s => s.Key == name);
+			if (i >= 0) Engine.scenes[i] = new KeyValuePair<string, Type>(name, root);
+			else Engine.scenes.Add(new KeyValuePair<string, Type>(name, root));
+		}
+
+		public static void Load(string name) { Engine.pendingScene = null; Engine.LoadNow(name); }
+
+		public static string CurrentScene => Engine.sceneName;
+
+		public static void Frames(int n)
+		{
+			for (int i = 0; i < n && !Application.isQuitting; i++) Frame();
+		}
+
+		static void Frame()
+		{
+			Engine.Frame();
+			Input.down.Clear();
+			Input.up.Clear();
+		}
+
+		public static void Touch(float x, float y, int held) => TouchAt(new Vector2(x, y), held, null);
+
+		public static bool Touch(string path, int held)
+		{
+			var g = Find(path);
+			var box = g != null ? g.GetComponent<BoxCollider>() : null;
+			if (box == null || !box.enabled) return false;
+			Camera cam = Camera.main;
+			if (cam == null) foreach (var c in Camera.allCameras) { cam = c; break; }
+			Vector3 p = cam != null ? cam.WorldToScreenPoint(box.transform.TransformPoint(box.center)) : new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
+			TouchAt(new Vector2(p.x, p.y), held, box);
+			return true;
+		}
+
+		static void TouchAt(Vector2 p, int held, Collider target)
+		{
+			Physics.forcedHit = target;
+			try
+			{
+				Input.mouse = new Vector3(p.x, p.y, 0);
+				SetTouch(p, TouchPhase.Began);
+				Frame();
+				for (int i = 0; i < held; i++) { SetTouch(p, TouchPhase.Stationary); Frame(); }
+				SetTouch(p, TouchPhase.Ended);
+				Frame();
+			}
+			finally
+			{
+				Input.touches.Clear();
+				Physics.forcedHit = null;
+			}
+		}
+
+		static void SetTouch(Vector2 p, TouchPhase phase)
+		{
+			Input.touches.Clear();
+			Input.touches.Add(new Touch { fingerId = 0, position = p, rawPosition = p, phase = phase, tapCount = 1, deltaTime = Time.deltaTime });
+		}
+
+		public static void Key(KeyCode key)
+		{
+			Input.down.Add(key); Input.held.Add(key);
+			Frame();
+			Input.held.Remove(key); Input.up.Add(key);
+			Frame();
+		}
+
+		public static IEnumerable<KeyValuePair<string, GameObject>> Active()
+		{
+			var list = new List<KeyValuePair<string, GameObject>>();
+			foreach (var r in Engine.Roots()) Walk(r, r.name, list);
+			return list;
+		}
+
+		static void Walk(GameObject g, string path, List<KeyValuePair<string, GameObject>> list)
+		{
+			if (!g.activeInHierarchy) return;
+			list.Add(new KeyValuePair<string, GameObject>(path, g));
+			foreach (var ch in g.transform.children.ToArray()) Walk(ch.go, path + "/" + ch.go.name, list);
+		}
+
+		public static string Path(GameObject g) => Engine.Path(g);
+
+		public static GameObject Find(string path)
+		{
+			foreach (var kv in Active()) if (kv.Key == path) return kv.Value;
+			return null;
+		}
+
+		public static bool QuitRequested => Application.isQuitting;
+
+		static bool quit;
+
+		// Once only; also after the game's own Application.Quit.
+		public static void Quit()
+		{
+			if (quit) return;
+			quit = true;
+			Engine.Broadcast("OnApplicationPause", true);
+			Engine.Broadcast("OnApplicationQuit");
+			PlayerPrefs.SaveIfLoaded();
+			Application.isQuitting = true;
+		}
+
+		public static void Reset()
+		{
+			Engine.Reset();
+			PlayerPrefs.Forget();
+			Application.isQuitting = false;
+			quit = false;
+			Input.touches.Clear(); Input.down.Clear(); Input.up.Clear(); Input.held.Clear();
+		}
+	}
+}

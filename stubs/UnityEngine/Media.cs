@@ -1,0 +1,232 @@
+// Stand-in for Unity's media and devices: AudioClip (keeps its samples), AudioSource (play state only, no
+// sound), Microphone (no device), textures (blank pixels; PNG encode/decode of the size only),
+// WebCamTexture (no camera), Compass and LocationService (no readings), TouchScreenKeyboard (no keyboard
+// appears: text stays as given, never done) and Handheld.
+using System;
+using System.IO;
+using System.IO.Compression;
+
+namespace UnityEngine
+{
+	public sealed class AudioClip : Object
+	{
+		float[] data = new float[0];
+		public int samples { get; private set; }
+		public int channels { get; private set; } = 1;
+		public int frequency { get; private set; } = 44100;
+		public float length => frequency > 0 ? (float)samples / frequency : 0f;
+		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+		{
+			var c = new AudioClip { samples = lengthSamples, channels = channels, frequency = frequency };
+			c.name = name;
+			c.data = new float[lengthSamples * channels];
+			return c;
+		}
+		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool _3D, bool stream) => Create(name, lengthSamples, channels, frequency, stream);
+		public bool SetData(float[] d, int offsetSamples)
+		{
+			int at = offsetSamples * channels;
+			for (int i = 0; i < d.Length && at + i < data.Length; i++) data[at + i] = d[i];
+			return true;
+		}
+		public bool GetData(float[] d, int offsetSamples)
+		{
+			int at = offsetSamples * channels;
+			for (int i = 0; i < d.Length; i++) d[i] = at + i < data.Length ? data[at + i] : 0f;
+			return true;
+		}
+	}
+
+	// Nothing is heard: a clip "plays" for its length in frame time (forever when looping).
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public float volume = 1f;
+		public float pitch = 1f;
+		public bool loop;
+		public bool mute;
+		public bool playOnAwake = true;
+		public float panStereo;
+		public float spatialBlend;
+		public float time;
+		float endsAt = -1f;
+		bool paused;
+		public bool isPlaying => !paused && endsAt >= 0f && (loop || Time.time < endsAt);
+		public void Play() { paused = false; endsAt = Time.time + (clip != null ? clip.length : 0f); }
+		public void Play(ulong delay) => Play();
+		public void PlayOneShot(AudioClip c) { }
+		public void PlayOneShot(AudioClip c, float volumeScale) { }
+		public void Stop() { endsAt = -1f; paused = false; }
+		public void Pause() { if (isPlaying) paused = true; }
+		public void UnPause() { paused = false; }
+	}
+
+	public static class Microphone
+	{
+		public static string[] devices => new string[0];
+		public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) => null;
+		public static void End(string deviceName) { }
+		public static bool IsRecording(string deviceName) => false;
+		public static int GetPosition(string deviceName) => 0;
+	}
+
+	public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7 }
+	public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
+	public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
+
+	public class Texture : Object
+	{
+		internal int w, h;
+		public virtual int width { get => w; set => w = value; }
+		public virtual int height { get => h; set => h = value; }
+		public FilterMode filterMode;
+		public TextureWrapMode wrapMode;
+	}
+
+	public sealed class Texture2D : Texture
+	{
+		public TextureFormat format { get; private set; }
+		public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
+		public Texture2D(int width, int height, TextureFormat format, bool mipChain) { w = width; h = height; this.format = format; }
+		internal Texture2D() { w = 2; h = 2; format = TextureFormat.RGBA32; }
+		public void Apply() { }
+		public void Apply(bool updateMipmaps) { }
+		public void ReadPixels(Rect source, int destX, int destY) { }
+		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
+		public Color GetPixel(int x, int y) => Color.clear;
+		public void SetPixel(int x, int y, Color c) { }
+		public bool Resize(int width, int height) { w = width; h = height; return true; }
+		public byte[] EncodeToPNG() => Png.Blank(w, h);
+		public byte[] EncodeToJPG() => Png.Blank(w, h);
+		public byte[] EncodeToJPG(int quality) => Png.Blank(w, h);
+		// Reads a PNG's size (pixels are not kept).
+		public bool LoadImage(byte[] data)
+		{
+			if (!Png.Size(data, out int pw, out int ph)) return false;
+			w = pw; h = ph;
+			return true;
+		}
+		public bool LoadImage(byte[] data, bool markNonReadable) => LoadImage(data);
+	}
+
+	public sealed class RenderTexture : Texture
+	{
+		public static RenderTexture active { get; set; }
+		public int depth;
+		public int antiAliasing = 1;
+		public RenderTexture(int width, int height, int depth) { w = width; h = height; this.depth = depth; }
+		public bool Create() => true;
+		public void Release() { }
+	}
+
+	// A PNG file of blank (transparent) pixels, and a PNG header reader.
+	internal static class Png
+	{
+		static readonly uint[] crcTable = MakeCrc();
+		static uint[] MakeCrc()
+		{
+			var t = new uint[256];
+			for (uint n = 0; n < 256; n++) { uint c = n; for (int k = 0; k < 8; k++) c = (c & 1) != 0 ? 0xEDB88320u ^ (c >> 1) : c >> 1; t[n] = c; }
+			return t;
+		}
+		static void Chunk(Stream s, string type, byte[] data)
+		{
+			var len = BitConverter.GetBytes(data.Length); Array.Reverse(len); s.Write(len, 0, 4);
+			var td = new byte[4 + data.Length];
+			for (int i = 0; i < 4; i++) td[i] = (byte)type[i];
+			Array.Copy(data, 0, td, 4, data.Length);
+			s.Write(td, 0, td.Length);
+			uint c = 0xFFFFFFFFu;
+			foreach (var b in td) c = crcTable[(c ^ b) & 0xFF] ^ (c >> 8);
+			var cb = BitConverter.GetBytes(c ^ 0xFFFFFFFFu); Array.Reverse(cb); s.Write(cb, 0, 4);
+		}
+		internal static byte[] Blank(int width, int height)
+		{
+			width = Math.Max(1, width); height = Math.Max(1, height);
+			var ms = new MemoryStream();
+			ms.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, 0, 8);
+			var ihdr = new byte[13];
+			ihdr[0] = (byte)(width >> 24); ihdr[1] = (byte)(width >> 16); ihdr[2] = (byte)(width >> 8); ihdr[3] = (byte)width;
+			ihdr[4] = (byte)(height >> 24); ihdr[5] = (byte)(height >> 16); ihdr[6] = (byte)(height >> 8); ihdr[7] = (byte)height;
+			ihdr[8] = 8; ihdr[9] = 6; // 8-bit RGBA
+			Chunk(ms, "IHDR", ihdr);
+			var raw = new byte[(width * 4 + 1) * height]; // filter byte 0 and zero pixels on each row
+			var z = new MemoryStream();
+			using (var zs = new ZLibStream(z, CompressionLevel.Optimal, true)) zs.Write(raw, 0, raw.Length);
+			Chunk(ms, "IDAT", z.ToArray());
+			Chunk(ms, "IEND", new byte[0]);
+			return ms.ToArray();
+		}
+		internal static bool Size(byte[] d, out int width, out int height)
+		{
+			width = height = 0;
+			if (d == null || d.Length < 24 || d[0] != 137 || d[1] != 80 || d[2] != 78 || d[3] != 71) return false;
+			width = (d[16] << 24) | (d[17] << 16) | (d[18] << 8) | d[19];
+			height = (d[20] << 24) | (d[21] << 16) | (d[22] << 8) | d[23];
+			return true;
+		}
+	}
+
+	public struct WebCamDevice
+	{
+		public string name { get; internal set; }
+		public bool isFrontFacing { get; internal set; }
+	}
+
+	public sealed class WebCamTexture : Texture
+	{
+		public static WebCamDevice[] devices => new WebCamDevice[0];
+		public string deviceName;
+		public bool isPlaying { get; private set; }
+		public bool didUpdateThisFrame => false;
+		public int videoRotationAngle => 0;
+		public bool videoVerticallyMirrored => false;
+		public WebCamTexture() { }
+		public WebCamTexture(string deviceName) { this.deviceName = deviceName; }
+		public WebCamTexture(string deviceName, int requestedWidth, int requestedHeight) { this.deviceName = deviceName; w = requestedWidth; h = requestedHeight; }
+		// No camera: playing shows nothing.
+		public void Play() { isPlaying = false; }
+		public void Stop() { isPlaying = false; }
+		public void Pause() { isPlaying = false; }
+		public Color[] GetPixels() => new Color[0];
+	}
+
+	public class Compass
+	{
+		public bool enabled { get; set; }
+		public float magneticHeading => 0f;
+		public float trueHeading => 0f;
+		public double timestamp => 0;
+	}
+
+	public enum LocationServiceStatus { Stopped = 0, Initializing = 1, Running = 2, Failed = 3 }
+	public class LocationService
+	{
+		public bool isEnabledByUser => false;
+		public LocationServiceStatus status => LocationServiceStatus.Stopped;
+		public void Start() { }
+		public void Stop() { }
+	}
+
+	public enum TouchScreenKeyboardType { Default = 0, ASCIICapable = 1, NumbersAndPunctuation = 2, URL = 3, NumberPad = 4, PhonePad = 5, NamePhonePad = 6, EmailAddress = 7 }
+
+	// No on-screen keyboard here: the text stays as opened, and the keyboard is never done.
+	public class TouchScreenKeyboard
+	{
+		public string text { get; set; }
+		public bool active { get; set; }
+		public bool done => false;
+		public bool wasCanceled => false;
+		public static bool hideInput;
+		public static bool isSupported => true;
+		public static bool visible => false;
+		TouchScreenKeyboard(string text) { this.text = text ?? ""; active = true; }
+		public static TouchScreenKeyboard Open(string text) => new TouchScreenKeyboard(text);
+		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType) => new TouchScreenKeyboard(text);
+		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection) => new TouchScreenKeyboard(text);
+		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline) => new TouchScreenKeyboard(text);
+		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure) => new TouchScreenKeyboard(text);
+		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert) => new TouchScreenKeyboard(text);
+		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert, string textPlaceholder) => new TouchScreenKeyboard(text);
+	}
+}
