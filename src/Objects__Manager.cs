@@ -797,7 +797,8 @@ public class Objects__Manager : MyBehaviour {
 		int Objects_Id = Object_Id__By__Kind_Parent(Kind_Id, Parent_Name, Parent_Id);
 
 		if (Objects_Id >= 0) {
-			kinds[Kind_Id].objects[Objects_Id].motorcycle.Light_Set(Step);
+			if (term.Car(Kind_Id)) kinds[Kind_Id].objects[Objects_Id].car.Light_Set(Step);
+			else kinds[Kind_Id].objects[Objects_Id].motorcycle.Light_Set(Step);
 		}
 	}
 

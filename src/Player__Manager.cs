@@ -73,6 +73,8 @@ public class Player__Manager : MyBehaviour
         True(ref phy.is_Refresh);                               // 3) 변수 - '캐릭터 물리 재설정 신호' 변경
         Direction_Random();                                     // 4) 방향 - 랜덤 방향 적용
         Speed_Zero();                                           // 5) 속도 - 속도 값 강제 0으로 변경
+        // The loaded start tile (Data__Load) becomes the world position, on the tile's centre column.
+        Set(ref phy.position.world, MyExtension.TPS(phy.position.tile) + mag.character.position.start_Up_Offset);
 
         // The 2 is passed straight to the physics manager as a start-position argument.
         mag.physics.State_Start_Position_Offset(ref phy, 2);    // 6) 위치 - '캐릭터 물리 재설정' + 월드 좌표 옵셋

@@ -80,12 +80,11 @@ public class UI__Gameplay__Tile_Edit : MyBehaviour {
 
 	/// <summary>
 	/// Edits are recorded only in single play, so the mode opens only there, and not while an
-	/// instrument or the tutorial holds the screen.
+	/// instrument holds the screen.
 	/// </summary>
 	public bool Term__Start() {
 		if(mag.multi.Term_Single_Mode()
 		&& !gp.Term__Instrument()
-		&& !mag.tutorial.active
 		)
 			return true;
 

@@ -180,6 +180,13 @@ public class UI__Menu__Get_Candy : MyBehaviour
     {
         for (int i = 0; i < button_Objs.Length; i++)
         {
+            // Slots past the free pack are hidden, as the shop hides slots past its buttons.
+            if (i > _button._id.free)
+            {
+                False(button_Objs[i]);
+                continue;
+            }
+
             True(button_Objs[i]);
 
             if (i == _button._id.free)

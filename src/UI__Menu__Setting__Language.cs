@@ -54,6 +54,8 @@ public void _Start() {
 
   False (mag.ui.menu.item_Page_Root);
 
+  Layout_Page_Button (cls.page__Button__Roots, cls.page__Button__Objs, mag.ui.menu.page.button.position_X);
+
   // The page opens on the one that holds the current language.
   page = 1 + Global.setting.language / cls.button_Objs.Length;
 
@@ -149,6 +151,7 @@ public void Input_Button (int Id) {
     // The title and the close button follow the new text and layout direction.
     mag.ui.menu.Button_Close (mag.ui.menu._close.back);
     mag.ui.menu.Title        (title);
+    Layout_Page_Button (cls.page__Button__Roots, cls.page__Button__Objs, mag.ui.menu.page.button.position_X);
 
     Refresh ();
 

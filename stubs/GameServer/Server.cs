@@ -1,7 +1,7 @@
 // Stand-in for the game's PHP server (http://api.game-server.example/): a small HttpListener bound to
 // 127.0.0.1 that answers every endpoint of _Path.url.server the game calls through WWW/WWWForm, in the
 // reply forms its callers parse ("Status¤record¤record", fields split by '¦'). It keeps its data in
-// files under the folder it is given (see Store.cs) and serves version/ and creation/world_cloud/ files
+// files under the folder it is given (Accounts.cs, Worlds.cs) and serves version/ and creation/world_cloud/ files
 // from that folder. Start: dotnet run --project stubs/GameServer -- [port] [dataDir]
 // (or env GAME_SERVER_PORT, default 8085, and GAME_SERVER_DATA, default ./server-data).
 using System;

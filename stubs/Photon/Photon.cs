@@ -187,6 +187,14 @@ public static class PhotonNetwork
 		connection++;
 	}
 
+	/// <summary>For tests only: the cloud as a fresh process finds it (no rooms, not connected).</summary>
+	public static void Reset()
+	{
+		Disconnect();
+		rooms.Clear();
+		pending.Clear();
+	}
+
 	private static bool Term__On_Master()
 	{
 		return room == null && (connectionStateDetailed == ClientState.ConnectedToMaster || connectionStateDetailed == ClientState.JoinedLobby);

@@ -1,7 +1,8 @@
 // Stand-in for the Google Play in-app billing plug-in (GoogleIAB, GoogleIABManager, GooglePurchase,
 // GoogleSkuInfo). No store is reached: billing is supported, the inventory is empty (no purchases, no
-// prices) and every purchase fails, unless a test's own call to SetTestPurchase has set one. As on the
-// phone, each answer comes as an event on a later frame.
+// prices) and every purchase fails, unless a test's own call to SetTestPurchase has set one (the store then
+// lists that product at the test's price, and its next purchase succeeds). As on the phone, each answer
+// comes as an event on a later frame.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -47,22 +48,42 @@ public static class GoogleIABManager
 	}
 
 	internal static void Billing_Supported() { Later(() => billingSupportedEvent?.Invoke()); }
-	internal static void Query_Inventory_Succeeded() { Later(() => queryInventorySucceededEvent?.Invoke(new List<GooglePurchase>(), new List<GoogleSkuInfo>())); }
+	internal static void Query_Inventory_Succeeded(List<GoogleSkuInfo> Skus) { Later(() => queryInventorySucceededEvent?.Invoke(new List<GooglePurchase>(), Skus)); }
 	internal static void Purchase_Succeeded(GooglePurchase Purchase) { Later(() => purchaseSucceededEvent?.Invoke(Purchase)); }
 	internal static void Purchase_Failed(string Error, int Response) { Later(() => purchaseFailedEvent?.Invoke(Error, Response)); }
 	internal static void Consume_Succeeded(GooglePurchase Purchase) { Later(() => consumePurchaseSucceededEvent?.Invoke(Purchase)); }
 	internal static void Consume_Failed(string Error) { Later(() => consumePurchaseFailedEvent?.Invoke(Error)); }
+
+	// A fresh process: no listeners, nothing waiting.
+	internal static void Reset()
+	{
+		billingSupportedEvent = null; billingNotSupportedEvent = null;
+		queryInventorySucceededEvent = null; queryInventoryFailedEvent = null;
+		purchaseCompleteAwaitingVerificationEvent = null; purchaseSucceededEvent = null; purchaseFailedEvent = null;
+		consumePurchaseSucceededEvent = null; consumePurchaseFailedEvent = null;
+		pending.Clear();
+	}
 }
 
 public static class GoogleIAB
 {
-	// Product ids a test has set as paid (the only way a purchase succeeds), and those bought since.
-	private static readonly HashSet<string> test_Purchases = new HashSet<string>();
+	// Product ids a test has set as paid, with their prices (the only way a purchase succeeds), and those
+	// bought since.
+	private static readonly Dictionary<string, string> test_Purchases = new Dictionary<string, string>();
 	private static readonly HashSet<string> owned = new HashSet<string>();
 	private static bool ready;
 
-	/// <summary>For tests only: the next purchase of this product succeeds.</summary>
-	public static void SetTestPurchase(string productId) { test_Purchases.Add(productId); }
+	/// <summary>For tests only: the store lists this product at this price, and its next purchase succeeds.</summary>
+	public static void SetTestPurchase(string productId, string price) { test_Purchases[productId] = price; }
+
+	/// <summary>For tests only: billing as a fresh process finds it (the game's Init listens again).</summary>
+	public static void Reset()
+	{
+		test_Purchases.Clear();
+		owned.Clear();
+		ready = false;
+		GoogleIABManager.Reset();
+	}
 
 	public static void init(string publicKey)
 	{
@@ -72,7 +93,14 @@ public static class GoogleIAB
 
 	public static void queryInventory(string[] skus)
 	{
-		if (ready) { GoogleIABManager.Query_Inventory_Succeeded(); }
+		if (!ready) { return; }
+		List<GoogleSkuInfo> listed = new List<GoogleSkuInfo>();
+		foreach (string sku in skus)
+		{
+			string price;
+			if (test_Purchases.TryGetValue(sku, out price)) { listed.Add(new GoogleSkuInfo { productId = sku, price = price }); }
+		}
+		GoogleIABManager.Query_Inventory_Succeeded(listed);
 	}
 
 	public static void purchaseProduct(string sku)

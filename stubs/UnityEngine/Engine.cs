@@ -19,8 +19,41 @@ namespace UnityEngine
 		// How many elements a null serialized array field gets when it is filled with placeholders.
 		internal const int PlaceholderArrayLength = 8;
 
+		// The array sizes the game's scenes had, which its code assumes (it fixes these counts elsewhere);
+		// scene data is otherwise not written. Keyed by "DeclaringType.field" (nested types joined by '.');
+		// the other arrays get PlaceholderArrayLength.
+		static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>
+		{
+			// the dressing slot's hat and body layers: depth tables sized by _Sprite._player_Image.number.hats,
+			// _Dressing._body.sprite.number.upper and _Sprite._player_Image.number.body.lowers
+			["UI__Dressing_Slot__Hat.hat_Lower_Objs"] = 4, ["UI__Dressing_Slot__Hat.hat_Lower_Sprites"] = 4,
+			["UI__Dressing_Slot__Hat.hat_Upper_Objs"] = 4, ["UI__Dressing_Slot__Hat.hat_Upper_Sprites"] = 4,
+			["UI__Dressing_Slot__Body.body_Upper_Pivots"] = 5, ["UI__Dressing_Slot__Body.body_Upper_Objs"] = 5, ["UI__Dressing_Slot__Body.body_Upper_Sprites"] = 5,
+			["UI__Dressing_Slot__Body.body_Middle_Pivots"] = 5, ["UI__Dressing_Slot__Body.body_Middle_Objs"] = 5, ["UI__Dressing_Slot__Body.body_Middle_Sprites"] = 5,
+			["UI__Dressing_Slot__Body.body_Lower_Pivots"] = 2, ["UI__Dressing_Slot__Body.body_Lower_Objs"] = 2, ["UI__Dressing_Slot__Body.body_Lower_Sprites"] = 2,
+			// a character's own head and body images: the same tables, and eyes parts by _Sprite._player_Image.number.eyes_Parts
+			["Player__Image__Head.hat_Lower_Objs"] = 4, ["Player__Image__Head.hat_Lower_Sprites"] = 4,
+			["Player__Image__Head.hat_Upper_Objs"] = 4, ["Player__Image__Head.hat_Upper_Sprites"] = 4,
+			["Player__Image__Head.eyes_Parts_Pivots"] = 3, ["Player__Image__Head.eyes_Parts_Objs"] = 3, ["Player__Image__Head.eyes_Parts_Sprites"] = 3,
+			["Player__Image.body_Upper_Pivots"] = 5, ["Player__Image.body_Upper_Objs"] = 5, ["Player__Image.body_Upper_Sprites"] = 5,
+			["Player__Image.body_Middle_Pivots"] = 5, ["Player__Image.body_Middle_Objs"] = 5, ["Player__Image.body_Middle_Sprites"] = 5,
+			["Player__Image.body_Lower_Pivots"] = 2, ["Player__Image.body_Lower_Objs"] = 2, ["Player__Image.body_Lower_Sprites"] = 2,
+			// the tile menu's slots: UI__Menu__Tile.type.slot_Number and item.slot_Number
+			["UI__Menu__Tile.type_Slot_Objs"] = 7, ["UI__Menu__Tile.type_Slot_Border_Sprites"] = 7, ["UI__Menu__Tile.type_Slot_Bg_Sprites"] = 7,
+			["UI__Menu__Tile.item_Slot_Objs"] = 18, ["UI__Menu__Tile.item_Slot_Border_Sprites"] = 18, ["UI__Menu__Tile.item_Slot_Bg_Sprites"] = 18,
+			["UI__Menu__Tile.item__Slot__Expand__Roots"] = 18, ["UI__Menu__Tile.item__Slot__Expand__Sprites"] = 18,
+			["UI__Menu__Tile.item_Slot_Currency_Objs"] = 18, ["UI__Menu__Tile.item_Slot_Lock_Objs"] = 18, ["UI__Menu__Tile.item_Slot_Price_Labels"] = 18,
+			// the tile atlases, indexed by _Tile.altas_Type (number: 12)
+			["Init__Db__Tile.altas"] = 12,
+			// an object's sprites, one field for every kind's prefab: the most a kind numbers (Objects__Horse's __sprite._id,
+			// 22; Objects__Car's __sprite.id.number 17, the motorcycle's 11)
+			["Objects__Main.sprites"] = 22,
+		};
+
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<Component> comps = new List<Component>();
+		// the MonoBehaviours whose type answers Start, Update or LateUpdate: the only ones a frame visits
+		static readonly List<Component> framed = new List<Component>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
 		static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
@@ -50,7 +83,7 @@ namespace UnityEngine
 		internal static int RootIndex(GameObject g)
 		{
 			int i = 0;
-			foreach (var o in objects) { if (o == g) return i; if (o.transform.parent == null) i++; }
+			foreach (var o in objects) { if (o == g) return i; if (o.transform.parent == null && !o.destroyed) i++; }
 			return -1;
 		}
 
@@ -80,6 +113,12 @@ namespace UnityEngine
 		{
 			var m = FindMethod(c.GetType(), name, arg != null);
 			if (m == null) return false;
+			Invoke(c, m, arg);
+			return true;
+		}
+
+		static void Invoke(Component c, MethodInfo m, object arg)
+		{
 			var ps = m.GetParameters();
 			object[] args = ps.Length == 0 ? null : new[] { arg ?? (ps[0].ParameterType.IsValueType ? Activator.CreateInstance(ps[0].ParameterType) : null) };
 			try
@@ -88,7 +127,16 @@ namespace UnityEngine
 				if (r is IEnumerator e && c is MonoBehaviour mb) StartCoroutine(mb, e);
 			}
 			catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException ?? ex); }
-			return true;
+		}
+
+		// The frame messages a component type answers (looked up once a type).
+		class Messages { public MethodInfo start, update, lateUpdate; public bool any => start != null || update != null || lateUpdate != null; }
+		static readonly Dictionary<Type, Messages> messages = new Dictionary<Type, Messages>();
+		static Messages MessagesOf(Type t)
+		{
+			if (!messages.TryGetValue(t, out var m))
+				messages[t] = m = new Messages { start = Find(t, "Start", 0), update = Find(t, "Update", 0), lateUpdate = Find(t, "LateUpdate", 0) };
+			return m;
 		}
 
 		internal static bool SendMessage(GameObject g, string name, object arg)
@@ -115,6 +163,7 @@ namespace UnityEngine
 			c.go = g;
 			g.components.Add(c);
 			comps.Add(c);
+			if (c is MonoBehaviour && MessagesOf(type).any) framed.Add(c);
 			return c;
 		}
 
@@ -177,14 +226,28 @@ namespace UnityEngine
 			Time.unscaledTime += Time.unscaledDeltaTime;
 			Time.realtimeSinceStartup = Time.unscaledTime;
 			BeforeFrame?.Invoke();
-			foreach (var c in comps.ToArray())
-				if (c is MonoBehaviour b && c.awoken && !c.started && !c.destroyed && b.isActiveAndEnabled) { c.started = true; Call(c, "Start"); }
-			foreach (var c in comps.ToArray())
-				if (c is MonoBehaviour b && c.started && !c.destroyed && b.isActiveAndEnabled) Call(c, "Update");
+			var all = framed.ToArray();
+			foreach (var c in all)
+				if (!c.started && c.awoken && c is MonoBehaviour b && !c.destroyed && b.isActiveAndEnabled)
+				{
+					c.started = true;
+					var m = MessagesOf(c.GetType()).start;
+					if (m != null) Invoke(c, m, null);
+				}
+			foreach (var c in all)
+			{
+				if (!c.started) continue;
+				var m = MessagesOf(c.GetType()).update;
+				if (m != null && !c.destroyed && ((Behaviour)c).isActiveAndEnabled) Invoke(c, m, null);
+			}
 			RunInvokes();
 			RunCoroutines();
-			foreach (var c in comps.ToArray())
-				if (c is MonoBehaviour b && c.started && !c.destroyed && b.isActiveAndEnabled) Call(c, "LateUpdate");
+			foreach (var c in framed.ToArray())
+			{
+				if (!c.started) continue;
+				var m = MessagesOf(c.GetType()).lateUpdate;
+				if (m != null && !c.destroyed && ((Behaviour)c).isActiveAndEnabled) Invoke(c, m, null);
+			}
 			AfterFrame?.Invoke();
 			RunDestroys();
 			if (pendingScene != null) { var s = pendingScene; pendingScene = null; LoadNow(s); }
@@ -300,13 +363,40 @@ namespace UnityEngine
 
 		static void RunDestroys()
 		{
-			foreach (var p in pendingDestroy.ToArray())
-				if (Time.time >= p.Value - 1e-5f) { pendingDestroy.Remove(p); DestroyNow(p.Key); }
+			destroying++;
+			try
+			{
+				foreach (var p in pendingDestroy.ToArray())
+					if (Time.time >= p.Value - 1e-5f) { pendingDestroy.Remove(p); DestroyNow(p.Key); }
+			}
+			finally { if (--destroying == 0) Compact(); }
 		}
+
+		// Destroyed objects and components leave the registries in one pass when the outermost destroy ends
+		// (a scene holds some 10^5 objects: one removal each would be quadratic).
+		static int destroying;
+		static bool compact;
 
 		internal static void DestroyNow(Object obj)
 		{
 			if (obj == null) return;
+			destroying++;
+			compact = true;
+			try { DestroyOne(obj); }
+			finally { if (--destroying == 0) Compact(); }
+		}
+
+		static void Compact()
+		{
+			if (!compact) return;
+			compact = false;
+			comps.RemoveAll(c => c.destroyed);
+			framed.RemoveAll(c => c.destroyed);
+			objects.RemoveAll(o => o.destroyed);
+		}
+
+		static void DestroyOne(Object obj)
+		{
 			if (obj is GameObject g)
 			{
 				if (g.activeInHierarchy) Activate(g, false);
@@ -314,14 +404,13 @@ namespace UnityEngine
 				g.transform.parentT?.children.Remove(g.transform);
 				g.transform.parentT = null;
 			}
-			else if (obj is Transform t) DestroyNow(t.go);
+			else if (obj is Transform t) DestroyOne(t.go);
 			else if (obj is Component c)
 			{
 				if (c is MonoBehaviour b && c.awoken && b.enabled && c.go.activeInHierarchy) Call(c, "OnDisable");
 				if (c is MonoBehaviour && c.awoken) Call(c, "OnDestroy");
 				c.destroyed = true;
 				c.go.components.Remove(c);
-				comps.Remove(c);
 				if (c is MonoBehaviour mb) { StopAllCoroutines(mb); CancelInvoke(mb, null); }
 			}
 			else obj.destroyed = true;
@@ -338,10 +427,8 @@ namespace UnityEngine
 					StopAllCoroutines(mb); CancelInvoke(mb, null);
 				}
 				c.destroyed = true;
-				comps.Remove(c);
 			}
 			g.destroyed = true;
-			objects.Remove(g);
 		}
 
 		internal static void Keep(Object target)
@@ -357,16 +444,16 @@ namespace UnityEngine
 			{
 				string p = name.TrimStart('/');
 				foreach (var o in objects.ToArray())
-					if (o.activeInHierarchy && (Path(o) == p || (!name.StartsWith("/") && Path(o).EndsWith("/" + p)))) return o;
+					if (!o.destroyed && o.activeInHierarchy && (Path(o) == p || (!name.StartsWith("/") && Path(o).EndsWith("/" + p)))) return o;
 				return null;
 			}
-			foreach (var o in objects.ToArray()) if (o.activeInHierarchy && o.name == name) return o;
+			foreach (var o in objects.ToArray()) if (!o.destroyed && o.activeInHierarchy && o.name == name) return o;
 			return null;
 		}
 
 		internal static GameObject FindWithTag(string tag)
 		{
-			foreach (var o in objects.ToArray()) if (o.activeInHierarchy && o.tag == tag) return o;
+			foreach (var o in objects.ToArray()) if (!o.destroyed && o.activeInHierarchy && o.tag == tag) return o;
 			return null;
 		}
 
@@ -382,7 +469,9 @@ namespace UnityEngine
 		{
 			int idx = scenes.FindIndex(s => s.Key == name);
 			if (idx < 0) { Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been registered."); return; }
-			foreach (var r in Roots()) if (!r.kept) DestroyNow(r);
+			destroying++;
+			try { foreach (var r in Roots()) if (!r.kept) DestroyNow(r); }
+			finally { if (--destroying == 0) Compact(); }
 			foreach (var p in pendingDestroy.ToArray()) if (p.Key == null) pendingDestroy.Remove(p);
 			sceneName = name;
 			sceneIndex = idx;
@@ -539,12 +628,12 @@ namespace UnityEngine
 					if (depth < 7 && !(cur is Object) && !ct.IsArray && !ct.IsGenericType && ct != typeof(string) && ct != typeof(AnimationCurve) && IsGame(ct)) Fill(owner, cur, depth + 1);
 					continue;
 				}
-				var v = Placeholder(owner, f.FieldType, f.Name, depth, true);
+				var v = Placeholder(owner, f.FieldType, f.Name, depth, true, f.DeclaringType.FullName.Replace('+', '.') + "." + f.Name);
 				if (v != null) f.SetValue(target, v);
 			}
 		}
 
-		static object Placeholder(Component owner, Type t, string name, int depth, bool single)
+		static object Placeholder(Component owner, Type t, string name, int depth, bool single, string key = null)
 		{
 			if (t == typeof(string)) return "";
 			if (t == typeof(AnimationCurve)) return new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(1f, 0f));
@@ -571,7 +660,7 @@ namespace UnityEngine
 			if (t.IsArray)
 			{
 				var et = t.GetElementType();
-				var arr = Array.CreateInstance(et, PlaceholderArrayLength);
+				var arr = Array.CreateInstance(et, key != null && ArrayLengths.TryGetValue(key, out int n) ? n : PlaceholderArrayLength);
 				if (!et.IsValueType)
 					for (int i = 0; i < arr.Length; i++) arr.SetValue(Placeholder(owner, et, name + "_" + i, depth, false), i);
 				return arr;
@@ -600,10 +689,58 @@ namespace UnityEngine
 		// ---------- host state ----------
 		internal static void Reset()
 		{
-			foreach (var r in Roots()) DestroyNow(r);
-			objects.Clear(); comps.Clear(); coroutines.Clear(); invokes.Clear(); pendingDestroy.Clear();
+			destroying++;
+			try { foreach (var r in Roots()) DestroyNow(r); }
+			finally { destroying--; }
+			objects.Clear(); comps.Clear(); framed.Clear(); coroutines.Clear(); invokes.Clear(); pendingDestroy.Clear();
 			pendingScene = null; sceneName = ""; sceneIndex = -1; frame = 0;
 			Time.time = 0f; Time.unscaledTime = 0f; Time.frameCount = 0;
+			ResetGameStatics();
+		}
+
+		// A fresh start as a new process has it: the static fields of the game's types (the assembly of the
+		// registered scenes' roots) back to their initial values. The game's Init runs once a process and
+		// releases some static tables once it has copied them (e.g. _Task._reward), so a second start needs this.
+		// Each type's initializer runs again (through IL: reflection skips an initializer that has run); readonly
+		// fields keep their objects, which compiled code may hold.
+		static void ResetGameStatics()
+		{
+			var game = scenes.Select(s => s.Value?.Assembly).FirstOrDefault(a => a != null);
+			if (game == null) return;
+			var types = game.GetTypes().Where(t => !t.ContainsGenericParameters).ToArray();
+			var kept = new List<KeyValuePair<FieldInfo, object>>();
+			foreach (var t in types)
+				foreach (var f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (f.IsLiteral || (f.Attributes & FieldAttributes.HasFieldRVA) != 0) continue;
+					if (f.IsInitOnly) { if (t.TypeInitializer != null) kept.Add(new KeyValuePair<FieldInfo, object>(f, f.GetValue(null))); }
+					else f.SetValue(null, null);
+				}
+			foreach (var t in types)
+			{
+				if (t.TypeInitializer == null) continue;
+				try { RunIL(t.Module, il => il.Emit(System.Reflection.Emit.OpCodes.Call, t.TypeInitializer)).Invoke(null); }
+				catch (Exception ex) { Debug.LogError("static reset of " + t.FullName + ": " + ex.Message); }
+			}
+			foreach (var kv in kept)
+			{
+				var f = kv.Key;
+				RunIL(f.Module, il =>
+				{
+					il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+					il.Emit(System.Reflection.Emit.OpCodes.Unbox_Any, f.FieldType);
+					il.Emit(System.Reflection.Emit.OpCodes.Stsfld, f);
+				}).Invoke(kv.Value);
+			}
+		}
+
+		static Action<object> RunIL(Module module, Action<System.Reflection.Emit.ILGenerator> body)
+		{
+			var dm = new System.Reflection.Emit.DynamicMethod("reset", null, new[] { typeof(object) }, module, true);
+			var il = dm.GetILGenerator();
+			body(il);
+			il.Emit(System.Reflection.Emit.OpCodes.Ret);
+			return (Action<object>)dm.CreateDelegate(typeof(Action<object>));
 		}
 	}
 }

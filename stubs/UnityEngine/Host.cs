@@ -12,7 +12,9 @@
 //   Host.Path(obj), Host.Find(path)
 //   Host.Quit()                  as the app is left: OnApplicationPause(true), OnApplicationQuit, PlayerPrefs saved
 //   Host.QuitRequested           the game called Application.Quit
-//   Host.Reset()                 drop every object and scene state (tests start afresh)
+//   Host.Reset()                 drop every object and scene state, and set the game's static fields back to
+//                                their initial values (tests start afresh, as in a new process)
+//   Host.Exceptions              how many exceptions the frames' callbacks have logged so far
 using System;
 using System.Collections.Generic;
 
@@ -30,6 +32,8 @@ namespace UnityEngine
 		public static void Load(string name) { Engine.pendingScene = null; Engine.LoadNow(name); }
 
 		public static string CurrentScene => Engine.sceneName;
+
+		public static int Exceptions => Debug.exceptions;
 
 		public static void Frames(int n)
 		{

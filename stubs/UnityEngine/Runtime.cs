@@ -206,6 +206,7 @@ namespace UnityEngine
 	{
 		static readonly HashSet<string> seen = new HashSet<string>();
 		static readonly Dictionary<string, int> repeats = new Dictionary<string, int>();
+		internal static int exceptions; // every logged exception, repeats too (Host.Exceptions)
 		public static void Log(object message) => Console.Error.WriteLine(message);
 		public static void Log(object message, Object context) => Log(message);
 		public static void LogWarning(object message) => Console.Error.WriteLine("Warning: " + message);
@@ -216,9 +217,11 @@ namespace UnityEngine
 		// An exception thrown in a frame's callback is logged once (repeats only counted), and the frame goes on.
 		public static void LogException(Exception ex)
 		{
-			string key = ex.GetType().Name + ex.Message + ex.StackTrace;
+			// keyed by where it was thrown (a stack trace's text is too slow to build every frame)
+			string key = ex.GetType().Name + ex.Message + ex.TargetSite?.DeclaringType?.FullName + "." + ex.TargetSite?.Name;
 			if (seen.Add(key)) Console.Error.WriteLine("Exception: " + ex);
 			repeats[key] = repeats.TryGetValue(key, out var n) ? n + 1 : 1;
+			exceptions++;
 		}
 		public static void DrawLine(Vector3 start, Vector3 end) { }
 		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }

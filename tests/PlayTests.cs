@@ -1,0 +1,69 @@
+using UnityEngine;
+using Xunit;
+
+// The core play from the start (Game: Init -> Title -> Main): the player walks on the move control, and a tile
+// chosen in the tile menu is put into the world and read back from the auto save when the world loads again.
+public class PlayTests
+{
+	static Manager Gameplay()
+	{
+		Manager mag = null;
+		bool started = Game.RunUntil(() =>
+		{
+			if (Host.CurrentScene == "Title") Host.Touch(Screen.width / 2f, Screen.height / 2f, 0);
+			mag = Object.FindObjectOfType<Manager>();
+			return Host.CurrentScene == "Main" && mag != null && mag.main.state == _State.gameplay.active;
+		});
+		Assert.True(started, "the gameplay scene did not start");
+		return mag;
+	}
+
+	[Fact]
+	public void Holding_The_Right_Control_Walks_The_Player_Right()
+	{
+		Game.ToTitle();
+		Manager mag = Gameplay();
+		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
+		GameObject right = mag.ui.gameplay.button_Right_Objs[0];
+		// The scene tags every control "UI", the one tag the touch handlers take.
+		right.tag = MyBehaviour.str_UI;
+		float x = mag.player.phy.position.world.x;
+
+		Assert.True(Host.Touch(Host.Path(right), 30));
+
+		Assert.Equal(mag.input.directions.right, mag.player.phy.direction);
+		Assert.True(mag.player.phy.position.world.x > x, "the player did not move right");
+	}
+
+	[Fact]
+	public void A_Tile_Put_Down_Is_Auto_Saved_And_Loaded_With_The_World()
+	{
+		Game.ToTitle();
+		Manager mag = Gameplay();
+		// A first start runs the tutorial, and the saved world is loaded only once it is over: skip it.
+		mag.tutorial.Input__Skip__Confirm__Yes();
+
+		// An empty toolbar slot opens the tile menu; the first item goes into that slot and is selected.
+		mag.ui.menu.tile._Start(0);
+		mag.ui.menu.tile.Item__Input__Set(0);
+		Assert.Equal(_State.gameplay.active, mag.main.state);
+		int id = mag.ui.gameplay.toolbar.slots[mag.ui.gameplay.toolbar.slot.id.select].tile_id;
+		int depth = _Tile.tiles[id].depth;
+
+		// A touch on an empty cell of the sky, as the world tap passes it on.
+		int x = (int)mag.player.phy.position.tile.x, y = mag.tile.world_Size.height - 2;
+		Vector2 cell = new Vector2(x, y);
+		Assert.False(mag.tile.tiles[x, y, depth].exist);
+		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
+		Assert.Equal(id, mag.tile.tiles[x, y, depth].id);
+		Assert.True(mag.tile.tiles[x, y, depth].exist);
+
+		// The frame's writer puts it in the auto save; the scene loaded again reads it back.
+		Host.Frames(2);
+		Host.Load("Main");
+		Manager loaded = Gameplay();
+		Assert.NotSame(mag, loaded);
+		Assert.Equal(id, loaded.tile.tiles[x, y, depth].id);
+		Assert.True(loaded.tile.tiles[x, y, depth].exist);
+	}
+}

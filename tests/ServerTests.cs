@@ -1,0 +1,173 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// The account and world cloud screens against the game server's stand-in (stubs/GameServer), started
+// on a free loopback port with PROGRAM_SERVER pointing the game at it. The stand-in's keyboard never
+// completes, so typed text goes where each screen's keyboard update puts it.
+public class ServerTests : IDisposable
+{
+	readonly GameServer.Server server = new GameServer.Server();
+
+	public ServerTests()
+	{
+		server.Start(Path.Combine(Path.GetTempPath(), "game-server-test-" + Guid.NewGuid().ToString("N")), 0);
+		Environment.SetEnvironmentVariable("PROGRAM_SERVER", server.Url);
+	}
+
+	public void Dispose()
+	{
+		server.Stop();
+		Environment.SetEnvironmentVariable("PROGRAM_SERVER", null);
+	}
+
+	static Manager Start_Gameplay()
+	{
+		Game.ToTitle();
+		Manager mag = null;
+		bool started = Game.RunUntil(() =>
+		{
+			if (Host.CurrentScene == "Title") Host.Touch(Screen.width / 2f, Screen.height / 2f, 0);
+			mag = UnityEngine.Object.FindObjectOfType<Manager>();
+			return Host.CurrentScene == "Main" && mag != null && mag.main.state == _State.gameplay.active;
+		});
+		Assert.True(started, "the gameplay scene did not start");
+		return mag;
+	}
+
+	static void Call(object screen, string method, params object[] args)
+	{
+		screen.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, args);
+	}
+
+	static bool Wait(Func<bool> done) { return Game.RunUntil(done, 600); }
+
+	static void Sign_Up(Manager mag, string id, string password)
+	{
+		Network__Account__Sign_Up sign_Up = mag.account.sign_Up;
+		mag.account._Start();
+		sign_Up.Elvito_Id();
+		Call(sign_Up, "Elvito_Id__Input_Field__Set", id);
+		Assert.True(Wait(() => sign_Up._elvito_Id.is_Allow), "the id check did not pass");
+		sign_Up.Elvito_Id__Input__Next();
+		foreach (int field in new[] { sign_Up._password._id.password, sign_Up._password._id.repeat })
+		{
+			sign_Up._password.input_Field.id = field;
+			sign_Up._password.input_Field.passwords[field] = password;
+			Call(sign_Up, "Password__Keyboard__Check");
+		}
+		sign_Up.Password__Input__Sign_Up();
+		Assert.True(Wait(() => mag.main.state == _State.network.account.sign_Up._sign_Up.success), "sign up did not succeed");
+		sign_Up.Sign_Up__Success__Input__Ok();
+	}
+
+	static bool Login(Manager mag, string id, string password)
+	{
+		Network__Account__Login login = mag.account.login;
+		mag.account._Start();
+		login.Elvito_Id();
+		Call(login, "Elvito_Id__Input_Field__Set", id);
+		login.Elvito_Id__Input__Next();
+		Call(login, "Password__Input_Field__Set", password);
+		login.Password__Input__Login();
+		Wait(() => Global.account.is_Logined || mag.main.state == _State.network.account.login._login.fail);
+		if (Global.account.is_Logined) Game.RunUntil(() => false, 30);	// the checks the login starts
+		else login.Login__Fail__Input__Ok();
+		return Global.account.is_Logined;
+	}
+
+	[Fact]
+	public void Sign_Up_Then_Login_Refuses_A_Wrong_Password()
+	{
+		Manager mag = Start_Gameplay();
+		Sign_Up(mag, "tester01", "secret1");
+		Assert.True(Global.account.is_Logined);
+		Assert.Equal("tester01", Global.account.elvito_Id);
+		mag.account.main.Logout__Confirm__Yes();
+
+		Assert.False(Login(mag, "tester01", "secret2"));
+		Assert.True(Login(mag, "tester01", "secret1"));
+		Assert.Equal("tester01", Global.account.elvito_Id);
+	}
+
+	[Fact]
+	public void Friend_Request_Verified_Then_A_Message_Reaches_The_Friend()
+	{
+		Manager mag = Start_Gameplay();
+		Network__Account__Manager account = mag.account;
+		Sign_Up(mag, "alice01", "secret1");
+		account.main.Logout__Confirm__Yes();
+
+		// Bob finds Alice and asks to be her friend.
+		Sign_Up(mag, "bobby01", "secret1");
+		account.add_Friend.Search(account.add_Friend._search._from.menu);
+		Call(account.add_Friend, "Search__Input_Field__Set", "alice01");
+		account.add_Friend.Search__Input__Search();
+		Assert.True(Wait(() => account.add_Friend._search.is_User), "the search did not find the user");
+		account.add_Friend.Search__Input__Add_Friend();
+		account.add_Friend.Submit__Input__Submit();
+		Assert.True(Wait(() => account.add_Friend._submit.submitted), "the request was not sent");
+		account.main.Logout__Confirm__Yes();
+
+		// Alice gets the request at login and adds Bob.
+		Assert.True(Login(mag, "alice01", "secret1"));
+		account.friend_Verify.List(account.friend_Verify._list._from.main);
+		account.friend_Verify.List__Input__User(0);
+		account.friend_Verify.Verify__Input__Add();
+		Assert.True(Wait(() => mag.main.state == _State.network.account.friend_Verify.success), "the friend was not verified");
+		account.main.Logout__Confirm__Yes();
+
+		// Bob gets the pass at login and writes from the message list.
+		Assert.True(Login(mag, "bobby01", "secret1"));
+		account.message_List._Start(account.message_List._from.main);
+		Assert.Equal("alice01", account.message_List.users[0].elvito_Id);
+		account.message_List.Input__User(0);
+		Call(account.message_Chat, "Input_Field__Set", "Hello Alice");
+		account.message_Chat.Input__Send();
+		Game.RunUntil(() => false, 30);
+		account.main.Logout__Confirm__Yes();
+
+		Assert.True(Login(mag, "alice01", "secret1"));
+		account.message_List._Start(account.message_List._from.main);
+		Assert.Equal("bobby01", account.message_List.users[0].elvito_Id);
+		Assert.Equal("Hello Alice", account.message_List.users[0].content);
+	}
+
+	[Fact]
+	public void Shared_World_Is_Found_And_Downloaded_Into_Another_Slot()
+	{
+		Manager mag = Start_Gameplay();
+		UI__Menu__World world = mag.ui.menu.world;
+		Network__Single__World_Cloud cloud = mag.network.single.world_Cloud;
+		bool effect = true;
+
+		// The world is saved into the first slot, then shared from it.
+		world.Save();
+		world.Input_Data_Slot(0);
+		world.Save_Ready(ref effect);
+		Assert.True(Wait(() => mag.main.state == _State.menu._world.save && world.Slot__Exist__Check__World_Cloud__Upload(1)), "the world was not saved");
+		cloud.share.Select();
+		world.Input_Data_Slot(0);
+		cloud.share.Select__Input__Button();
+		string title = cloud._detail.world_Title;
+		cloud.share.Detail__Input__Share();
+		Assert.True(Wait(() => cloud.share._timer.active), "the world was not shared");
+
+		// A keyword search finds it; its zip goes into the second slot.
+		Network__Single__World_Cloud__Download download = cloud.download;
+		download.Select();
+		download._select.filter.keyword = title.Substring(title.Length - 5);
+		Call(download, "Select__Filter__End");
+		Assert.True(Wait(() => download._select.search.step == download._select.search._step.success), "the search found nothing");
+		Assert.Equal(title, download._select.world_Datas[0].title);
+		download.Select__Input__To__Detail(0);
+		download.Input__Detail__To__Data();
+		world.Input_Data_Slot(1);
+		download.Data__Input__Button(ref effect);
+		Assert.True(Wait(() => mag.main.state == _State.network.single.world_Cloud.download.data_Success), "the world was not downloaded");
+		Assert.True(world.Slot__Exist__Check(2));
+		Assert.Equal(File.ReadAllText(mag.data.File__Path__World_Size(1)), File.ReadAllText(mag.data.File__Path__World_Size(2)));
+	}
+}
