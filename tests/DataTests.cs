@@ -6,18 +6,10 @@ using Xunit;
 // loaded back through the World menu's own inputs, from the start as Main joins the game (Game).
 public class DataTests
 {
-	// Init hands the task rewards on once a process and drops them (Init__Data_Load.Task__Reward): a
-	// further start in this test process needs them back. Belongs in Game.Start (asked of the lead).
-	static void ToTitle()
-	{
-		_Task._reward = new _Task._Reward();
-		Game.ToTitle();
-	}
-
 	[Fact]
 	public void Database_Step_Ends_With_The_Tables_Rows_In_Place()
 	{
-		ToTitle();
+		Game.ToTitle();
 
 		// Tile table: one row per tile id, the data name read from its column.
 		Assert.Equal("nature.element.land.plane.grass.light", _Tile.tiles[_Tile.id.nature.element.land.plane.grass.light].data_Name);
@@ -32,25 +24,11 @@ public class DataTests
 		Assert.Equal("Male_1", _Name.english[_Name.gender.male][0]);
 	}
 
-	static Manager Gameplay()
-	{
-		Manager mag = null;
-		bool started = Game.RunUntil(() =>
-		{
-			if (Host.CurrentScene == "Title") Host.Touch(Screen.width / 2f, Screen.height / 2f, 0);
-			Manager now = Object.FindObjectOfType<Manager>();
-			if (now != null && now.main.state == _State.gameplay.active) mag = now;
-			return Host.CurrentScene == "Main" && mag != null;
-		});
-		Assert.True(started, "the gameplay scene did not start");
-		return mag;
-	}
-
 	[Fact]
 	public void World_Saved_To_A_Slot_Loads_Back()
 	{
-		ToTitle();
-		Manager mag = Gameplay();
+		Game.ToTitle();
+		Manager mag = Game.Gameplay();
 		// A first start runs the tutorial, and a world is loaded only once it is finished: skip it as a player does.
 		mag.tutorial.Input__Skip__Confirm__Yes();
 		UI__Menu__World world = mag.ui.menu.world;

@@ -36,4 +36,25 @@ public static class Game
 		Start();
 		Assert.True(RunUntil(() => Host.CurrentScene == "Title"), "Init did not reach Title");
 	}
+
+	// The title tapped (when it shows) and Main's init run until its gameplay state is active.
+	public static Manager Gameplay()
+	{
+		Manager mag = null;
+		bool started = RunUntil(() =>
+		{
+			if (Host.CurrentScene == "Title") Host.Touch(Screen.width / 2f, Screen.height / 2f, 0);
+			Manager now = UnityEngine.Object.FindObjectOfType<Manager>();
+			if (now != null && now.main.state == _State.gameplay.active) mag = now;
+			return Host.CurrentScene == "Main" && mag != null;
+		});
+		Assert.True(started, "the gameplay scene did not start");
+		return mag;
+	}
+
+	public static Manager ToMain()
+	{
+		ToTitle();
+		return Gameplay();
+	}
 }

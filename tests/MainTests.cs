@@ -8,16 +8,8 @@ public class MainTests
 	public void Main_Inits_To_The_Gameplay_State_And_Runs_Frames()
 	{
 		int logged = Host.Exceptions;
-		Game.ToTitle();
-
-		Manager mag = null;
-		bool inited = Game.RunUntil(() =>
-		{
-			if (Host.CurrentScene == "Title") Host.Touch(Screen.width / 2f, Screen.height / 2f, 0);
-			mag = Object.FindObjectOfType<Manager>();
-			return Host.CurrentScene == "Main" && mag != null && mag.init.Term__End();
-		});
-		Assert.True(inited, "Main's init sequence did not end");
+		Manager mag = Game.ToMain();
+		Assert.True(mag.init.Term__End(), "Main's init sequence did not end");
 		Assert.Equal(_State.gameplay.active, mag.main.state);
 
 		// Gameplay frames: the startup zoom and fade run out, the state stays, nothing throws.

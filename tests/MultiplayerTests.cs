@@ -7,26 +7,12 @@ using Xunit;
 // frames run for the callbacks that come on later frames.
 public class MultiplayerTests
 {
-	static Manager Start_Gameplay()
-	{
-		Game.ToTitle();
-		Manager mag = null;
-		bool started = Game.RunUntil(() =>
-		{
-			if (Host.CurrentScene == "Title") Host.Touch(Screen.width / 2f, Screen.height / 2f, 0);
-			mag = UnityEngine.Object.FindObjectOfType<Manager>();
-			return Host.CurrentScene == "Main" && mag != null && mag.main.state == _State.gameplay.active;
-		});
-		Assert.True(started, "the gameplay scene did not start");
-		return mag;
-	}
-
 	[Fact]
 	public void Quick_Create_Hosts_A_Room_That_The_Room_List_Shows_And_Joins()
 	{
 		// The cloud as a new process finds it: no room an earlier test made.
 		PhotonNetwork.Reset();
-		Manager mag = Start_Gameplay();
+		Manager mag = Game.ToMain();
 		int logged = Host.Exceptions;
 
 		// The gameplay network button, Multiplayer, Create, Quick Create.
@@ -74,12 +60,12 @@ public class MultiplayerTests
 		// Billing as a new process finds it, with one pack (the second) paid by this test's own call.
 		GoogleIAB.Reset();
 		GoogleIAB.SetTestPurchase(Iap._product._id._2, "1.00");
-		Manager mag = Start_Gameplay();
+		Manager mag = Game.ToMain();
 		UI__Menu__Get_Candy shop = mag.ui.menu.get_Candy;
 		int candy = Global.currency.candy;
 
 		// The candy button opens the shop; an unpaid pack gives nothing.
-		//shop._Start(shop.states.gameplay);
+		shop._Start(shop.states.gameplay);
 		shop.Input(0);
 		Host.Frames(5);
 		Assert.Equal(candy, Global.currency.candy);

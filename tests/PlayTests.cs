@@ -5,28 +5,13 @@ using Xunit;
 // chosen in the tile menu is put into the world and read back from the auto save when the world loads again.
 public class PlayTests
 {
-	static Manager Gameplay()
-	{
-		Manager mag = null;
-		bool started = Game.RunUntil(() =>
-		{
-			if (Host.CurrentScene == "Title") Host.Touch(Screen.width / 2f, Screen.height / 2f, 0);
-			mag = Object.FindObjectOfType<Manager>();
-			return Host.CurrentScene == "Main" && mag != null && mag.main.state == _State.gameplay.active;
-		});
-		Assert.True(started, "the gameplay scene did not start");
-		return mag;
-	}
-
 	[Fact]
 	public void Holding_The_Right_Control_Walks_The_Player_Right()
 	{
 		Game.ToTitle();
-		Manager mag = Gameplay();
+		Manager mag = Game.Gameplay();
 		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
 		GameObject right = mag.ui.gameplay.button_Right_Objs[0];
-		// The scene tags every control "UI", the one tag the touch handlers take.
-		right.tag = MyBehaviour.str_UI;
 		float x = mag.player.phy.position.world.x;
 
 		Assert.True(Host.Touch(Host.Path(right), 30));
@@ -39,7 +24,7 @@ public class PlayTests
 	public void A_Tile_Put_Down_Is_Auto_Saved_And_Loaded_With_The_World()
 	{
 		Game.ToTitle();
-		Manager mag = Gameplay();
+		Manager mag = Game.Gameplay();
 		// A first start runs the tutorial, and the saved world is loaded only once it is over: skip it.
 		mag.tutorial.Input__Skip__Confirm__Yes();
 
@@ -61,7 +46,7 @@ public class PlayTests
 		// The frame's writer puts it in the auto save; the scene loaded again reads it back.
 		Host.Frames(2);
 		Host.Load("Main");
-		Manager loaded = Gameplay();
+		Manager loaded = Game.Gameplay();
 		Assert.NotSame(mag, loaded);
 		Assert.Equal(id, loaded.tile.tiles[x, y, depth].id);
 		Assert.True(loaded.tile.tiles[x, y, depth].exist);

@@ -5,26 +5,10 @@ using Xunit;
 // (Game), the title tapped into the gameplay scene, then each screen's own inputs.
 public class ScreensTests
 {
-	static Manager Start_Gameplay()
-	{
-		Game.ToTitle();
-
-		// The title waits for a tap; the gameplay scene is ready once its state is active.
-		Manager mag = null;
-		bool started = Game.RunUntil(() =>
-		{
-			if (Host.CurrentScene == "Title") Host.Touch(Screen.width / 2f, Screen.height / 2f, 0);
-			mag = UnityEngine.Object.FindObjectOfType<Manager>();
-			return Host.CurrentScene == "Main" && mag != null && mag.main.state == _State.gameplay.active;
-		});
-		Assert.True(started, "the gameplay scene did not start");
-		return mag;
-	}
-
 	[Fact]
 	public void Language_Page_Sets_Saves_And_Reloads_The_Language()
 	{
-		Manager mag = Start_Gameplay();
+		Manager mag = Game.ToMain();
 		UI__Menu__Setting__Language page = mag.ui.menu.setting.language;
 		string title_English = mag.ui.menu.setting.__update._text.title;
 
@@ -51,7 +35,7 @@ public class ScreensTests
 	[Fact]
 	public void Tile_Edit_Moves_A_Selected_Block()
 	{
-		Manager mag = Start_Gameplay();
+		Manager mag = Game.ToMain();
 		UI__Gameplay__Tile_Edit edit = mag.ui.gameplay.tile_Edit;
 
 		// A 2x1 block of a one-cell tile, put down as painting does.

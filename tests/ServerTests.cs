@@ -23,20 +23,6 @@ public class ServerTests : IDisposable
 		Environment.SetEnvironmentVariable("PROGRAM_SERVER", null);
 	}
 
-	static Manager Start_Gameplay()
-	{
-		Game.ToTitle();
-		Manager mag = null;
-		bool started = Game.RunUntil(() =>
-		{
-			if (Host.CurrentScene == "Title") Host.Touch(Screen.width / 2f, Screen.height / 2f, 0);
-			mag = UnityEngine.Object.FindObjectOfType<Manager>();
-			return Host.CurrentScene == "Main" && mag != null && mag.main.state == _State.gameplay.active;
-		});
-		Assert.True(started, "the gameplay scene did not start");
-		return mag;
-	}
-
 	static void Call(object screen, string method, params object[] args)
 	{
 		screen.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, args);
@@ -81,7 +67,7 @@ public class ServerTests : IDisposable
 	[Fact]
 	public void Sign_Up_Then_Login_Refuses_A_Wrong_Password()
 	{
-		Manager mag = Start_Gameplay();
+		Manager mag = Game.ToMain();
 		Sign_Up(mag, "tester01", "secret1");
 		Assert.True(Global.account.is_Logined);
 		Assert.Equal("tester01", Global.account.elvito_Id);
@@ -95,7 +81,7 @@ public class ServerTests : IDisposable
 	[Fact]
 	public void Friend_Request_Verified_Then_A_Message_Reaches_The_Friend()
 	{
-		Manager mag = Start_Gameplay();
+		Manager mag = Game.ToMain();
 		Network__Account__Manager account = mag.account;
 		Sign_Up(mag, "alice01", "secret1");
 		account.main.Logout__Confirm__Yes();
@@ -138,7 +124,7 @@ public class ServerTests : IDisposable
 	[Fact]
 	public void Shared_World_Is_Found_And_Downloaded_Into_Another_Slot()
 	{
-		Manager mag = Start_Gameplay();
+		Manager mag = Game.ToMain();
 		UI__Menu__World world = mag.ui.menu.world;
 		Network__Single__World_Cloud cloud = mag.network.single.world_Cloud;
 		bool effect = true;

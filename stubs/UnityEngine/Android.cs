@@ -16,10 +16,7 @@ namespace UnityEngine
 		public T Call<T>(string methodName, params object[] args) => Blank<T>();
 		public void CallStatic(string methodName, params object[] args) { }
 		public T CallStatic<T>(string methodName, params object[] args) => Blank<T>();
-		public T Get<T>(string fieldName) => Blank<T>();
-		public void Set<T>(string fieldName, T val) { }
 		public T GetStatic<T>(string fieldName) => Blank<T>();
-		public void SetStatic<T>(string fieldName, T val) { }
 		public void Dispose() { }
 	}
 
@@ -35,10 +32,6 @@ namespace UnityEngine.Android
 	{
 		public const string Camera = "android.permission.CAMERA";
 		public const string Microphone = "android.permission.RECORD_AUDIO";
-		public const string FineLocation = "android.permission.ACCESS_FINE_LOCATION";
-		public const string CoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
-		public const string ExternalStorageRead = "android.permission.READ_EXTERNAL_STORAGE";
-		public const string ExternalStorageWrite = "android.permission.WRITE_EXTERNAL_STORAGE";
 		public static bool HasUserAuthorizedPermission(string permission) => false;
 		public static void RequestUserPermission(string permission) { }
 	}

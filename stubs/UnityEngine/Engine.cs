@@ -1,8 +1,8 @@
 // Stand-in for the Unity player loop: the frame loop (fixed Time.deltaTime of 1/60 s), the component life cycle
 // (Awake on add, Start before the first Update, Update/LateUpdate while active and enabled), coroutines,
-// Invoke, Destroy, Instantiate (copies of object trees), scenes (LoadLevel drops all but the kept objects) and
+// Destroy, Instantiate (copies of object trees), scenes (LoadLevel drops all but the kept objects) and
 // the placeholder filling of serialized fields (scene data is not written; see shared/DESIGN.md).
-// Internal helpers here (LiveComponents, Call, SendMessage, Broadcast, BeforeFrame/AfterFrame) are for the other
+// Internal helpers here (LiveComponents, Call, Broadcast, BeforeFrame/AfterFrame) are for the other
 // stand-ins of this assembly (NGUI, Photon) that deliver callbacks by method name.
 using System;
 using System.Collections;
@@ -55,20 +55,16 @@ namespace UnityEngine
 		// the MonoBehaviours whose type answers Start, Update or LateUpdate: the only ones a frame visits
 		static readonly List<Component> framed = new List<Component>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
-		static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
-		static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
+		static readonly List<Object> pendingDestroy = new List<Object>();
 		internal static readonly List<KeyValuePair<string, Type>> scenes = new List<KeyValuePair<string, Type>>();
 		internal static string pendingScene;
 		internal static string sceneName = "";
-		internal static int sceneIndex = -1;
 		internal static int frame;
 		static int suspend;
 
 		// Hooks for the other stand-ins (e.g. Photon's service loop): run at the start and the end of each frame.
 		internal static event Action BeforeFrame;
 		internal static event Action AfterFrame;
-
-		class InvokeEntry { public MonoBehaviour owner; public string name; public float at, repeat; }
 
 		internal static bool IsGame(Type t) => t.Assembly != typeof(Engine).Assembly;
 
@@ -78,13 +74,6 @@ namespace UnityEngine
 		internal static IEnumerable<Component> LiveComponents(Type type)
 		{
 			foreach (var c in comps.ToArray()) if (!c.destroyed && type.IsInstanceOfType(c)) yield return c;
-		}
-
-		internal static int RootIndex(GameObject g)
-		{
-			int i = 0;
-			foreach (var o in objects) { if (o == g) return i; if (o.transform.parent == null && !o.destroyed) i++; }
-			return -1;
 		}
 
 		internal static IEnumerable<GameObject> Roots() => objects.Where(o => !o.destroyed && o.transform.parent == null).ToArray();
@@ -137,13 +126,6 @@ namespace UnityEngine
 			if (!messages.TryGetValue(t, out var m))
 				messages[t] = m = new Messages { start = Find(t, "Start", 0), update = Find(t, "Update", 0), lateUpdate = Find(t, "LateUpdate", 0) };
 			return m;
-		}
-
-		internal static bool SendMessage(GameObject g, string name, object arg)
-		{
-			bool any = false;
-			foreach (var c in g.components.ToArray()) if (!c.destroyed && c is MonoBehaviour && Call(c, name, arg)) any = true;
-			return any;
 		}
 
 		// Calls the method on every live MonoBehaviour of an active object (as Photon delivers its callbacks).
@@ -240,7 +222,6 @@ namespace UnityEngine
 				var m = MessagesOf(c.GetType()).update;
 				if (m != null && !c.destroyed && ((Behaviour)c).isActiveAndEnabled) Invoke(c, m, null);
 			}
-			RunInvokes();
 			RunCoroutines();
 			foreach (var c in framed.ToArray())
 			{
@@ -262,7 +243,7 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			var co = new Coroutine { owner = owner, root = routine };
+			var co = new Coroutine { owner = owner };
 			co.stack.Push(routine);
 			Step(co);
 			if (!co.done) coroutines.Add(co);
@@ -271,7 +252,7 @@ namespace UnityEngine
 
 		static void Step(Coroutine co)
 		{
-			co.waitFor = null; co.waitUntil = 0f;
+			co.waitFor = null;
 			co.resumeFrame = frame + 1;
 			while (true)
 			{
@@ -288,13 +269,10 @@ namespace UnityEngine
 				object cur = top.Current;
 				switch (cur)
 				{
-					case WaitForSeconds w: co.waitUntil = Time.time + w.seconds; co.waitFor = w; return;
-					case WaitForSecondsRealtime w: co.waitUntil = Time.time + w.seconds; co.waitFor = w; return;
 					case Coroutine other: if (!other.done) { co.waitFor = other; return; } continue;
-					case CustomYieldInstruction y: co.waitFor = y; return;
 					case WWW www: co.waitFor = www; return;
 					case IEnumerator nested: co.stack.Push(nested); continue;
-					default: co.waitFor = null; return; // null, WaitForEndOfFrame and anything else: the next frame
+					default: co.waitFor = null; return; // null and anything else: the next frame
 				}
 			}
 		}
@@ -303,9 +281,7 @@ namespace UnityEngine
 		{
 			switch (co.waitFor)
 			{
-				case WaitForSeconds _: case WaitForSecondsRealtime _: return Time.time >= co.waitUntil - 1e-5f;
 				case Coroutine other: return other.done;
-				case CustomYieldInstruction y: return !y.keepWaiting;
 				case WWW www: return www.isDone;
 				default: return true;
 			}
@@ -322,11 +298,9 @@ namespace UnityEngine
 			coroutines.RemoveAll(c => c.done);
 		}
 
-		internal static void StopCoroutine(MonoBehaviour owner, IEnumerator routine, Coroutine handle, string name)
+		internal static void StopCoroutine(MonoBehaviour owner, Coroutine handle)
 		{
-			foreach (var co in coroutines)
-				if (co.owner == owner && ((routine != null && co.root == routine) || (handle != null && co == handle) || (name != null && co.methodName == name)))
-					co.done = true;
+			if (handle != null && handle.owner == owner) handle.done = true;
 		}
 
 		internal static void StopAllCoroutines(MonoBehaviour owner)
@@ -334,31 +308,12 @@ namespace UnityEngine
 			foreach (var co in coroutines) if (ReferenceEquals(co.owner, owner)) co.done = true;
 		}
 
-		// ---------- Invoke ----------
-		internal static void Invoke(MonoBehaviour owner, string name, float time, float repeat)
-		{
-			invokes.Add(new InvokeEntry { owner = owner, name = name, at = Time.time + time, repeat = repeat });
-		}
-
-		internal static void CancelInvoke(MonoBehaviour owner, string name) => invokes.RemoveAll(e => ReferenceEquals(e.owner, owner) && (name == null || e.name == name));
-		internal static bool IsInvoking(MonoBehaviour owner, string name) => invokes.Any(e => ReferenceEquals(e.owner, owner) && (name == null || e.name == name));
-
-		static void RunInvokes()
-		{
-			foreach (var e in invokes.ToArray())
-			{
-				if (e.owner.destroyed) { invokes.Remove(e); continue; }
-				if (Time.time < e.at - 1e-5f) continue;
-				if (e.repeat > 0f) e.at += e.repeat; else invokes.Remove(e);
-				Call(e.owner, e.name);
-			}
-		}
-
 		// ---------- Destroy ----------
-		internal static void Destroy(Object obj, float t)
+		// at the end of the frame
+		internal static void Destroy(Object obj)
 		{
 			if (obj == null) return;
-			pendingDestroy.Add(new KeyValuePair<Object, float>(obj, Time.time + t));
+			pendingDestroy.Add(obj);
 		}
 
 		static void RunDestroys()
@@ -366,8 +321,9 @@ namespace UnityEngine
 			destroying++;
 			try
 			{
-				foreach (var p in pendingDestroy.ToArray())
-					if (Time.time >= p.Value - 1e-5f) { pendingDestroy.Remove(p); DestroyNow(p.Key); }
+				var due = pendingDestroy.ToArray();
+				pendingDestroy.Clear();
+				foreach (var o in due) DestroyNow(o);
 			}
 			finally { if (--destroying == 0) Compact(); }
 		}
@@ -411,7 +367,7 @@ namespace UnityEngine
 				if (c is MonoBehaviour && c.awoken) Call(c, "OnDestroy");
 				c.destroyed = true;
 				c.go.components.Remove(c);
-				if (c is MonoBehaviour mb) { StopAllCoroutines(mb); CancelInvoke(mb, null); }
+				if (c is MonoBehaviour mb) StopAllCoroutines(mb);
 			}
 			else obj.destroyed = true;
 		}
@@ -424,7 +380,7 @@ namespace UnityEngine
 				if (c is MonoBehaviour mb)
 				{
 					if (c.awoken) Call(c, "OnDestroy");
-					StopAllCoroutines(mb); CancelInvoke(mb, null);
+					StopAllCoroutines(mb);
 				}
 				c.destroyed = true;
 			}
@@ -435,26 +391,6 @@ namespace UnityEngine
 		{
 			GameObject g = target as GameObject ?? (target as Component)?.go;
 			if (g != null) g.transform.root.go.kept = true;
-		}
-
-		// ---------- Find ----------
-		internal static GameObject Find(string name)
-		{
-			if (name.Contains("/"))
-			{
-				string p = name.TrimStart('/');
-				foreach (var o in objects.ToArray())
-					if (!o.destroyed && o.activeInHierarchy && (Path(o) == p || (!name.StartsWith("/") && Path(o).EndsWith("/" + p)))) return o;
-				return null;
-			}
-			foreach (var o in objects.ToArray()) if (!o.destroyed && o.activeInHierarchy && o.name == name) return o;
-			return null;
-		}
-
-		internal static GameObject FindWithTag(string tag)
-		{
-			foreach (var o in objects.ToArray()) if (!o.destroyed && o.activeInHierarchy && o.tag == tag) return o;
-			return null;
 		}
 
 		internal static string Path(GameObject g)
@@ -472,16 +408,14 @@ namespace UnityEngine
 			destroying++;
 			try { foreach (var r in Roots()) if (!r.kept) DestroyNow(r); }
 			finally { if (--destroying == 0) Compact(); }
-			foreach (var p in pendingDestroy.ToArray()) if (p.Key == null) pendingDestroy.Remove(p);
+			pendingDestroy.RemoveAll(o => o == null);
 			sceneName = name;
-			sceneIndex = idx;
 			var type = scenes[idx].Value;
 			if (type != null) new GameObject(type.Name).AddComponent(type);
-			SceneManagement.SceneManager.RaiseLoaded();
 		}
 
 		// ---------- Instantiate ----------
-		internal static Object Instantiate(Object original, Transform parent, bool worldPositionStays)
+		internal static Object Instantiate(Object original)
 		{
 			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject src = original as GameObject ?? (original as Component)?.go;
@@ -503,12 +437,8 @@ namespace UnityEngine
 				copy.name = src.name + "(Clone)";
 				foreach (var kv in map.ToArray())
 					if (kv.Key is Component oc && !(oc is Transform)) CopyFields(oc, (Component)kv.Value, map);
-				if (parent == null)
-				{
-					copy.transform.position = src.transform.position;
-					copy.transform.rotation = src.transform.rotation;
-				}
-				else copy.transform.SetParent(parent, worldPositionStays);
+				copy.transform.position = src.transform.position;
+				copy.transform.rotation = src.transform.rotation;
 			}
 			finally { suspend--; }
 			if (copy.activeInHierarchy) Activate(copy, true);
@@ -692,8 +622,8 @@ namespace UnityEngine
 			destroying++;
 			try { foreach (var r in Roots()) DestroyNow(r); }
 			finally { destroying--; }
-			objects.Clear(); comps.Clear(); framed.Clear(); coroutines.Clear(); invokes.Clear(); pendingDestroy.Clear();
-			pendingScene = null; sceneName = ""; sceneIndex = -1; frame = 0;
+			objects.Clear(); comps.Clear(); framed.Clear(); coroutines.Clear(); pendingDestroy.Clear();
+			pendingScene = null; sceneName = ""; frame = 0;
 			Time.time = 0f; Time.unscaledTime = 0f; Time.frameCount = 0;
 			ResetGameStatics();
 		}

@@ -1,7 +1,7 @@
 // The host's handle on the engine stand-in (not a Unity API): what src/Program.cs and the tests call to run
 // the game as a player would.
 //   Host.Scene(name, rootType)   register a scene and the root component its one object holds (index = order)
-//   Host.Load(name)              load a scene now (drops all but the kept objects, adds the root, sceneLoaded)
+//   Host.Load(name)              load a scene now (drops all but the kept objects, adds the root)
 //   Host.Frames(n)               run n frames of 1/60 s
 //   Host.Touch(x, y, held)       a touch at a screen point: Began, `held` frames Stationary, Ended (held+2 frames)
 //   Host.Touch(path, held)       the same on an object (a path as Host.Active lists it): every raycast of the
@@ -52,6 +52,8 @@ namespace UnityEngine
 		public static bool Touch(string path, int held)
 		{
 			var g = Find(path);
+			// A placeholder has no scene data: its collider is made here, with the tag the scene's controls had.
+			if (g != null && g.placeholder && g.tag == "Untagged") g.tag = "UI";
 			var box = g != null ? g.GetComponent<BoxCollider>() : null;
 			if (box == null || !box.enabled) return false;
 			Camera cam = Camera.main;
@@ -83,14 +85,14 @@ namespace UnityEngine
 		static void SetTouch(Vector2 p, TouchPhase phase)
 		{
 			Input.touches.Clear();
-			Input.touches.Add(new Touch { fingerId = 0, position = p, rawPosition = p, phase = phase, tapCount = 1, deltaTime = Time.deltaTime });
+			Input.touches.Add(new Touch { position = p, phase = phase });
 		}
 
 		public static void Key(KeyCode key)
 		{
-			Input.down.Add(key); Input.held.Add(key);
+			Input.down.Add(key);
 			Frame();
-			Input.held.Remove(key); Input.up.Add(key);
+			Input.up.Add(key);
 			Frame();
 		}
 
@@ -137,7 +139,7 @@ namespace UnityEngine
 			PlayerPrefs.Forget();
 			Application.isQuitting = false;
 			quit = false;
-			Input.touches.Clear(); Input.down.Clear(); Input.up.Clear(); Input.held.Clear();
+			Input.touches.Clear(); Input.down.Clear(); Input.up.Clear();
 		}
 	}
 }

@@ -1,7 +1,7 @@
 // Stand-in for Unity's media and devices: AudioClip (keeps its samples), AudioSource (play state only, no
 // sound), Microphone (no device), textures (blank pixels; PNG encode/decode of the size only),
-// WebCamTexture (no camera), Compass and LocationService (no readings), TouchScreenKeyboard (no keyboard
-// appears: text stays as given, never done) and Handheld.
+// WebCamTexture (no camera), Compass (no readings) and TouchScreenKeyboard (no keyboard appears: text stays
+// as given, never done).
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -42,23 +42,13 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		public float pitch = 1f;
 		public bool loop;
-		public bool mute;
-		public bool playOnAwake = true;
-		public float panStereo;
-		public float spatialBlend;
-		public float time;
 		float endsAt = -1f;
 		bool paused;
 		public bool isPlaying => !paused && endsAt >= 0f && (loop || Time.time < endsAt);
 		public void Play() { paused = false; endsAt = Time.time + (clip != null ? clip.length : 0f); }
-		public void Play(ulong delay) => Play();
-		public void PlayOneShot(AudioClip c) { }
-		public void PlayOneShot(AudioClip c, float volumeScale) { }
 		public void Stop() { endsAt = -1f; paused = false; }
 		public void Pause() { if (isPlaying) paused = true; }
-		public void UnPause() { paused = false; }
 	}
 
 	public static class Microphone
@@ -71,16 +61,12 @@ namespace UnityEngine
 	}
 
 	public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7 }
-	public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
-	public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
 
 	public class Texture : Object
 	{
 		internal int w, h;
 		public virtual int width { get => w; set => w = value; }
 		public virtual int height { get => h; set => h = value; }
-		public FilterMode filterMode;
-		public TextureWrapMode wrapMode;
 	}
 
 	public sealed class Texture2D : Texture
@@ -90,15 +76,8 @@ namespace UnityEngine
 		public Texture2D(int width, int height, TextureFormat format, bool mipChain) { w = width; h = height; this.format = format; }
 		internal Texture2D() { w = 2; h = 2; format = TextureFormat.RGBA32; }
 		public void Apply() { }
-		public void Apply(bool updateMipmaps) { }
 		public void ReadPixels(Rect source, int destX, int destY) { }
-		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
-		public Color GetPixel(int x, int y) => Color.clear;
-		public void SetPixel(int x, int y, Color c) { }
-		public bool Resize(int width, int height) { w = width; h = height; return true; }
 		public byte[] EncodeToPNG() => Png.Blank(w, h);
-		public byte[] EncodeToJPG() => Png.Blank(w, h);
-		public byte[] EncodeToJPG(int quality) => Png.Blank(w, h);
 		// Reads a PNG's size (pixels are not kept).
 		public bool LoadImage(byte[] data)
 		{
@@ -106,7 +85,6 @@ namespace UnityEngine
 			w = pw; h = ph;
 			return true;
 		}
-		public bool LoadImage(byte[] data, bool markNonReadable) => LoadImage(data);
 	}
 
 	public sealed class RenderTexture : Texture
@@ -115,8 +93,6 @@ namespace UnityEngine
 		public int depth;
 		public int antiAliasing = 1;
 		public RenderTexture(int width, int height, int depth) { w = width; h = height; this.depth = depth; }
-		public bool Create() => true;
-		public void Release() { }
 	}
 
 	// A PNG file of blank (transparent) pixels, and a PNG header reader.
@@ -178,34 +154,16 @@ namespace UnityEngine
 		public static WebCamDevice[] devices => new WebCamDevice[0];
 		public string deviceName;
 		public bool isPlaying { get; private set; }
-		public bool didUpdateThisFrame => false;
-		public int videoRotationAngle => 0;
-		public bool videoVerticallyMirrored => false;
-		public WebCamTexture() { }
-		public WebCamTexture(string deviceName) { this.deviceName = deviceName; }
 		public WebCamTexture(string deviceName, int requestedWidth, int requestedHeight) { this.deviceName = deviceName; w = requestedWidth; h = requestedHeight; }
 		// No camera: playing shows nothing.
 		public void Play() { isPlaying = false; }
 		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
-		public Color[] GetPixels() => new Color[0];
 	}
 
 	public class Compass
 	{
 		public bool enabled { get; set; }
 		public float magneticHeading => 0f;
-		public float trueHeading => 0f;
-		public double timestamp => 0;
-	}
-
-	public enum LocationServiceStatus { Stopped = 0, Initializing = 1, Running = 2, Failed = 3 }
-	public class LocationService
-	{
-		public bool isEnabledByUser => false;
-		public LocationServiceStatus status => LocationServiceStatus.Stopped;
-		public void Start() { }
-		public void Stop() { }
 	}
 
 	public enum TouchScreenKeyboardType { Default = 0, ASCIICapable = 1, NumbersAndPunctuation = 2, URL = 3, NumberPad = 4, PhonePad = 5, NamePhonePad = 6, EmailAddress = 7 }
@@ -216,17 +174,7 @@ namespace UnityEngine
 		public string text { get; set; }
 		public bool active { get; set; }
 		public bool done => false;
-		public bool wasCanceled => false;
-		public static bool hideInput;
-		public static bool isSupported => true;
-		public static bool visible => false;
 		TouchScreenKeyboard(string text) { this.text = text ?? ""; active = true; }
-		public static TouchScreenKeyboard Open(string text) => new TouchScreenKeyboard(text);
-		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType) => new TouchScreenKeyboard(text);
-		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection) => new TouchScreenKeyboard(text);
-		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline) => new TouchScreenKeyboard(text);
-		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure) => new TouchScreenKeyboard(text);
 		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert) => new TouchScreenKeyboard(text);
-		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert, string textPlaceholder) => new TouchScreenKeyboard(text);
 	}
 }

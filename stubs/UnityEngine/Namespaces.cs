@@ -5,3 +5,5 @@ namespace UnityEngine.UI { internal static class Namespace { } }
 namespace UnityEngine.EventSystems { internal static class Namespace { } }
 namespace UnityEngine.Networking { internal static class Namespace { } }
 namespace UnityEngine.iOS { internal static class Namespace { } }
+namespace UnityEngine.Events { internal static class Namespace { } }
+namespace UnityEngine.SceneManagement { internal static class Namespace { } }

@@ -11,22 +11,17 @@ namespace UnityEngine
 		public Vector3 origin { get; set; }
 		public Vector3 direction { get; set; }
 		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
-		public Vector3 GetPoint(float distance) => origin + direction * distance;
 	}
 
 	public struct RaycastHit
 	{
 		internal Collider hitCollider;
 		public Collider collider => hitCollider;
-		public Transform transform => hitCollider?.transform;
-		public Vector3 point { get; internal set; }
-		public float distance { get; internal set; }
 	}
 
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 	}
 
 	public class BoxCollider : Collider
@@ -50,11 +45,9 @@ namespace UnityEngine
 	public static class Physics
 	{
 		public const int DefaultRaycastLayers = -5;
-		public const int AllLayers = -1;
 		// A touch on an object path (the host's `tap PATH`): every raycast of that touch hits this collider.
 		internal static Collider forcedHit;
 
-		public static RaycastHit[] RaycastAll(Ray ray) => RaycastAll(ray, float.PositiveInfinity, DefaultRaycastLayers);
 		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) => RaycastAll(ray, maxDistance, DefaultRaycastLayers);
 		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
 		{
@@ -62,7 +55,7 @@ namespace UnityEngine
 			if (forcedHit != null)
 			{
 				if (forcedHit.enabled && forcedHit.gameObject.activeInHierarchy)
-					hits.Add(new RaycastHit { hitCollider = forcedHit, point = forcedHit.transform.position, distance = Math.Abs(forcedHit.transform.position.z - ray.origin.z) });
+					hits.Add(new RaycastHit { hitCollider = forcedHit });
 				return hits.ToArray();
 			}
 			foreach (var c in Engine.LiveComponents(typeof(BoxCollider)))
@@ -70,15 +63,9 @@ namespace UnityEngine
 				var b = (BoxCollider)c;
 				if (!b.enabled || !b.gameObject.activeInHierarchy || (layerMask & (1 << b.gameObject.layer)) == 0) continue;
 				if (b.Holds(ray.origin))
-					hits.Add(new RaycastHit { hitCollider = b, point = new Vector3(ray.origin.x, ray.origin.y, b.transform.position.z), distance = Math.Abs(b.transform.position.z - ray.origin.z) });
+					hits.Add(new RaycastHit { hitCollider = b });
 			}
 			return hits.ToArray();
-		}
-		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance = float.PositiveInfinity)
-		{
-			var all = RaycastAll(ray, maxDistance);
-			hit = all.Length > 0 ? all[0] : default;
-			return all.Length > 0;
 		}
 	}
 
@@ -86,7 +73,6 @@ namespace UnityEngine
 	{
 		// Unity's built-in layers; other names get the next free user layer.
 		static readonly List<string> names = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
-		public int value;
 		public static int NameToLayer(string layerName)
 		{
 			int i = names.IndexOf(layerName);
@@ -96,30 +82,15 @@ namespace UnityEngine
 			names.Add(layerName);
 			return names.Count - 1;
 		}
-		public static string LayerToName(int layer) => layer >= 0 && layer < names.Count ? names[layer] : "";
-		public static int GetMask(params string[] layerNames) { int m = 0; foreach (var n in layerNames) { int l = NameToLayer(n); if (l >= 0) m |= 1 << l; } return m; }
-		public static implicit operator int(LayerMask m) => m.value;
-		public static implicit operator LayerMask(int v) => new LayerMask { value = v };
 	}
-
-	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
 
 	// An orthographic camera: screen (0..Screen.width, 0..Screen.height) maps onto its view centred on its position.
 	public class Camera : Behaviour
 	{
-		public bool orthographic = true;
 		public float orthographicSize = 1f;
-		public float fieldOfView = 60f;
-		public float nearClipPlane = 0.3f, farClipPlane = 1000f;
-		public float depth;
-		public int cullingMask = -1;
-		public Color backgroundColor = Color.black;
-		public CameraClearFlags clearFlags = CameraClearFlags.SolidColor;
+		public float nearClipPlane = 0.3f;
 		public RenderTexture targetTexture;
-		public Rect rect = new Rect(0, 0, 1, 1);
 		public float aspect => (float)Screen.width / Screen.height;
-		public int pixelWidth => Screen.width;
-		public int pixelHeight => Screen.height;
 
 		public static Camera main
 		{
@@ -129,7 +100,6 @@ namespace UnityEngine
 				return null;
 			}
 		}
-		public static Camera current => main;
 		public static Camera[] allCameras
 		{
 			get { var l = new List<Camera>(); foreach (var c in Engine.LiveComponents(typeof(Camera))) if (((Camera)c).isActiveAndEnabled) l.Add((Camera)c); return l.ToArray(); }

@@ -22,15 +22,9 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static RuntimePlatform platform => RuntimePlatform.Android;
-		public static bool isMobilePlatform => true;
-		public static bool isEditor => false;
 		public static SystemLanguage systemLanguage => SystemLanguage.English;
 		public static int targetFrameRate = -1;
-		public static bool runInBackground;
-		public static string version => "1.0";
 		public static string dataPath => AppContext.BaseDirectory.TrimEnd('/', '\\');
-		public static string streamingAssetsPath => Path.Combine(dataPath, "StreamingAssets");
-		public static string temporaryCachePath => Path.Combine(persistentDataPath, "cache");
 		// The setting PROGRAM_DATA (a folder), default ./data.
 		static string dataSetting, dataFolder;
 		public static string persistentDataPath
@@ -46,43 +40,30 @@ namespace UnityEngine
 			}
 		}
 		public static bool isQuitting;
-		public static void Quit() { isQuitting = true; }
 		public static void OpenURL(string url) { Console.WriteLine("open url: " + url); }
 		public static void LoadLevel(string name) { Engine.pendingScene = name; }
-		public static void LoadLevel(int index) { if (index >= 0 && index < Engine.scenes.Count) Engine.pendingScene = Engine.scenes[index].Key; }
-		public static string loadedLevelName => Engine.sceneName;
-		public static int loadedLevel => Engine.sceneIndex;
-		public static bool internetReachability => true;
 	}
 
 	public static class SleepTimeout
 	{
-		public const int NeverSleep = -1;
 		public const int SystemSetting = -2;
 	}
 
-	public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
 
 	public static class Screen
 	{
 		public static int width => 1280;
 		public static int height => 720;
-		public static float dpi => 320f;
 		public static int sleepTimeout = SleepTimeout.SystemSetting;
-		public static bool fullScreen = true;
-		public static ScreenOrientation orientation = ScreenOrientation.LandscapeLeft;
 	}
 
 	public static class Time
 	{
 		public static float deltaTime => 1f / 60f;
 		public static float unscaledDeltaTime => 1f / 60f;
-		public static float fixedDeltaTime = 1f / 60f;
-		public static float timeScale = 1f;
 		public static float time { get; internal set; }
 		public static float unscaledTime { get; internal set; }
 		public static float realtimeSinceStartup { get; internal set; }
-		public static float timeSinceLevelLoad => time;
 		public static int frameCount { get; internal set; }
 	}
 
@@ -90,12 +71,7 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
-		public Vector2 rawPosition { get; set; }
-		public Vector2 deltaPosition { get; set; }
-		public float deltaTime { get; set; }
-		public int tapCount { get; set; }
 		public TouchPhase phase { get; set; }
 	}
 
@@ -113,22 +89,15 @@ namespace UnityEngine
 	{
 		// Set by the host before each frame.
 		internal static readonly List<Touch> touches = new List<Touch>();
-		internal static readonly HashSet<KeyCode> down = new HashSet<KeyCode>(), held = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
+		internal static readonly HashSet<KeyCode> down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
 		internal static Vector3 mouse;
 
 		public static bool multiTouchEnabled = true;
 		public static int touchCount => touches.Count;
 		public static Touch GetTouch(int index) => touches[index];
-		public static bool touchSupported => true;
 		public static Vector3 mousePosition => mouse;
 		public static bool GetKeyDown(KeyCode key) => down.Contains(key);
 		public static bool GetKeyUp(KeyCode key) => up.Contains(key);
-		public static bool GetKey(KeyCode key) => held.Contains(key);
-		public static bool GetMouseButtonDown(int button) => button == 0 && touches.Count > 0 && touches[0].phase == TouchPhase.Began;
-		public static bool GetMouseButtonUp(int button) => button == 0 && touches.Count > 0 && touches[0].phase == TouchPhase.Ended;
-		public static bool GetMouseButton(int button) => button == 0 && touches.Count > 0;
-		public static Compass compass { get; } = new Compass();
-		public static LocationService location { get; } = new LocationService();
 	}
 
 	public static class PlayerPrefs
@@ -152,7 +121,6 @@ namespace UnityEngine
 						if (p.Length != 3) continue;
 						string key = Unescape(p[1]), v = Unescape(p[2]);
 						if (p[0] == "i") prefs[key] = int.Parse(v, System.Globalization.CultureInfo.InvariantCulture);
-						else if (p[0] == "f") prefs[key] = float.Parse(v, System.Globalization.CultureInfo.InvariantCulture);
 						else prefs[key] = v;
 					}
 				return prefs;
@@ -175,24 +143,20 @@ namespace UnityEngine
 		}
 
 		public static void SetInt(string key, int value) => Prefs[key] = value;
-		public static void SetFloat(string key, float value) => Prefs[key] = value;
 		public static void SetString(string key, string value) => Prefs[key] = value ?? "";
 		public static int GetInt(string key) => GetInt(key, 0);
 		public static int GetInt(string key, int defaultValue) => Prefs.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
-		public static float GetFloat(string key) => GetFloat(key, 0f);
-		public static float GetFloat(string key, float defaultValue) => Prefs.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
 		public static string GetString(string key) => GetString(key, "");
 		public static string GetString(string key, string defaultValue) => Prefs.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
 		public static bool HasKey(string key) => Prefs.ContainsKey(key);
 		public static void DeleteKey(string key) => Prefs.Remove(key);
-		public static void DeleteAll() => Prefs.Clear();
 		public static void Save()
 		{
 			var b = new StringBuilder();
 			foreach (var kv in Prefs)
 			{
-				string t = kv.Value is int ? "i" : kv.Value is float ? "f" : "s";
-				string v = kv.Value is float f ? f.ToString("R", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(kv.Value, System.Globalization.CultureInfo.InvariantCulture);
+				string t = kv.Value is int ? "i" : "s";
+				string v = Convert.ToString(kv.Value, System.Globalization.CultureInfo.InvariantCulture);
 				b.Append(t).Append('\t').Append(Escape(kv.Key)).Append('\t').Append(Escape(v)).Append('\n');
 			}
 			File.WriteAllText(file, b.ToString(), new UTF8Encoding(false));
@@ -205,38 +169,23 @@ namespace UnityEngine
 	public static class Debug
 	{
 		static readonly HashSet<string> seen = new HashSet<string>();
-		static readonly Dictionary<string, int> repeats = new Dictionary<string, int>();
 		internal static int exceptions; // every logged exception, repeats too (Host.Exceptions)
 		public static void Log(object message) => Console.Error.WriteLine(message);
-		public static void Log(object message, Object context) => Log(message);
-		public static void LogWarning(object message) => Console.Error.WriteLine("Warning: " + message);
-		public static void LogWarning(object message, Object context) => LogWarning(message);
 		public static void LogError(object message) => Console.Error.WriteLine("Error: " + message);
-		public static void LogError(object message, Object context) => LogError(message);
-		public static void LogFormat(string format, params object[] args) => Log(string.Format(format, args));
 		// An exception thrown in a frame's callback is logged once (repeats only counted), and the frame goes on.
 		public static void LogException(Exception ex)
 		{
 			// keyed by where it was thrown (a stack trace's text is too slow to build every frame)
 			string key = ex.GetType().Name + ex.Message + ex.TargetSite?.DeclaringType?.FullName + "." + ex.TargetSite?.Name;
 			if (seen.Add(key)) Console.Error.WriteLine("Exception: " + ex);
-			repeats[key] = repeats.TryGetValue(key, out var n) ? n + 1 : 1;
 			exceptions++;
 		}
-		public static void DrawLine(Vector3 start, Vector3 end) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-		public static bool isDebugBuild => false;
 	}
 
 	public static class Resources
 	{
 		public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation();
-		public static T Load<T>(string path) where T : Object => null;
 	}
 
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone => true;
-		public float progress => 1f;
-	}
+	public class AsyncOperation : YieldInstruction { }
 }
