@@ -4,11 +4,7 @@
 // text with a fixed advance (half its font size a character, one font size a line).
 using UnityEngine;
 
-public class UIRect : MonoBehaviour
-{
-}
-
-public class UIWidget : UIRect
+public class UIWidget : MonoBehaviour
 {
 	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
 
@@ -19,19 +15,17 @@ public class UIWidget : UIRect
 	public Pivot pivot = Pivot.Center;
 
 	public float alpha { get { return color.a; } set { color.a = value; } }
-
-	public virtual void MarkAsChanged() { }
 }
 
 public class UIBasicSprite : UIWidget
 {
-	public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
-	public enum Flip { Nothing, Horizontally, Vertically, Both }
-	public enum FillDirection { Horizontal, Vertical, Radial90, Radial180, Radial360 }
+	public enum Type { Simple, Filled }
+	public enum Flip { Nothing }
+	public enum FillDirection { Horizontal, Vertical }
 
 	public Type type;
 	public Flip flip;
-	public FillDirection fillDirection = FillDirection.Radial360;
+	public FillDirection fillDirection;
 	public float fillAmount = 1f;
 	public bool invert;
 }
@@ -49,7 +43,7 @@ public class UITexture : UIBasicSprite
 
 public class UILabel : UIWidget
 {
-	public enum Effect { None, Shadow, Outline, Outline8 }
+	public enum Effect { None, Outline8 }
 	public enum Overflow { ShrinkContent, ClampContent, ResizeFreely, ResizeHeight }
 
 	public string text = string.Empty;
@@ -63,7 +57,7 @@ public class UILabel : UIWidget
 
 	/// <summary>Resizes the label to its text: ResizeFreely takes the text's own width and height,
 	/// ResizeHeight keeps the width and takes the height of the text wrapped into it.</summary>
-	public override void MarkAsChanged()
+	public void MarkAsChanged()
 	{
 		if (overflowMethod == Overflow.ResizeFreely) { AssumeNaturalSize(); }
 		else if (overflowMethod == Overflow.ResizeHeight) { height = Lines(width) * (fontSize + spacingY) - spacingY; }
@@ -89,7 +83,7 @@ public class UILabel : UIWidget
 
 public static class NGUIText
 {
-	public enum Alignment { Automatic, Left, Center, Right, Justified }
+	public enum Alignment { Left, Right, Justified }
 }
 
 public class UIRoot : MonoBehaviour

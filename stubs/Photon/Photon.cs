@@ -77,7 +77,7 @@ public class PhotonView : MonoBehaviour
 				MethodInfo method = behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if (method != null && method.IsDefined(typeof(PunRPC), true))
 				{
-					PhotonNetwork.Invoke(behaviour, method, parameters);
+					method.Invoke(behaviour, parameters);
 					return;
 				}
 			}
@@ -100,7 +100,7 @@ public static class PhotonNetwork
 	// The cloud: every room this process has created, kept (and listed, with its player count) while the
 	// process runs; creating one under the name of an empty room replaces it.
 	private static readonly List<RoomInfo> rooms = new List<RoomInfo>();
-	internal static RoomInfo room;
+	private static RoomInfo room;
 	internal static bool isMasterClient;
 	public static int countOfPlayers { get { return connectionStateDetailed == ClientState.PeerCreated ? 0 : 1; } }
 
@@ -239,19 +239,4 @@ public static class PhotonNetwork
 
 	// Photon calls its callbacks by name on every component of the active objects.
 	private static void Callback(string Name) { Engine.Broadcast(Name); }
-
-	// Invokes with the given arguments, the method's defaults filling those left out.
-	internal static void Invoke(object Target, MethodInfo Method, object[] Args)
-	{
-		ParameterInfo[] parameters = Method.GetParameters();
-		if (Args.Length > parameters.Length) { return; }
-		object[] all = new object[parameters.Length];
-		for (int i = 0; i < all.Length; i++)
-		{
-			if (i < Args.Length) { all[i] = Args[i]; }
-			else if (parameters[i].HasDefaultValue) { all[i] = parameters[i].DefaultValue; }
-			else { return; }
-		}
-		Method.Invoke(Target, all);
-	}
 }

@@ -8,7 +8,7 @@ namespace UnityEngine
 
 	// Every call answers a default value; one that answers a Java object answers a blank one, so chained
 	// calls (activity.Call(...)) do nothing too.
-	public class AndroidJavaObject : IDisposable
+	public class AndroidJavaObject
 	{
 		public AndroidJavaObject(string className, params object[] args) { }
 		static T Blank<T>() => typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject("") : default;
@@ -17,7 +17,6 @@ namespace UnityEngine
 		public void CallStatic(string methodName, params object[] args) { }
 		public T CallStatic<T>(string methodName, params object[] args) => Blank<T>();
 		public T GetStatic<T>(string fieldName) => Blank<T>();
-		public void Dispose() { }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject

@@ -451,7 +451,7 @@ namespace UnityEngine
 			map[src] = g;
 			map[src.transform] = g.transform;
 			g.activeSelfFlag = src.activeSelfFlag;
-			g.tag = src.tag; g.layer = src.layer; g.placeholder = src.placeholder;
+			g.tag = src.tag; g.layer = src.layer; g.placeholder = src.placeholder; g.prefabCopy = src.asset || src.prefabCopy;
 			if (parent != null) g.transform.SetParent(parent, false);
 			g.transform.CopyFrom(src.transform);
 			foreach (var c in src.components)
@@ -574,7 +574,11 @@ namespace UnityEngine
 				if (IsPrefab(name)) { var pa = Child(owner, name).gameObject; return pa.GetComponent(t) ?? AddComponent(pa, t); }
 				if (IsGame(t) && single)
 				{
-					foreach (var c in LiveComponents(t)) return c;
+					// A prefab links its own parts (on its object), and the scene's one instance only where the scene has one.
+					bool inPrefab = InPrefab(owner.gameObject);
+					if (inPrefab) foreach (var c in owner.gameObject.components) if (!c.destroyed && t.IsInstanceOfType(c)) return c;
+					foreach (var c in LiveComponents(t)) if (!InPrefab(c.gameObject)) return c;
+					if (inPrefab) return AddComponent(owner.gameObject, t);
 					return new GameObject(t.Name).AddComponent(t);
 				}
 				var child = Child(owner, name);
@@ -604,6 +608,12 @@ namespace UnityEngine
 				return n;
 			}
 			return null;
+		}
+
+		static bool InPrefab(GameObject g)
+		{
+			for (var x = g.transform; x != null; x = x.parent) if (x.go.asset || x.go.prefabCopy) return true;
+			return false;
 		}
 
 		static bool IsPrefab(string name) => name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0;

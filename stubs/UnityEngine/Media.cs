@@ -65,8 +65,8 @@ namespace UnityEngine
 	public class Texture : Object
 	{
 		internal int w, h;
-		public virtual int width { get => w; set => w = value; }
-		public virtual int height { get => h; set => h = value; }
+		public int width => w;
+		public int height => h;
 	}
 
 	public sealed class Texture2D : Texture

@@ -95,6 +95,8 @@ namespace UnityEngine
 		// A placeholder for a prefab (a field named *prefab*): like an asset it is outside the scene (never active,
 		// kept over loads); its copies (Instantiate) are ordinary scene objects.
 		internal bool asset;
+		// A copy of a prefab placeholder (Instantiate): its components' links stay inside it, as a prefab's do.
+		internal bool prefabCopy;
 		public string tag = "Untagged";
 		public int layer;
 		readonly Transform _transform;

@@ -1,0 +1,44 @@
+using UnityEngine;
+using Xunit;
+
+// The player as the start brings it into the gameplay scene (the character's classes, its images from the image
+// tables), then a motorcycle tile put down from the toolbar and ridden through the motorcycle states.
+public class CharacterTests
+{
+	[Fact]
+	public void Player_Stands_With_Its_Images_And_Rides_A_Motorcycle_Tile()
+	{
+		Manager mag = Game.ToMain();
+		Player__Manager ply = mag.player;
+		Assert.True(Game.RunUntil(() => ply.state == mag.character.state._id.idle.standard && ply.phy.contact.bottom, 600), "the player does not stand");
+
+		// One image slot for each image state of the tables; the player's own image holds its head, named by the setters.
+		Assert.Equal(_Image.state.number, mag.character._images.Length);
+		Assert.True(ply.image.head.transform.IsChildOf(ply.image_Obj.transform));
+		Assert.StartsWith("Player_Head_Upper_", ply.image.head.head_Upper_Sprite.spriteName);
+
+		// The motorcycle tile in the selected toolbar slot, put down on the player's cell.
+		int logged = Host.Exceptions;
+		UI__Gameplay__Toolbar toolbar = mag.ui.gameplay.toolbar;
+		toolbar.slots[0].tile_id = _Tile.id.vehicle.motorcycle.red;
+		toolbar.slot.id.select = 0;
+		Vector2 cell = mag.converter.Position__World__To__Tile_World(ply.phy.position.world + ply.phy.collider.middle);
+		mag.tile.change.Change(ply.phy.position.world, cell, Vector2.zero);
+		int kind = _Objects.id._object.motorcycle.red;
+		Assert.Single(mag.objects.kinds[kind].objects);
+		Host.Frames(30);
+
+		// A touch on the up control beside it gets on; the ride's frames keep the motorcycle states.
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Up_Objs[0]), 30));
+		Assert.True(mag.character.state.term.special.Motorcycle__Side(ply.state));
+		Assert.Same(mag.objects.kinds[kind].objects[0].motorcycle, ply.objects.motorcycle);
+
+		// Holding the right control drives it right, the motorcycle carried along under the rider.
+		float x = ply.phy.position.world.x;
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Right_Objs[0]), 30));
+		Assert.True(ply.phy.position.world.x > x, "the motorcycle did not drive right");
+		Assert.Equal(ply.phy.position.world.x, mag.objects.kinds[kind].objects[0].phy.position.world.x);
+		Assert.True(mag.character.state.term.special.Motorcycle__Side(ply.state));
+		Assert.Equal(logged, Host.Exceptions);
+	}
+}
