@@ -1,0 +1,73 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The in-world instrument and tool from the start (Game: Init -> Title -> Main): a piano put down with the tile
+// menu is played through its own panel, and the camera writes its photo and shows it in the photo menu.
+public class ToolsTests
+{
+	[Fact]
+	public void A_Piano_Put_Down_Is_Played_From_Its_Panel()
+	{
+		Manager mag = Game.ToMain();
+		mag.tutorial.Input__Skip__Confirm__Yes();
+		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
+		int ex = Host.Exceptions;
+
+		// The tile menu opens on the piano's category and page; the piano goes into the toolbar and is put
+		// down where the player stands.
+		int id = _Tile.id.stage.piano.standard_Black_Front;
+		var menu = mag.ui.menu.tile;
+		menu.item.select_Id = id;
+		menu._Start(0);
+		int position = _Tile.slot_Types[menu.type.select].slot.id.IndexOf(id);
+		menu.Item__Input__Set(position - menu.item.slot_Number * (menu.item.page.select - 1));
+		Vector2 cell = mag.player.phy.position.tile;
+		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
+		Assert.Equal(id, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.tiles[id].depth].id);
+
+		// Up on the control: the player sits at the piano and its panel opens.
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Up_Objs[0]), 5));
+		UI__Gameplay__Piano piano = mag.ui.gameplay.piano;
+		Assert.Equal(mag.character.state._id.piano.front.idle, mag.player.state);
+		Assert.True(piano.Term_Active(), "the piano panel did not open");
+
+		// A touch on the panel's C key plays C4, moves the hands and sends a musical note; its release
+		// fades the note out.
+		int c4 = _Sound._id.se.piano.self.c_4;
+		Assert.Empty(_Sound._audio[c4].audios);
+		Assert.True(Host.Touch(Host.Path(piano.cls.key_White_Objs[piano._keyboard.id.white.c]), 0));
+		Assert.Single(_Sound._audio[c4].audios);
+		Assert.True(_Sound._audio[c4].audios[0].fade.is_Fade, "the released key did not stop its note");
+		Assert.Equal(mag.character.state._id.piano.front._2, mag.player.state);
+		Assert.Contains(mag.effect.effects, e => e.active && e.effect_Id == mag.effect._id.instrument.musical_Note);
+		Assert.Equal(ex, Host.Exceptions);
+	}
+
+	[Fact]
+	public void The_Camera_Writes_A_Photo_And_Shows_It()
+	{
+		Manager mag = Game.ToMain();
+		mag.tutorial.Input__Skip__Confirm__Yes();
+		int ex = Host.Exceptions;
+		UI__Gameplay__Photo photo = mag.ui.gameplay.photo;
+
+		// The storage panel's camera button: the snapshot is written as a PNG and the photo menu shows it.
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.storage.button_Root), 0));
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.storage.button_Take_Photo_Obj), 0));
+		Assert.True(Game.RunUntil(() => photo.menu_Cls != null, 200), "the photo menu did not open");
+		string folder = Path.Combine(Game.Data, "Temporary", "Photo");
+		string png = Assert.Single(Directory.GetFiles(folder, "*.png"));
+		byte[] bytes = File.ReadAllBytes(png);
+		Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, bytes.Take(4));
+		Assert.Equal(photo._texture.size.standard, (bytes[16] << 24) | (bytes[17] << 16) | (bytes[18] << 8) | bytes[19]);
+		Assert.Same(photo.texture2D_Standard, photo.menu_Cls.texture.mainTexture);
+
+		// Closing the menu deletes the photo and goes back to play.
+		Assert.True(Host.Touch(Host.Path(mag.ui.menu.close__Root), 0));
+		Assert.False(Directory.Exists(folder));
+		Assert.Equal(_State.gameplay.active, mag.main.state);
+		Assert.Equal(ex, Host.Exceptions);
+	}
+}
