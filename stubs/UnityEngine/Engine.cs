@@ -43,6 +43,12 @@ namespace UnityEngine
 			["UI__Menu__Tile.item_Slot_Objs"] = 18, ["UI__Menu__Tile.item_Slot_Border_Sprites"] = 18, ["UI__Menu__Tile.item_Slot_Bg_Sprites"] = 18,
 			["UI__Menu__Tile.item__Slot__Expand__Roots"] = 18, ["UI__Menu__Tile.item__Slot__Expand__Sprites"] = 18,
 			["UI__Menu__Tile.item_Slot_Currency_Objs"] = 18, ["UI__Menu__Tile.item_Slot_Lock_Objs"] = 18, ["UI__Menu__Tile.item_Slot_Price_Labels"] = 18,
+			// the dressing menu's slots: UI__Menu__Dressing.item.slot_Number, and the categories its type ids number
+			["UI__Menu__Dressing.item_Slot_Roots"] = 10, ["UI__Menu__Dressing.item_Slot_Border_Sprites"] = 10, ["UI__Menu__Dressing.item_Slot_Bg_Sprites"] = 10,
+			["UI__Menu__Dressing.item__Slot__Expand__Roots"] = 10, ["UI__Menu__Dressing.item__Slot__Expand__Sprites"] = 10,
+			["UI__Menu__Dressing.item_Slot_Currency_Objs"] = 10, ["UI__Menu__Dressing.item_Slot_Lock_Objs"] = 10, ["UI__Menu__Dressing.item_Slot_Price_Labels"] = 10,
+			["UI__Menu__Dressing.type_Page_Objs"] = 3, ["UI__Menu__Dressing.type_Slot_Page_Bg_Sprites"] = 3,
+			["UI__Menu__Dressing.type_Slot_Page_Shape_Objs"] = 7, ["UI__Menu__Dressing.type_Slot_Page_Handheld_Objs"] = 5, ["UI__Menu__Dressing.type_Slot_Page_Color_Objs"] = 7,
 			// the tile atlases, indexed by _Tile.altas_Type (number: 12)
 			["Init__Db__Tile.altas"] = 12,
 			// an object's sprites, one field for every kind's prefab: the most a kind numbers (Objects__Horse's __sprite._id,
