@@ -142,7 +142,6 @@ namespace UnityEngine
 		}
 
 		// ---------- components and life cycle ----------
-		internal static bool IsAwake(Component c) => c.awoken;
 
 		internal static Component AddRaw(GameObject g, Type type)
 		{

@@ -58,7 +58,7 @@ namespace UnityEngine
 			{
 				if (_enabled == value) return;
 				_enabled = value;
-				if (go != null && go.activeInHierarchy && !destroyed && Engine.IsAwake(this))
+				if (go != null && go.activeInHierarchy && !destroyed && awoken)
 					Engine.Call(this, value ? "OnEnable" : "OnDisable");
 			}
 		}

@@ -39,7 +39,7 @@ namespace UnityEngine
 				return dataFolder;
 			}
 		}
-		public static bool isQuitting;
+		internal static bool isQuitting;
 		public static void OpenURL(string url) { Console.WriteLine("open url: " + url); }
 		public static void LoadLevel(string name) { Engine.pendingScene = name; }
 	}
