@@ -41,13 +41,14 @@ public class Data__Copy : MyBehaviour {
 
 	/// <summary>
 	/// From and To are world ids; directory.paths[0] is the source and directory.paths[1] the
-	/// destination. The file list is taken once here and walked by File_ over the frames.
+	/// destination. The file list is taken once here and walked by File_ over the frames. A world
+	/// copied onto its own directory (a save with no slot picked) has nothing to copy.
 	/// </summary>
 	public void _Start(int State, int From, int To) {
 		Set(ref state, State);
 		Set(ref step, _step.directory_Create);
 		data.Directorys__New(From, To);
-		if (Directory_Exist(data._key.directory.paths[0])) {
+		if (From != To && Directory_Exist(data._key.directory.paths[0])) {
 			data.files = new DirectoryInfo(data._key.directory.paths[0]).GetFiles("*", SearchOption.TopDirectoryOnly);
 		}
 		else {

@@ -32,6 +32,7 @@ public class Init__Gameplay : MyBehaviour
 		public int player;
 		public int display;
 		public int ui_Second;
+		public int traverse;
 		public int client;
 		public int end;
 	}
@@ -91,6 +92,7 @@ public class Init__Gameplay : MyBehaviour
 		Order (ref i, ref _step.player);
 		Order (ref i, ref _step.display);
 		Order (ref i, ref _step.ui_Second);
+		Order (ref i, ref _step.traverse);
 		Order (ref i, ref _step.client);
 		Order (ref i, ref _step.end);
 		Set (ref step, _step.resolution);
@@ -225,6 +227,17 @@ public class Init__Gameplay : MyBehaviour
 			Text (_text.ui_Second);
 			mag.ui.Init_Second();
 			mag.tutorial.Init();
+
+			step ++;
+		}
+		else if (step == _step.traverse)
+		{
+			// A joiner's world transfer ends with this state set and Main reloaded: it becomes a
+			// client here, with the world it was sent loaded, and tells the server so.
+			if (Global.multiplayer.traverse.state == Global.multiplayer.traverse.__state.client.world)
+			{
+				mag.network.single.multiplayer.world.join.select_Room.Traverse();
+			}
 
 			step ++;
 		}

@@ -19,10 +19,7 @@ public partial class Network__Multiplayer__World__Common__Transfer : MyBehaviour
 	public void Guest__Profile__Birthday__Month__Send() { transfer.Send(this.method.common.guest.profile.birthday.month, Global.account.birthday.month.ToString()); }
 	public void Guest__Profile__Birthday__Month__Receive(string Sender, string Data) { this.mag.guest.Account__Birthday_Month(Sender, String__To__Int(Data)); }
 	public void Guest__Profile__Birthday__Year__Send() { transfer.Send(this.method.common.guest.profile.birthday.year, Global.account.birthday.year.ToString()); }
-	/// <summary>
-	/// The year value is handed to Account__Birthday_Day, the same call the day message uses.
-	/// </summary>
-	public void Guest__Profile__Birthday__Year__Receive(string Sender, string Data) { this.mag.guest.Account__Birthday_Day(Sender, String__To__Int(Data)); }
+	public void Guest__Profile__Birthday__Year__Receive(string Sender, string Data) { this.mag.guest.Account__Birthday_Year(Sender, String__To__Int(Data)); }
 
 	/// <summary>
 	/// Sends only the movement fields whose Term__Update check passes, so an unchanged value costs
