@@ -1,9 +1,9 @@
 // Stand-in for Photon PUN classic (1.x API): a plain stand-in of the Photon cloud inside this process.
 // Connecting succeeds; the callbacks (OnConnectedToMaster, OnJoinedLobby, OnReceivedRoomListUpdate,
 // OnCreatedRoom, OnJoinedRoom and the failure ones) reach the game's components by name on later
-// frames; rooms this process creates are listed (with their lobby properties and player count) and can
-// be joined; an RPC to MasterClient reaches this process's view while it is master, and one to Others
-// reaches nobody, as no other peer is connected.
+// frames; rooms this process creates (or a test adds as another peer's) are listed (with their lobby
+// properties and player count) and can be joined; an RPC to MasterClient reaches this process's view
+// while it is master, and one to Others reaches nobody, as no other peer is connected.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -101,7 +101,7 @@ public static class PhotonNetwork
 	// process runs; creating one under the name of an empty room replaces it.
 	private static readonly List<RoomInfo> rooms = new List<RoomInfo>();
 	private static RoomInfo room;
-	internal static bool isMasterClient;
+	public static bool isMasterClient { get; private set; }
 	public static int countOfPlayers { get { return connectionStateDetailed == ClientState.PeerCreated ? 0 : 1; } }
 
 	// Callbacks waiting for the next frame, with the connection they belong to (a disconnect drops them).
@@ -185,6 +185,13 @@ public static class PhotonNetwork
 		Leave();
 		connectionStateDetailed = ClientState.PeerCreated;
 		connection++;
+	}
+
+	/// <summary>For tests only: a room another peer has created and stays in as its master, listed with
+	/// its lobby properties; this process joins it as a guest.</summary>
+	public static void AddPeerRoom(string roomName, ExitGames.Client.Photon.Hashtable lobbyProperties)
+	{
+		rooms.Add(new RoomInfo { Name = roomName, PlayerCount = 1, customProperties = lobbyProperties });
 	}
 
 	/// <summary>For tests only: the cloud as a fresh process finds it (no rooms, not connected).</summary>

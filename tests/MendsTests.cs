@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// Mends found from the start: a joiner handed its host's world becomes the host's client, a guest's birthday
+// year, and a save with no slot picked. The host's messages are handed to the game's [PunRPC] Receive as the
+// Photon stand-in delivers an RPC.
+public class MendsTests
+{
+	static void Deliver(Manager mag, int Method, string Data, string Sender = "host")
+	{
+		typeof(Network__Multiplayer__World__Transfer).GetMethod("Receive", BindingFlags.Instance | BindingFlags.NonPublic)
+			.Invoke(mag.multi.world.transfer, new object[] { Method, Sender, Data });
+	}
+
+	[Fact]
+	public void A_Joiner_Handed_The_Hosts_World_Becomes_Its_Client()
+	{
+		PhotonNetwork.Reset();
+		Manager mag = Game.ToMain();
+		int logged = Host.Exceptions;
+
+		// The host's world is this game's new one: its size, place and tile files, as the host sends them.
+		string dir = mag.data.Directory__New(mag.data._key.id.auto_Save);
+		var files = new DirectoryInfo(dir).GetFiles().Where(f => mag.data.Term__Filename__Tile(f.Name))
+			.Select(f => f.Name + "¦" + File.ReadAllText(f.FullName)).ToArray();
+		string size = mag.tile.world_Size.width + "," + mag.tile.world_Size.height;
+		string position = (int)mag.player.phy.position.tile.x + "," + (int)mag.player.phy.position.tile.y;
+		int background = mag.bg.background.id, period = mag.bg.period.id, weather = mag.bg.weather.id;
+
+		// The host's room, listed in the lobby; Multiplayer, Join, Quick Join and its join button.
+		PhotonNetwork.AddPeerRoom("host room", new ExitGames.Client.Photon.Hashtable
+		{
+			{ "type", Global.multiplayer.world.create.room._type._public }, { "password", string.Empty },
+			{ "width", mag.tile.world_Size.width }, { "height", mag.tile.world_Size.height }
+		});
+		var join = mag.network.single.multiplayer.world.join;
+		mag.network.single.Menu();
+		mag.network.single.Multiplayer();
+		join.Process();
+		join.Process__Input__Quick_Join();
+		int slot = -1;
+		Assert.True(Game.RunUntil(() => (slot = Array.FindIndex(join.select_Room.cls.column_Objs, c => c.activeSelf)) >= 0, 60), "no room listed");
+		join.select_Room.Input_Join(slot);
+		Assert.True(Game.RunUntil(() => PhotonNetwork.connectionStateDetailed == ClientState.Joined, 60), "the room was not joined");
+
+		// The host lets the joiner in and answers its requests one by one, then sends the world's files.
+		var single = mag.multi.world.method.server.single;
+		string me = PhotonNetwork.playerName;
+		Deliver(mag, single.invite_Pass, me);
+		Assert.True(Game.RunUntil(() => mag.main.state == _State.network.single._multiplayer.world.join.data_Transfer, 600), "the old world was not cleared");
+		Deliver(mag, single.data_World_Size_Send, me + "¦" + size);
+		Deliver(mag, single.data_Position_Send, me + "¦" + position);
+		Deliver(mag, single.data_Background_Send, me + "¦" + background);
+		Deliver(mag, single.data_Period_Send, me + "¦" + period);
+		Deliver(mag, single.data_Weather_Send, me + "¦" + weather);
+		Deliver(mag, single.data_World_Start, me + "¦" + files.Length);
+		foreach (string file in files) Deliver(mag, single.data_World_Send, me + "¦" + file);
+
+		// Main reloads with the sent world; the joiner waits at the client step for the host's start.
+		Manager joiner = null;
+		Assert.True(Game.RunUntil(() =>
+		{
+			joiner = UnityEngine.Object.FindObjectOfType<Manager>();
+			return joiner != null && !ReferenceEquals(joiner, mag) && joiner.init._step.end > 0 && joiner.init.step == joiner.init._step.client;
+		}), "the joiner's world did not load");
+		Assert.True(joiner.multi.Term_Client_Mode(), "the joiner is not a client");
+		Deliver(joiner, joiner.multi.world.method.server.client.connect.start_Game, me);
+		Assert.True(Game.RunUntil(() => joiner.main.state == _State.gameplay.active, 120), "the game did not start");
+
+		Assert.True(joiner.multi.Term_Client_Mode());
+		Assert.True(joiner.multi.Term_Multiplay_World());
+		Assert.False(PhotonNetwork.isMasterClient);
+		Assert.Equal(mag.tile.world_Size.width, joiner.tile.world_Size.width);
+		Assert.Equal(logged, Host.Exceptions);
+	}
+
+	[Fact]
+	public void A_Guests_Birthday_Arrives_In_Its_Fields()
+	{
+		PhotonNetwork.Reset();
+		Manager mag = Game.ToMain();
+
+		// Hosting by Quick Create, with a guest in the world.
+		mag.network.single.Menu();
+		mag.network.single.Multiplayer();
+		mag.network.single.multiplayer.world.create.Process();
+		mag.network.single.multiplayer.world.create.Process__Input__Quick_Create();
+		Assert.True(Game.RunUntil(() => mag.multi.Term_Server_Mode(), 60), "quick create did not end hosting");
+		mag.guest.Add("guest", 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+
+		var birthday = mag.multi.world.method.common.guest.profile.birthday;
+		Deliver(mag, birthday.day, "21", "guest");
+		Deliver(mag, birthday.month, "7", "guest");
+		Deliver(mag, birthday.year, "2004", "guest");
+		var guest = mag.guest.guests.Single(g => g.name == "guest").account.birthday;
+		Assert.Equal(new[] { 21, 7, 2004 }, new[] { guest.day, guest.month, guest.year });
+	}
+
+	[Fact]
+	public void Saving_With_No_Slot_Picked_Ends_Saved_And_The_Game_Goes_On()
+	{
+		Manager mag = Game.ToMain();
+		int logged = Host.Exceptions;
+
+		// The tutorial skipped, the menu opened, and in World's save screen OK with no slot picked.
+		Assert.True(Host.Touch("UI__Manager/root/Tutorial/skip_Button_Obj", 0));
+		Assert.True(Host.Touch("UI__Message/button_Yes", 0));
+		Host.Frames(120);
+		Assert.True(Host.Touch("UI__Gameplay/button_Menu_Obj", 0));
+		mag.ui.menu.world.Save();
+		Assert.True(Host.Touch("UI__Menu/button_Bottom", 0));
+
+		string saved = mag.ui.menu.world.worlds._text.save.saved;
+		Assert.True(Game.RunUntil(() => mag.main.state == _State.menu._world.save, 300), "the save did not end");
+		Assert.Contains(mag.ui.note_Text_Labels, l => l.text == saved);
+		Host.Frames(60);
+		Assert.Equal(logged, Host.Exceptions);
+	}
+}
