@@ -54,6 +54,8 @@ namespace UnityEngine
 			// an object's sprites, one field for every kind's prefab: the most a kind numbers (Objects__Horse's __sprite._id,
 			// 22; Objects__Car's __sprite.id.number 17, the motorcycle's 11)
 			["Objects__Main.sprites"] = 22,
+			// the calculator's keys, indexed by the 19 ids UI__Gameplay__Calculator._key numbers
+			["UI__Gameplay__Calculator__Prefab.key_Objs"] = 19, ["UI__Gameplay__Calculator__Prefab.key_Pivots"] = 19,
 		};
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
