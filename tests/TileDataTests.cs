@@ -26,6 +26,41 @@ public class TileDataTests
 		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
 	}
 
+
+	// The cell a touch at a screen point reaches, as the game takes it: the touch's local point
+	// (Input__Manager.Screen_To_Local) through the game's own converters.
+	static Vector2 CellAt(Manager mag, float x, float y)
+	{
+		Camera cam = mag.camera.cameras[mag.camera._id._default];
+		Vector3 v = cam.ScreenToViewportPoint(new Vector3(x, y, 0));
+		Vector2 local = new Vector2((v.x - 0.5f) * _Screen.width, (v.y - 0.5f) * _Screen.height) * cam.orthographicSize;
+		return mag.converter.Position__World__To__Tile_World(mag.converter.Position__Input__To__World(local));
+	}
+
+	// A screen point whose touch reaches the cell, found wherever the display grid is placed.
+	static Vector2 ScreenOf(Manager mag, Vector2 cell)
+	{
+		for (int y = 4; y < Screen.height; y += 8)
+			for (int x = 4; x < Screen.width; x += 8)
+				if (CellAt(mag, x, y) == cell) return new Vector2(x, y);
+		Assert.Fail("no screen point reaches cell " + cell);
+		return Vector2.zero;
+	}
+
+	// A cell on screen, off the middle (where the placeholder controls lie), for tiles that are tapped.
+	static Vector2 CellOnScreen(Manager mag, int dx = 0)
+	{
+		Vector2 cell = CellAt(mag, Screen.width / 4f, Screen.height / 4f);
+		return new Vector2(cell.x + dx, cell.y);
+	}
+
+	static void ToggleMode(Manager mag)
+	{
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.storage.button_Root), 0));
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.storage.button_Toggle_Mode_Root), 0));
+		Assert.Equal(_State.gameplay.toggle, mag.main.state);
+	}
+
 	[Fact]
 	public void A_Calculator_Beside_The_Player_Opens_Its_Panel_And_Calculates()
 	{
@@ -47,6 +82,106 @@ public class TileDataTests
 		Assert.Equal(42, calculator._operate.value.amount);
 		Keys(key._function.multiply, key._number._2, key._function.equal);
 		Assert.Equal(84, calculator._operate.value.amount);
+		Assert.Equal(ex, Host.Exceptions);
+	}
+
+	[Fact]
+	public void A_Door_Toggles_In_Toggle_Mode()
+	{
+		Manager mag = Play();
+		int ex = Host.Exceptions;
+		int id = _Tile.id.home.door.standard.a.brown_B_Light;
+		Vector2 cell = CellOnScreen(mag);
+		Put(mag, id, cell);
+		int depth = _Tile.tiles[id].depth;
+		Assert.Equal(id, mag.tile.tiles[(int)cell.x, (int)cell.y, depth].id);
+		Assert.Equal(0, mag.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
+
+		// In toggle mode a tap on the door opens it, and a second tap shuts it.
+		ToggleMode(mag);
+		Vector2 point = ScreenOf(mag, cell);
+		Host.Touch(point.x, point.y, 0);
+		Assert.Equal(1, mag.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
+		Host.Touch(point.x, point.y, 0);
+		Assert.Equal(0, mag.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
+		Assert.Equal(ex, Host.Exceptions);
+	}
+
+	[Fact]
+	public void The_Tnt_Trigger_Sets_Off_An_Explosive_On_Its_Wire()
+	{
+		Manager mag = Play();
+		int ex = Host.Exceptions;
+		// The trigger, then two cells on, the explosive; a red wire runs under the three cells.
+		Vector2 trigger = CellOnScreen(mag), explosive = CellOnScreen(mag, 2);
+		for (int i = 0; i <= 2; i++) Put(mag, _Tile.id.factory.wire.red, CellOnScreen(mag, i));
+		Put(mag, _Tile.id.factory.tnt.trigger, trigger);
+		int id = _Tile.id.factory.tnt.explosive.white;
+		Put(mag, id, explosive);
+		Assert.Equal(id, mag.tile.tiles[(int)explosive.x, (int)explosive.y, _Tile.depth.front].id);
+
+		// A tap on the trigger in toggle mode switches it on and sends "on" down the wire: the explosive
+		// blows up and is gone.
+		ToggleMode(mag);
+		Vector2 point = ScreenOf(mag, trigger);
+		Host.Touch(point.x, point.y, 0);
+		Assert.True(Game.RunUntil(() => !mag.tile.tiles[(int)explosive.x, (int)explosive.y, _Tile.depth.front].exist, 300), "the explosive did not go off");
+		Assert.Equal(ex, Host.Exceptions);
+	}
+
+	[Fact]
+	public void A_Hen_Put_Down_Walks_As_An_Object()
+	{
+		Manager mag = Play();
+		int ex = Host.Exceptions;
+		int kind = _Objects.id.animal.hen.white;
+		Vector2 cell = mag.player.phy.position.tile;
+		Put(mag, _Tile.id.nature.animal.hen.white, cell);
+		Objects__Main hen = Assert.Single(mag.objects.kinds[kind].objects);
+		float x = hen.phy.position.world.x;
+		Assert.True(Game.RunUntil(() => hen.phy.position.world.x != x, 3000), "the hen did not move");
+		Assert.Equal(ex, Host.Exceptions);
+	}
+
+	[Fact]
+	public void A_Priced_Tile_Shows_Locked_And_Is_Bought_With_Candies()
+	{
+		Manager mag = Play();
+		int ex = Host.Exceptions;
+		var menu = mag.ui.menu.tile;
+		int vent = _Tile.id.factory.vent, pole = _Tile.id.workshop.pole.grey;
+		Assert.False(_Tile.tiles[vent].unlock);
+		mag.ui.currency.Change(50 - Global.currency.candy, true);
+
+		// The menu's slot shows the price; a tap asks to buy, and buying takes the price in candies.
+		menu.item.select_Id = vent;
+		menu._Start(0);
+		int slot = _Tile.slot_Types[menu.type.select].slot.id.IndexOf(vent) - menu.item.slot_Number * (menu.item.page.select - 1);
+		Assert.True(menu.item_Slot_Currency_Objs[slot].activeSelf);
+		Assert.Equal(_Tile.tiles[vent].price.ToString(), menu.item_Slot_Price_Labels[slot].text);
+		Assert.True(Host.Touch(Host.Path(menu.item_Slot_Objs[slot]), 0));
+		Assert.Equal(_State.menu._tile.buy, mag.main.state);
+		Assert.True(Host.Touch(Host.Path(mag.ui.message.unlock_Button_Buy_Obj), 0));
+		Assert.Equal(50 - _Tile.tiles[vent].price, Global.currency.candy);
+		Assert.True(_Tile.tiles[vent].unlock);
+		Assert.False(menu.item_Slot_Currency_Objs[slot].activeSelf);
+
+		// Now it goes into the toolbar and is put down.
+		Assert.True(Host.Touch(Host.Path(menu.item_Slot_Objs[slot]), 0));
+		Vector2 cell = mag.player.phy.position.tile;
+		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
+		Assert.Equal(vent, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.tiles[vent].depth].id);
+
+		// The pole costs more than the candies left: the not-enough prompt, and nothing is taken.
+		int left = Global.currency.candy;
+		menu.item.select_Id = pole;
+		menu._Start(0);
+		slot = _Tile.slot_Types[menu.type.select].slot.id.IndexOf(pole) - menu.item.slot_Number * (menu.item.page.select - 1);
+		Assert.True(Host.Touch(Host.Path(menu.item_Slot_Objs[slot]), 0));
+		Assert.True(Host.Touch(Host.Path(mag.ui.message.unlock_Button_Buy_Obj), 0));
+		Assert.Equal(_State.menu._tile.candy_Not_Enough, mag.main.state);
+		Assert.Equal(left, Global.currency.candy);
+		Assert.False(_Tile.tiles[pole].unlock);
 		Assert.Equal(ex, Host.Exceptions);
 	}
 }
