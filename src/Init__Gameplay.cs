@@ -215,6 +215,9 @@ public class Init__Gameplay : MyBehaviour
 		{
 			Text (_text.player);
 			mag.player.Init__Second();
+			// The coordinate label was filled in ui_First, before the load set the player's tile; the
+			// frame's refresh redraws it only when that tile changes.
+			mag.ui.gameplay.Coord__Refresh();
 
 			step ++;
 		}
