@@ -64,9 +64,9 @@ public static class Program
 				foreach (var kv in Host.Active())
 				{
 					foreach (var label in kv.Value.GetComponents<UILabel>())
-						if (label.enabled && !string.IsNullOrEmpty(label.text)) Console.WriteLine(kv.Key + " label \"" + label.text + "\"");
+						if (label.enabled && label.alpha > 0f && !string.IsNullOrEmpty(label.text)) Console.WriteLine(kv.Key + " label \"" + label.text + "\"");
 					foreach (var sprite in kv.Value.GetComponents<UISprite>())
-						if (sprite.enabled && !string.IsNullOrEmpty(sprite.spriteName)) Console.WriteLine(kv.Key + " sprite " + sprite.spriteName);
+						if (sprite.enabled && sprite.alpha > 0f && !string.IsNullOrEmpty(sprite.spriteName)) Console.WriteLine(kv.Key + " sprite " + sprite.spriteName);
 				}
 				return "ok";
 			case "quit":

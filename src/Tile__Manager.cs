@@ -415,6 +415,9 @@ public partial class Tile__Manager : MyBehaviour {
 		}
 		objs = new GameObject[display_Size.width, display_Size.height];
 		clss = new Tile__Prefab[display_Size.width, display_Size.height];
+		// Scene data, which the engine stand-in does not supply: the display grid's origin, its centre cell (where
+		// the player is drawn) on the screen's centre.
+		PosSet(mag.graphic.root, -(display_Size.width / 2) * _Tile.pixel_Size, -(display_Size.height / 2) * _Tile.pixel_Size);
 	}
 
 

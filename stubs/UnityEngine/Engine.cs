@@ -552,7 +552,8 @@ namespace UnityEngine
 		// owner: the component whose object gets the placeholder children; target: it or a nested serializable object.
 		static void Fill(Component owner, object target, int depth)
 		{
-			foreach (var f in AllFields(target.GetType()))
+			// a screen's `root` first: the other placeholders hang under it
+			foreach (var f in AllFields(target.GetType()).OrderBy(f => f.Name == "root" ? 0 : 1))
 			{
 				if (!SerializedField(f) || f.FieldType.IsValueType) continue;
 				object cur = f.GetValue(target);
@@ -563,20 +564,46 @@ namespace UnityEngine
 					if (depth < 7 && !(cur is Object) && !ct.IsArray && !ct.IsGenericType && ct != typeof(string) && ct != typeof(AnimationCurve) && IsGame(ct)) Fill(owner, cur, depth + 1);
 					continue;
 				}
-				var v = Placeholder(owner, f.FieldType, f.Name, depth, true, f.DeclaringType.FullName.Replace('+', '.') + "." + f.Name);
+				var v = Placeholder(owner, f.FieldType, f.Name, depth, true, f.DeclaringType.FullName.Replace('+', '.') + "." + f.Name, Under(owner, target, f));
 				if (v != null) f.SetValue(target, v);
 			}
 		}
 
-		static object Placeholder(Component owner, Type t, string name, int depth, bool single, string key = null)
+		// Where a field's placeholders hang, as the scene had them (by element index for arrays): a widget or
+		// other engine component beside its object (x_Sprite(s)/x_Label(s)... and x_Obj(s), or x_Sprite and
+		// x_Sprite_Obj, of the same class) under that object; the rest, and the object of a component of the game
+		// made for the field, under the component's `root`, the object the game shows and hides its screen by
+		// (not its other groups, x_Root: e.g. the button that opens it); else on the component's object (a
+		// component of the game: on its own object at the scene's top).
+		static Func<int, Transform> Under(Component owner, object target, FieldInfo f)
 		{
+			GameObject root = null;
+			foreach (var o in new[] { target, owner })
+				if (root == null && !f.Name.EndsWith("Root") && !(o == target && f.Name == "root") && o.GetType().GetField("root")?.GetValue(o) is GameObject r && !r.destroyed) root = r;
+			object pair = null;
+			if (typeof(Component).IsAssignableFrom(f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType) && !IsGame(f.FieldType))
+			{
+				string prefix = f.Name.Substring(0, f.Name.LastIndexOf('_') + 1);
+				foreach (var n in new[] { prefix + "Obj", prefix + "Objs", f.Name + "_Obj", f.Name + "_Objs" })
+					if (prefix.Length > 0 && pair == null) pair = target.GetType().GetField(n)?.GetValue(target);
+			}
+			return i =>
+			{
+				var p = pair as GameObject ?? (pair is GameObject[] a && i >= 0 && i < a.Length ? a[i] : null);
+				return (p != null && !p.destroyed ? p : root)?.transform ?? owner.transform;
+			};
+		}
+
+		static object Placeholder(Component owner, Type t, string name, int depth, bool single, string key = null, Func<int, Transform> under = null, int index = -1)
+		{
+			var parent = under?.Invoke(index) ?? owner.transform;
 			if (t == typeof(string)) return "";
 			if (t == typeof(AnimationCurve)) return new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(1f, 0f));
-			if (t == typeof(GameObject)) return Child(owner, name).gameObject;
+			if (t == typeof(GameObject)) return Child(parent, name).gameObject;
 			if (typeof(Component).IsAssignableFrom(t))
 			{
 				if (t.IsAbstract) return null;
-				if (IsPrefab(name)) { var pa = Child(owner, name).gameObject; return pa.GetComponent(t) ?? AddComponent(pa, t); }
+				if (IsPrefab(name)) { var pa = Child(parent, name).gameObject; return pa.GetComponent(t) ?? AddComponent(pa, t); }
 				if (IsGame(t) && single)
 				{
 					// A prefab links its own parts (on its object), and the scene's one instance only where the scene has one.
@@ -584,9 +611,13 @@ namespace UnityEngine
 					if (inPrefab) foreach (var c in owner.gameObject.components) if (!c.destroyed && t.IsInstanceOfType(c)) return c;
 					foreach (var c in LiveComponents(t)) if (!InPrefab(c.gameObject)) return c;
 					if (inPrefab) return AddComponent(owner.gameObject, t);
-					return new GameObject(t.Name).AddComponent(t);
+					if (SharedObjects.TryGetValue(t.Name, out var with))
+						foreach (var c in LiveComponents(typeof(MonoBehaviour))) if (c.GetType().Name == with) return AddComponent(c.gameObject, t);
+					var own = new GameObject(t.Name);
+					if (parent != owner.transform) own.transform.SetParent(parent, false);
+					return own.AddComponent(t);
 				}
-				var child = Child(owner, name);
+				var child = Child(parent, name);
 				return child.gameObject.GetComponent(t) ?? AddComponent(child.gameObject, t);
 			}
 			if (typeof(Object).IsAssignableFrom(t))
@@ -601,7 +632,7 @@ namespace UnityEngine
 				var et = t.GetElementType();
 				var arr = Array.CreateInstance(et, key != null && ArrayLengths.TryGetValue(key, out int n) ? n : PlaceholderArrayLength);
 				if (!et.IsValueType)
-					for (int i = 0; i < arr.Length; i++) arr.SetValue(Placeholder(owner, et, name + "_" + i, depth, false), i);
+					for (int i = 0; i < arr.Length; i++) arr.SetValue(Placeholder(owner, et, name + "_" + i, depth, false, null, under, i), i);
 				return arr;
 			}
 			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(t);
@@ -615,6 +646,10 @@ namespace UnityEngine
 			return null;
 		}
 
+		// The game's components that the scenes held on another one's object (by type name), else each has its
+		// own: the sound players and the billing listener sat on Global's object, which Global keeps over loads.
+		static readonly Dictionary<string, string> SharedObjects = new Dictionary<string, string> { ["_Sound"] = "Global", ["Iap"] = "Global" };
+
 		static bool InPrefab(GameObject g)
 		{
 			for (var x = g.transform; x != null; x = x.parent) if (x.go.asset || x.go.prefabCopy) return true;
@@ -623,11 +658,11 @@ namespace UnityEngine
 
 		static bool IsPrefab(string name) => name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0;
 
-		static Transform Child(Component owner, string name)
+		static Transform Child(Transform parent, string name)
 		{
 			var g = new GameObject(name) { placeholder = true };
 			if (IsPrefab(name)) { g.asset = true; g.kept = true; }
-			else g.transform.SetParent(owner.transform, false);
+			else g.transform.SetParent(parent, false);
 			return g.transform;
 		}
 

@@ -6,7 +6,9 @@
 //   Host.Touch(x, y, held)       a touch at a screen point: Began, `held` frames Stationary, Ended (held+2 frames)
 //   Host.Touch(path, held)       the same on an object (a path as Host.Active lists it): every raycast of the
 //                                touch hits its BoxCollider (a placeholder object gets one, as its missing scene
-//                                data would have it); false when no such active object or its collider is off
+//                                data would have it, hit by taps by path only); false when no such active
+//                                object or its collider is off. It touches the screen where the first camera
+//                                shows the collider, so the game reads the object's position back.
 //   Host.Key(key)                a key press: down for one frame, up the next (2 frames)
 //   Host.Active()                every active object with its path, parents first
 //   Host.Path(obj), Host.Find(path)
@@ -54,8 +56,11 @@ namespace UnityEngine
 			var g = Find(path);
 			// A placeholder has no scene data: its collider is made here, with the tag the scene's controls had.
 			if (g != null && g.placeholder && g.tag == "Untagged") g.tag = "UI";
+			bool made = g != null && g.GetComponents<BoxCollider>().Length == 0;
 			var box = g != null ? g.GetComponent<BoxCollider>() : null;
 			if (box == null || !box.enabled) return false;
+			// made for taps by path: a screen tap at that point doesn't hit it (its size is not the scene's)
+			if (made) box.pathOnly = true;
 			Camera cam = Camera.main;
 			if (cam == null) foreach (var c in Camera.allCameras) { cam = c; break; }
 			Vector3 p = cam != null ? cam.WorldToScreenPoint(box.transform.TransformPoint(box.center)) : new Vector3(Screen.width / 2f, Screen.height / 2f, 0);

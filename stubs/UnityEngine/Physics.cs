@@ -22,6 +22,8 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
+		// made by the host for a tap by path on a placeholder: hit only by such taps
+		internal bool pathOnly;
 	}
 
 	public class BoxCollider : Collider
@@ -61,7 +63,7 @@ namespace UnityEngine
 			foreach (var c in Engine.LiveComponents(typeof(BoxCollider)))
 			{
 				var b = (BoxCollider)c;
-				if (!b.enabled || !b.gameObject.activeInHierarchy || (layerMask & (1 << b.gameObject.layer)) == 0) continue;
+				if (!b.enabled || b.pathOnly || !b.gameObject.activeInHierarchy || (layerMask & (1 << b.gameObject.layer)) == 0) continue;
 				if (b.Holds(ray.origin))
 					hits.Add(new RaycastHit { hitCollider = b });
 			}
@@ -85,6 +87,9 @@ namespace UnityEngine
 	}
 
 	// An orthographic camera: screen (0..Screen.width, 0..Screen.height) maps onto its view centred on its position.
+	// NGUI's UIRoot scales what hangs under it by 2/activeHeight, so that the camera's view, 2·orthographicSize
+	// high, holds activeHeight of its pixels; here nothing hangs under a scaled root (the game's positions are
+	// those pixels), so the camera's view holds orthographicSize·activeHeight world units.
 	public class Camera : Behaviour
 	{
 		public float orthographicSize = 1f;
@@ -107,15 +112,24 @@ namespace UnityEngine
 
 		public Vector3 ScreenToViewportPoint(Vector3 p) => new Vector3(p.x / Screen.width, p.y / Screen.height, p.z);
 		public Vector3 ViewportToScreenPoint(Vector3 p) => new Vector3(p.x * Screen.width, p.y * Screen.height, p.z);
+		// The UIRoot's activeHeight (NGUI's Constrained fit: its manualWidth across the screen when it fits the
+		// width, else its manualHeight), 2 without one.
+		static float ActiveHeight()
+		{
+			foreach (var c in Engine.LiveComponents(typeof(UIRoot)))
+				if (c.gameObject.activeInHierarchy) { var r = (UIRoot)c; return r.fitWidth && !r.fitHeight ? r.manualWidth * Screen.height / (float)Screen.width : r.manualHeight; }
+			return 2f;
+		}
+		float ViewHeight => orthographicSize * ActiveHeight();
 		public Vector3 ViewportToWorldPoint(Vector3 v)
 		{
 			var pos = transform.position;
-			return new Vector3(pos.x + (v.x - 0.5f) * 2f * orthographicSize * aspect, pos.y + (v.y - 0.5f) * 2f * orthographicSize, pos.z + v.z);
+			return new Vector3(pos.x + (v.x - 0.5f) * ViewHeight * aspect, pos.y + (v.y - 0.5f) * ViewHeight, pos.z + v.z);
 		}
 		public Vector3 WorldToViewportPoint(Vector3 w)
 		{
 			var pos = transform.position;
-			return new Vector3((w.x - pos.x) / (2f * orthographicSize * aspect) + 0.5f, (w.y - pos.y) / (2f * orthographicSize) + 0.5f, w.z - pos.z);
+			return new Vector3((w.x - pos.x) / (ViewHeight * aspect) + 0.5f, (w.y - pos.y) / ViewHeight + 0.5f, w.z - pos.z);
 		}
 		public Vector3 ScreenToWorldPoint(Vector3 p) => ViewportToWorldPoint(ScreenToViewportPoint(p));
 		public Vector3 WorldToScreenPoint(Vector3 w) => ViewportToScreenPoint(WorldToViewportPoint(w));
