@@ -33,17 +33,19 @@ public class PlacementTests
 		int id = mag.ui.gameplay.toolbar.slots[mag.ui.gameplay.toolbar.slot.id.select].tile_id;
 		int depth = _Tile.tiles[id].depth;
 		int x = (int)mag.player.phy.position.tile.x, y = (int)mag.player.phy.position.tile.y;
-		int side = mag.tile.tiles[x + 1, y, depth].exist ? -1 : 1;
-		Assert.False(mag.tile.tiles[x + side, y, depth].exist);
+		// the player's row, or the one above where plants stand on both sides
+		int side = 1, up = 0;
+		while (mag.tile.tiles[x + side, y + up, depth].exist && up < 3) { side = -side; if (side == 1) up++; }
+		Assert.False(mag.tile.tiles[x + side, y + up, depth].exist);
 
 		// The middle of the next cell: the player is drawn at its offset inside the grid's centre cell.
 		Vector2 p = Screen_Point(mag, (side + 0.5f) * _Tile.pixel_Size - MyExtension.PosX(mag.player.root) - MyExtension.PosX(mag.camera.position_Obj),
-			0.5f * _Tile.pixel_Size - MyExtension.PosY(mag.player.root) - MyExtension.PosY(mag.camera.position_Obj));
+			(up + 0.5f) * _Tile.pixel_Size - MyExtension.PosY(mag.player.root) - MyExtension.PosY(mag.camera.position_Obj));
 		Host.Touch(p.x, p.y, 0);
 		Host.Frames(2);
 
-		Assert.True(mag.tile.tiles[x + side, y, depth].exist, "no tile beside the player");
-		Assert.Equal(id, mag.tile.tiles[x + side, y, depth].id);
+		Assert.True(mag.tile.tiles[x + side, y + up, depth].exist, "no tile beside the player");
+		Assert.Equal(id, mag.tile.tiles[x + side, y + up, depth].id);
 		// the tile's sound played on the kept sound players
 		Assert.True(_Sound._root != null, "the sound players are gone");
 	}
