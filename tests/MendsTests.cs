@@ -107,12 +107,12 @@ public class MendsTests
 		int logged = Host.Exceptions;
 
 		// The tutorial skipped, the menu opened, and in World's save screen OK with no slot picked.
-		Assert.True(Host.Touch("UI__Manager/root/Tutorial/skip_Button_Obj", 0));
-		Assert.True(Host.Touch("UI__Message/button_Yes", 0));
+		Assert.True(Host.Touch(Host.Path(mag.tutorial.cls.skip_Button_Obj), 0));
+		Assert.True(Host.Touch(Host.Path(mag.ui.message.button_Yes), 0));
 		Host.Frames(120);
-		Assert.True(Host.Touch("UI__Gameplay/button_Menu_Obj", 0));
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Menu_Obj), 0));
 		mag.ui.menu.world.Save();
-		Assert.True(Host.Touch("UI__Menu/button_Bottom", 0));
+		Assert.True(Host.Touch(Host.Path(mag.ui.menu.button_Bottom), 0));
 
 		string saved = mag.ui.menu.world.worlds._text.save.saved;
 		Assert.True(Game.RunUntil(() => mag.main.state == _State.menu._world.save, 300), "the save did not end");
