@@ -7,6 +7,9 @@
 //   Host.Touch(path, held)       the same on an object (a path as Host.Active lists it): every raycast of the
 //                                touch hits its BoxCollider (a placeholder object gets one, as its missing scene
 //                                data would have it); false when no such active object or its collider is off
+//   Host.Drag(x1, y1, x2, y2, n) a touch that begins at x1,y1, moves in n frames (Moved) to x2,y2 and ends there
+//   Host.Type(text)              the open keyboard gets that text and is done, as by its Done key (1 frame);
+//                                false when no keyboard is open
 //   Host.Key(key)                a key press: down for one frame, up the next (2 frames)
 //   Host.Active()                every active object with its path, parents first
 //   Host.Path(obj), Host.Find(path)
@@ -88,6 +91,30 @@ namespace UnityEngine
 			Input.touches.Add(new Touch { position = p, phase = phase });
 		}
 
+		public static void Drag(float x1, float y1, float x2, float y2, int n)
+		{
+			try
+			{
+				SetTouch(new Vector2(x1, y1), TouchPhase.Began);
+				Frame();
+				for (int i = 1; i <= n; i++) { SetTouch(new Vector2(x1 + (x2 - x1) * i / n, y1 + (y2 - y1) * i / n), TouchPhase.Moved); Frame(); }
+				SetTouch(new Vector2(x2, y2), TouchPhase.Ended);
+				Frame();
+			}
+			finally { Input.touches.Clear(); }
+		}
+
+		public static bool Type(string text)
+		{
+			var k = TouchScreenKeyboard.open;
+			if (k == null) return false;
+			TouchScreenKeyboard.open = null;
+			k.text = text;
+			k.done = true;
+			Frame();
+			return true;
+		}
+
 		public static void Key(KeyCode key)
 		{
 			Input.down.Add(key);
@@ -140,6 +167,7 @@ namespace UnityEngine
 			Application.isQuitting = false;
 			quit = false;
 			Input.touches.Clear(); Input.down.Clear(); Input.up.Clear();
+			TouchScreenKeyboard.open = null;
 		}
 	}
 }

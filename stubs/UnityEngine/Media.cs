@@ -168,13 +168,14 @@ namespace UnityEngine
 
 	public enum TouchScreenKeyboardType { Default = 0, ASCIICapable = 1, NumbersAndPunctuation = 2, URL = 3, NumberPad = 4, PhonePad = 5, NamePhonePad = 6, EmailAddress = 7 }
 
-	// No on-screen keyboard here: the text stays as opened, and the keyboard is never done.
+	// The on-screen keyboard: the last one opened is the open one, until the host's `type` gives it its text and
+	// ends it as the Done key would.
 	public class TouchScreenKeyboard
 	{
-		public string text { get; set; }
-		public bool active { get; set; }
-		public bool done => false;
-		TouchScreenKeyboard(string text) { this.text = text ?? ""; active = true; }
-		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert) => new TouchScreenKeyboard(text);
+		internal static TouchScreenKeyboard open;
+		public string text { get; internal set; }
+		public bool done { get; internal set; }
+		TouchScreenKeyboard(string text) { this.text = text ?? ""; }
+		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert) => open = new TouchScreenKeyboard(text);
 	}
 }
