@@ -5,8 +5,8 @@ using UnityEngine;
 using Xunit;
 
 // The account and world cloud screens against the game server's stand-in (stubs/GameServer), started
-// on a free loopback port with PROGRAM_SERVER pointing the game at it. The stand-in's keyboard never
-// completes, so typed text goes where each screen's keyboard update puts it.
+// on a free loopback port with PROGRAM_SERVER pointing the game at it. The text a user
+// types goes straight where each screen's keyboard update puts it.
 public class ServerTests : IDisposable
 {
 	readonly GameServer.Server server = new GameServer.Server();

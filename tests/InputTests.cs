@@ -1,0 +1,62 @@
+using UnityEngine;
+using Xunit;
+
+// What a phone's user gives the game besides taps: text typed into the on-screen keyboard, and a finger
+// moved across the screen.
+public class InputTests
+{
+	static Manager Gameplay()
+	{
+		Manager mag = Game.ToMain();
+		// A first start runs the tutorial, which holds the menus and the world: skip it.
+		mag.tutorial.Input__Skip__Confirm__Yes();
+		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
+		return mag;
+	}
+
+	[Fact]
+	public void A_Name_Typed_In_The_Profile_Is_Shown_And_Kept()
+	{
+		Manager mag = Gameplay();
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Menu_Obj), 0));
+		int profile = mag.ui.menu.Button__To__Button_Id(mag.ui.menu.button_1_Button_Objs, mag.ui.menu.main._main.button._id.profile);
+		Assert.True(Host.Touch(Host.Path(mag.ui.menu.button_1_Button_Objs[profile]), 0));
+		Assert.True(Host.Touch(Host.Path(mag.ui.menu.profile.cls.name_Input_Root), 0));
+		Assert.Equal(_State.menu.profile_Keyboard, mag.main.state);
+
+		Assert.True(Host.Type("Alice"));
+
+		Assert.NotEqual(_State.menu.profile_Keyboard, mag.main.state);
+		Assert.Equal("Alice", mag.ui.menu.profile.cls.name_Label.text);
+		Assert.Equal("Alice", PlayerPrefs.GetString(Global._data_Name.account.user_Name));
+	}
+
+	[Fact]
+	public void A_Drag_Over_The_World_Paints_A_Row_Of_Cells()
+	{
+		Manager mag = Gameplay();
+		// An empty toolbar slot opens the tile menu; the first item goes into that slot and is selected.
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.toolbar.slot_Objs[0]), 0));
+		Assert.True(Host.Touch(Host.Path(mag.ui.menu.tile.item_Slot_Objs[0]), 0));
+		Assert.Equal(_State.gameplay.active, mag.main.state);
+		int depth = _Tile.tiles[mag.ui.gameplay.toolbar.slots[mag.ui.gameplay.toolbar.slot.id.select].tile_id].depth;
+		int Cell(int x, int y) => mag.tile.tiles[x, y, depth].exist ? mag.tile.tiles[x, y, depth].id : -1;
+		int w = mag.tile.world_Size.width, h = mag.tile.world_Size.height;
+		var before = new int[w, h];
+		for (int x = 0; x < w; x++) for (int y = 0; y < h; y++) before[x, y] = Cell(x, y);
+
+		// Wherever the row falls, the stroke changes its cells one after another, and no other row.
+		Host.Drag(200, 360, 1000, 360, 40);
+
+		int changed = 0, row = -1;
+		for (int x = 0; x < w; x++)
+			for (int y = 0; y < h; y++)
+				if (before[x, y] != Cell(x, y))
+				{
+					changed++;
+					if (row < 0) row = y;
+					Assert.Equal(row, y);
+				}
+		Assert.True(changed >= 5, changed + " cells changed");
+	}
+}
