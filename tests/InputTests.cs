@@ -35,28 +35,32 @@ public class InputTests
 	public void A_Drag_Over_The_World_Paints_A_Row_Of_Cells()
 	{
 		Manager mag = Gameplay();
+		// With no toolbar slot selected a stroke clears every cell it crosses, so the next one starts on
+		// an empty cell and adds its tile to each cell it crosses.
+		Host.Drag(200, 360, 1000, 360, 40);
 		// An empty toolbar slot opens the tile menu; the first item goes into that slot and is selected.
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.toolbar.slot_Objs[0]), 0));
 		Assert.True(Host.Touch(Host.Path(mag.ui.menu.tile.item_Slot_Objs[0]), 0));
 		Assert.Equal(_State.gameplay.active, mag.main.state);
-		int depth = _Tile.tiles[mag.ui.gameplay.toolbar.slots[mag.ui.gameplay.toolbar.slot.id.select].tile_id].depth;
-		int Cell(int x, int y) => mag.tile.tiles[x, y, depth].exist ? mag.tile.tiles[x, y, depth].id : -1;
+		int id = mag.ui.gameplay.toolbar.slots[mag.ui.gameplay.toolbar.slot.id.select].tile_id, depth = _Tile.tiles[id].depth;
 		int w = mag.tile.world_Size.width, h = mag.tile.world_Size.height;
-		var before = new int[w, h];
-		for (int x = 0; x < w; x++) for (int y = 0; y < h; y++) before[x, y] = Cell(x, y);
+		var before = new bool[w, h];
+		for (int x = 0; x < w; x++) for (int y = 0; y < h; y++) before[x, y] = mag.tile.tiles[x, y, depth].exist;
 
-		// Wherever the row falls, the stroke changes its cells one after another, and no other row.
 		Host.Drag(200, 360, 1000, 360, 40);
 
-		int changed = 0, row = -1;
-		for (int x = 0; x < w; x++)
-			for (int y = 0; y < h; y++)
-				if (before[x, y] != Cell(x, y))
+		int changed = 0, row = -1, last = -1;
+		for (int y = 0; y < h; y++)
+			for (int x = 0; x < w; x++)
+				if (before[x, y] != mag.tile.tiles[x, y, depth].exist)
 				{
-					changed++;
+					Assert.Equal(id, mag.tile.tiles[x, y, depth].id);
 					if (row < 0) row = y;
 					Assert.Equal(row, y);
+					if (last >= 0) Assert.Equal(last + 1, x);
+					last = x;
+					changed++;
 				}
-		Assert.True(changed >= 5, changed + " cells changed");
+		Assert.True(changed >= 5, changed + " cells painted");
 	}
 }
