@@ -20,8 +20,8 @@ namespace UnityEngine
 		internal const int PlaceholderArrayLength = 8;
 
 		// The array sizes the game's scenes had, which its code assumes (it fixes these counts elsewhere);
-		// scene data is otherwise not written. Keyed by "DeclaringType.field" (nested types joined by '.');
-		// the other arrays get PlaceholderArrayLength.
+		// scene data is otherwise not written. Keyed by "DeclaringType.field" (nested types joined by '.'), or
+		// "object/DeclaringType.field" where copies of one prefab type differ; the other arrays get PlaceholderArrayLength.
 		static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>
 		{
 			// the dressing slot's hat and body layers: depth tables sized by _Sprite._player_Image.number.hats,
@@ -54,6 +54,37 @@ namespace UnityEngine
 			// an object's sprites, one field for every kind's prefab: the most a kind numbers (Objects__Horse's __sprite._id,
 			// 22; Objects__Car's __sprite.id.number 17, the motorcycle's 11)
 			["Objects__Main.sprites"] = 22,
+			// the main menu's buttons: 6 a page (Input__Began__Menu handles ids 0-5 on page 1, 6-11 on page 2, quit on page 3)
+			["UI__Menu.button_1_Button_Objs"] = 6, ["UI__Menu.button_1_Button_Icon_Objs"] = 6, ["UI__Menu.button_1_Button_Icon_Sprites"] = 6,
+			["UI__Menu.button_1_Button_Text_Roots"] = 6, ["UI__Menu.button_1_Button_Bg_Sprite_Objs"] = 6,
+			["UI__Menu.button_1_Button_Text_Bitmap_Objs"] = 6, ["UI__Menu.button_1_Button_Text_Bitmap_Labels"] = 6,
+			["UI__Menu.button_1_Button_Text_Dynamic_Objs"] = 6, ["UI__Menu.button_1_Button_Text_Dynamic_Labels"] = 6,
+			["UI__Menu.button_1_Prompt_Objs"] = 6, ["UI__Menu.button_1_Prompt_Labels"] = 6,
+			// the World menu's four buttons: UI__Menu__World._Main.Button.sprite_Name/text (new string[4]), Button_2_Layout_Button_4
+			["UI__Menu.button_2_Button_Objs"] = 4, ["UI__Menu.button_2_Button_Icon_Objs"] = 4, ["UI__Menu.button_2_Button_Icon_Sprites"] = 4,
+			["UI__Menu.button_2_Button_Text_Roots"] = 4, ["UI__Menu.button_2_Button_Bg_Objs"] = 4,
+			["UI__Menu.button_2_Button_Text_Bitmap_Objs"] = 4, ["UI__Menu.button_2_Button_Text_Bitmap_Labels"] = 4,
+			["UI__Menu.button_2_Button_Text_Dynamic_Objs"] = 4, ["UI__Menu.button_2_Button_Text_Dynamic_Labels"] = 4,
+			// 3 a page: Button_3_Layout_Button_3, and the account and multiplayer menus' pages (Input__Began__Network)
+			["UI__Menu.button_3_Button_Objs"] = 3, ["UI__Menu.button_3_Button_Icon_Objs"] = 3, ["UI__Menu.button_3_Button_Icon_Sprites"] = 3,
+			["UI__Menu.button_3_Button_Text_Roots"] = 3, ["UI__Menu.button_3_Button_Bg_Objs"] = 3, ["UI__Menu.button_3_Button_Bg_Sprites"] = 3,
+			["UI__Menu.button_3_Button_Text_Bitmap_Objs"] = 3, ["UI__Menu.button_3_Button_Text_Bitmap_Labels"] = 3,
+			["UI__Menu.button_3_Button_Text_Dynamic_Objs"] = 3, ["UI__Menu.button_3_Button_Text_Dynamic_Labels"] = 3,
+			["UI__Menu.button_3_Prompt_Objs"] = 3, ["UI__Menu.button_3_Prompt_Labels"] = 3,
+			// a friend's profile: three buttons (Network__Account__Friend_Profile__Prefab.Init fills rows 0-2)
+			["Network__Account__Friend_Profile__Prefab.button__Roots"] = 3,
+			["Network__Account__Friend_Profile__Prefab.button__Text__Bitmap__Objs"] = 3, ["Network__Account__Friend_Profile__Prefab.button__Text__Bitmap__Labels"] = 3,
+			["Network__Account__Friend_Profile__Prefab.button__Text__Dynamic__Objs"] = 3, ["Network__Account__Friend_Profile__Prefab.button__Text__Dynamic__Labels"] = 3,
+			// Contact's channels: UI__Menu__Contact's four urls (facebook, twitter, weibo, mail), indexed by the button tapped
+			["UI__Menu__Contact__Prefab.button_Objs"] = 4, ["UI__Menu__Contact__Prefab.button_Icon_Objs"] = 4,
+			// the weather layers, by the object Background__Weather names each copy: _Snow.prefab_Number 3,
+			// _Leaf/_Sakura/_Glow.prefab_Number 2 (their tables are sized by it)
+			["Snow/Background__Weather__Prefabs.pivots"] = 3, ["Snow/Background__Weather__Prefabs.objs"] = 3, ["Snow/Background__Weather__Prefabs.sprites"] = 3,
+			["Leaf/Background__Weather__Prefabs.pivots"] = 2, ["Leaf/Background__Weather__Prefabs.objs"] = 2, ["Leaf/Background__Weather__Prefabs.sprites"] = 2,
+			["Sakura/Background__Weather__Prefabs.pivots"] = 2, ["Sakura/Background__Weather__Prefabs.objs"] = 2, ["Sakura/Background__Weather__Prefabs.sprites"] = 2,
+			["Glow/Background__Weather__Prefabs.pivots"] = 2, ["Glow/Background__Weather__Prefabs.objs"] = 2, ["Glow/Background__Weather__Prefabs.sprites"] = 2,
+			// the region flags: one a server, _Network.server.id.number (14)
+			["Network__Single__Multiplayer__World__Region__Prefab.region_Objs"] = 14, ["Network__Single__Multiplayer__World__Region__Prefab.region_Sprites"] = 14,
 		};
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
@@ -599,7 +630,7 @@ namespace UnityEngine
 			if (t.IsArray)
 			{
 				var et = t.GetElementType();
-				var arr = Array.CreateInstance(et, key != null && ArrayLengths.TryGetValue(key, out int n) ? n : PlaceholderArrayLength);
+				var arr = Array.CreateInstance(et, key != null && (ArrayLengths.TryGetValue(owner.name + "/" + key, out int n) || ArrayLengths.TryGetValue(key, out n)) ? n : PlaceholderArrayLength);
 				if (!et.IsValueType)
 					for (int i = 0; i < arr.Length; i++) arr.SetValue(Placeholder(owner, et, name + "_" + i, depth, false), i);
 				return arr;
