@@ -107,6 +107,33 @@ namespace UnityEngine
 			// the profile's gender buttons by _User.gender._id (3) and birthday fields by UI__Menu__Profile._birthday (day, month, year)
 			["UI__Menu__Profile__Prefab.gender_Button_Objs"] = 3, ["UI__Menu__Profile__Prefab.gender_Button_Sprites"] = 3,
 			["UI__Menu__Profile__Prefab.birthday_Objs"] = 3, ["UI__Menu__Profile__Prefab.birthday_Labels"] = 3,
+			// the piano's keys by UI__Gameplay__Piano._keyboard.id.white (8) and .black (5), the ids its taps pass on
+			["UI__Gameplay__Piano__Prefab.key_White_Objs"] = 8, ["UI__Gameplay__Piano__Prefab.key_White_Sprite_Objs"] = 8,
+			["UI__Gameplay__Piano__Prefab.key_Black_Objs"] = 5, ["UI__Gameplay__Piano__Prefab.key_Black_Sprites"] = 5,
+			// the calendar: a week a row (i % 7; the weekday heads' texts are text_Days, new string[7]), voices by _Sound._voice (3),
+			// a voice a weekday and a month (1-12)
+			["UI__Gameplay__Calendar__Prefab.day_Line_1_Objs"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_1_Labels"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_1_Sprites"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_2_Objs"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_2_Labels"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_2_Sprites"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_3_Objs"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_3_Labels"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_3_Sprites"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_4_Objs"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_4_Labels"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_4_Sprites"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_5_Objs"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_5_Labels"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_5_Sprites"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_6_Objs"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_6_Labels"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_6_Sprites"] = 7, ["UI__Gameplay__Calendar__Prefab.head_Objs"] = 7,
+			["UI__Gameplay__Calendar__Prefab.head_Text_Bitmap_Objs"] = 7, ["UI__Gameplay__Calendar__Prefab.head_Text_Bitmap_Labels"] = 7,
+			["UI__Gameplay__Calendar__Prefab.head_Text_Dynamic_Objs"] = 7, ["UI__Gameplay__Calendar__Prefab.head_Text_Dynamic_Labels"] = 7,
+			["UI__Gameplay__Calendar__Prefab.voice_Todays"] = 3, ["UI__Gameplay__Calendar__Prefab.voice_Birthdays"] = 3,
+			["UI__Gameplay__Calendar__Prefab.voice_Chinese_Days"] = 7, ["UI__Gameplay__Calendar__Prefab.voice_English_Days"] = 7,
+			["UI__Gameplay__Calendar__Prefab.voice_Japanese_Days"] = 7, ["UI__Gameplay__Calendar__Prefab.voice_Chinese_Months"] = 12,
+			["UI__Gameplay__Calendar__Prefab.voice_English_Months"] = 12, ["UI__Gameplay__Calendar__Prefab.voice_Japanese_Months"] = 12,
+			// the clock's o'clock voices by its _button._id (one to twelve) and board sprites by _sprite (three borders, the board);
+			// the compass's direction buttons and voices by its __sound._id (8 directions)
+			["UI__Gameplay__Clock__Prefab.voice_O_Clocks_Chinese"] = 12, ["UI__Gameplay__Clock__Prefab.voice_O_Clocks_English"] = 12,
+			["UI__Gameplay__Clock__Prefab.voice_O_Clocks_Japanese"] = 12,
+			["UI__Gameplay__Clock__Prefab.board_Circle_Sprites"] = 4, ["UI__Gameplay__Clock__Prefab.board_Square_Sprites"] = 4,
+			["UI__Gameplay__Compass__Prefab.button_Direction_Objs"] = 8, ["UI__Gameplay__Compass__Prefab.voice_Chinese"] = 8,
+			["UI__Gameplay__Compass__Prefab.voice_English"] = 8, ["UI__Gameplay__Compass__Prefab.voice_Japanese"] = 8,
 			// the pairs of labels a text shows in, one a font: indexed by MyBehaviour.bitmap and MyBehaviour.dynamic (0, 1;
 			// _Language.font_Type) in Language_Set/Active/Text/Color/Alpha
 			["Initialization.loading_Text_Roots"] = 2,
