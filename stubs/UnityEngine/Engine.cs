@@ -20,8 +20,8 @@ namespace UnityEngine
 		internal const int PlaceholderArrayLength = 8;
 
 		// The array sizes the game's scenes had, which its code assumes (it fixes these counts elsewhere);
-		// scene data is otherwise not written. Keyed by "DeclaringType.field" (nested types joined by '.');
-		// the other arrays get PlaceholderArrayLength.
+		// scene data is otherwise not written. Keyed by "DeclaringType.field" (nested types joined by '.'), or
+		// "object/DeclaringType.field" where copies of one prefab type differ; the other arrays get PlaceholderArrayLength.
 		static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>
 		{
 			// the dressing slot's hat and body layers: depth tables sized by _Sprite._player_Image.number.hats,
@@ -53,9 +53,214 @@ namespace UnityEngine
 			["Init__Db__Tile.altas"] = 12,
 			// an object's sprites, one field for every kind's prefab: the most a kind numbers (Objects__Horse's __sprite._id,
 			// 22; Objects__Car's __sprite.id.number 17, the motorcycle's 11)
-			["Objects__Main.sprites"] = 22,
+			["Objects__Main.sprites"] = 22, ["Objects__Main.objs"] = 22, // _Sprites_Scale indexes objs by sprites' length
 			// the calculator's keys, indexed by the 19 ids UI__Gameplay__Calculator._key numbers
 			["UI__Gameplay__Calculator__Prefab.key_Objs"] = 19, ["UI__Gameplay__Calculator__Prefab.key_Pivots"] = 19,
+			// the main menu's buttons: 6 a page (Input__Began__Menu handles ids 0-5 on page 1, 6-11 on page 2, quit on page 3)
+			["UI__Menu.button_1_Button_Objs"] = 6, ["UI__Menu.button_1_Button_Icon_Objs"] = 6, ["UI__Menu.button_1_Button_Icon_Sprites"] = 6,
+			["UI__Menu.button_1_Button_Text_Roots"] = 6, ["UI__Menu.button_1_Button_Bg_Sprite_Objs"] = 6,
+			["UI__Menu.button_1_Button_Text_Bitmap_Objs"] = 6, ["UI__Menu.button_1_Button_Text_Bitmap_Labels"] = 6,
+			["UI__Menu.button_1_Button_Text_Dynamic_Objs"] = 6, ["UI__Menu.button_1_Button_Text_Dynamic_Labels"] = 6,
+			["UI__Menu.button_1_Prompt_Objs"] = 6, ["UI__Menu.button_1_Prompt_Labels"] = 6,
+			// the World menu's four buttons: UI__Menu__World._Main.Button.sprite_Name/text (new string[4]), Button_2_Layout_Button_4
+			["UI__Menu.button_2_Button_Objs"] = 4, ["UI__Menu.button_2_Button_Icon_Objs"] = 4, ["UI__Menu.button_2_Button_Icon_Sprites"] = 4,
+			["UI__Menu.button_2_Button_Text_Roots"] = 4, ["UI__Menu.button_2_Button_Bg_Objs"] = 4,
+			["UI__Menu.button_2_Button_Text_Bitmap_Objs"] = 4, ["UI__Menu.button_2_Button_Text_Bitmap_Labels"] = 4,
+			["UI__Menu.button_2_Button_Text_Dynamic_Objs"] = 4, ["UI__Menu.button_2_Button_Text_Dynamic_Labels"] = 4,
+			// 3 a page: Button_3_Layout_Button_3, and the account and multiplayer menus' pages (Input__Began__Network)
+			["UI__Menu.button_3_Button_Objs"] = 3, ["UI__Menu.button_3_Button_Icon_Objs"] = 3, ["UI__Menu.button_3_Button_Icon_Sprites"] = 3,
+			["UI__Menu.button_3_Button_Text_Roots"] = 3, ["UI__Menu.button_3_Button_Bg_Objs"] = 3, ["UI__Menu.button_3_Button_Bg_Sprites"] = 3,
+			["UI__Menu.button_3_Button_Text_Bitmap_Objs"] = 3, ["UI__Menu.button_3_Button_Text_Bitmap_Labels"] = 3,
+			["UI__Menu.button_3_Button_Text_Dynamic_Objs"] = 3, ["UI__Menu.button_3_Button_Text_Dynamic_Labels"] = 3,
+			["UI__Menu.button_3_Prompt_Objs"] = 3, ["UI__Menu.button_3_Prompt_Labels"] = 3,
+			// a friend's profile: three buttons (Network__Account__Friend_Profile__Prefab.Init fills rows 0-2)
+			["Network__Account__Friend_Profile__Prefab.button__Roots"] = 3,
+			["Network__Account__Friend_Profile__Prefab.button__Text__Bitmap__Objs"] = 3, ["Network__Account__Friend_Profile__Prefab.button__Text__Bitmap__Labels"] = 3,
+			["Network__Account__Friend_Profile__Prefab.button__Text__Dynamic__Objs"] = 3, ["Network__Account__Friend_Profile__Prefab.button__Text__Dynamic__Labels"] = 3,
+			// Contact's channels: UI__Menu__Contact's four urls (facebook, twitter, weibo, mail), indexed by the button tapped
+			["UI__Menu__Contact__Prefab.button_Objs"] = 4, ["UI__Menu__Contact__Prefab.button_Icon_Objs"] = 4,
+			// the weather layers, by the object Background__Weather names each copy: _Snow.prefab_Number 3,
+			// _Leaf/_Sakura/_Glow.prefab_Number 2 (their tables are sized by it)
+			["Snow/Background__Weather__Prefabs.pivots"] = 3, ["Snow/Background__Weather__Prefabs.objs"] = 3, ["Snow/Background__Weather__Prefabs.sprites"] = 3,
+			["Leaf/Background__Weather__Prefabs.pivots"] = 2, ["Leaf/Background__Weather__Prefabs.objs"] = 2, ["Leaf/Background__Weather__Prefabs.sprites"] = 2,
+			["Sakura/Background__Weather__Prefabs.pivots"] = 2, ["Sakura/Background__Weather__Prefabs.objs"] = 2, ["Sakura/Background__Weather__Prefabs.sprites"] = 2,
+			["Glow/Background__Weather__Prefabs.pivots"] = 2, ["Glow/Background__Weather__Prefabs.objs"] = 2, ["Glow/Background__Weather__Prefabs.sprites"] = 2,
+			// the region flags: one a server, _Network.server.id.number (14)
+			["Network__Single__Multiplayer__World__Region__Prefab.region_Objs"] = 14, ["Network__Single__Multiplayer__World__Region__Prefab.region_Sprites"] = 14,
+			// the menu's pages, one an id of UI__Menu._id (Init__Id orders 49; Enable shows objs[Id]); About's pages: page_Max 3
+			["UI__Menu.objs"] = 49, ["UI__Menu__About__Prefab.page_Objs"] = 3,
+			// the message's faces by UI__Message.states (progress, common, unlock) and its unlock items by unlock.types (tile, dressing, other)
+			["UI__Message.objs"] = 3, ["UI__Message.unlock_Item_Objs"] = 3,
+			// the cameras and their roots by Camera__Manager._id (ui, _default)
+			["Camera__Manager.cameras"] = 2, ["Camera__Manager.root_Objs"] = 2,
+			// the background atlases by Background__Bg's _mountain/_forest/_city.altas ids (5, 5, 2), a piece's depths by _depth (back, front)
+			["Background__Bg.mountain_Altas"] = 5, ["Background__Bg.forest_Altas"] = 5, ["Background__Bg.city_Altas"] = 2, ["Background__Bg__Complex.objs"] = 2,
+			// the gameplay window's pages by its _states (4), and the buttons that pass their index as an id: Background__Bg._id (5),
+			// Background__Period._id (3), Background__Weather._id (7), Background__Camera._direction (front, back)
+			["UI__Gameplay__Window.windows"] = 4, ["UI__Gameplay__Window.button_Background_Objs"] = 5, ["UI__Gameplay__Window.button_Period_Objs"] = 3,
+			["UI__Gameplay__Window.button_Weather_Objs"] = 7, ["UI__Gameplay__Window.button_Camera_Choice_Roots"] = 2,
+			["UI__Gameplay__Window.button_Camera_Choice_Objs"] = 2, ["UI__Gameplay__Window.button_Camera_Choice_Sprites"] = 2,
+			// the new world page: its buttons by _new.button.id (terrain, geology, size), terrains by _new._terrain.id (2), geologies by
+			// _new._geology.id (6, indexing sprite_Names.geologys), the size buttons' sprites 0-3
+			["UI__Menu__World.new_Button_Objs"] = 3, ["UI__Menu__World.new_Button_Text_Bitmap_Objs"] = 3, ["UI__Menu__World.new_Button_Text_Bitmap_Labels"] = 3,
+			["UI__Menu__World.new_Button_Text_Dynamic_Objs"] = 3, ["UI__Menu__World.new_Button_Text_Dynamic_Labels"] = 3,
+			["UI__Menu__World.new_Terrain_Button_Objs"] = 2, ["UI__Menu__World.new_Terrain_Button_Main_Sprites"] = 2,
+			["UI__Menu__World.new_Geology_Button_Objs"] = 6, ["UI__Menu__World.world_Size_Button_Size_Sprites"] = 4,
+			// the profile's gender buttons by _User.gender._id (3) and birthday fields by UI__Menu__Profile._birthday (day, month, year)
+			["UI__Menu__Profile__Prefab.gender_Button_Objs"] = 3, ["UI__Menu__Profile__Prefab.gender_Button_Sprites"] = 3,
+			["UI__Menu__Profile__Prefab.birthday_Objs"] = 3, ["UI__Menu__Profile__Prefab.birthday_Labels"] = 3,
+			// the piano's keys by UI__Gameplay__Piano._keyboard.id.white (8) and .black (5), the ids its taps pass on
+			["UI__Gameplay__Piano__Prefab.key_White_Objs"] = 8, ["UI__Gameplay__Piano__Prefab.key_White_Sprite_Objs"] = 8,
+			["UI__Gameplay__Piano__Prefab.key_Black_Objs"] = 5, ["UI__Gameplay__Piano__Prefab.key_Black_Sprites"] = 5,
+			// the calendar: a week a row (i % 7; the weekday heads' texts are text_Days, new string[7]), voices by _Sound._voice (3),
+			// a voice a weekday and a month (1-12)
+			["UI__Gameplay__Calendar__Prefab.day_Line_1_Objs"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_1_Labels"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_1_Sprites"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_2_Objs"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_2_Labels"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_2_Sprites"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_3_Objs"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_3_Labels"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_3_Sprites"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_4_Objs"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_4_Labels"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_4_Sprites"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_5_Objs"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_5_Labels"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_5_Sprites"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_6_Objs"] = 7,
+			["UI__Gameplay__Calendar__Prefab.day_Line_6_Labels"] = 7, ["UI__Gameplay__Calendar__Prefab.day_Line_6_Sprites"] = 7, ["UI__Gameplay__Calendar__Prefab.head_Objs"] = 7,
+			["UI__Gameplay__Calendar__Prefab.head_Text_Bitmap_Objs"] = 7, ["UI__Gameplay__Calendar__Prefab.head_Text_Bitmap_Labels"] = 7,
+			["UI__Gameplay__Calendar__Prefab.head_Text_Dynamic_Objs"] = 7, ["UI__Gameplay__Calendar__Prefab.head_Text_Dynamic_Labels"] = 7,
+			["UI__Gameplay__Calendar__Prefab.voice_Todays"] = 3, ["UI__Gameplay__Calendar__Prefab.voice_Birthdays"] = 3,
+			["UI__Gameplay__Calendar__Prefab.voice_Chinese_Days"] = 7, ["UI__Gameplay__Calendar__Prefab.voice_English_Days"] = 7,
+			["UI__Gameplay__Calendar__Prefab.voice_Japanese_Days"] = 7, ["UI__Gameplay__Calendar__Prefab.voice_Chinese_Months"] = 12,
+			["UI__Gameplay__Calendar__Prefab.voice_English_Months"] = 12, ["UI__Gameplay__Calendar__Prefab.voice_Japanese_Months"] = 12,
+			// the clock's o'clock voices by its _button._id (one to twelve) and board sprites by _sprite (three borders, the board);
+			// the compass's direction buttons and voices by its __sound._id (8 directions)
+			["UI__Gameplay__Clock__Prefab.voice_O_Clocks_Chinese"] = 12, ["UI__Gameplay__Clock__Prefab.voice_O_Clocks_English"] = 12,
+			["UI__Gameplay__Clock__Prefab.voice_O_Clocks_Japanese"] = 12,
+			["UI__Gameplay__Clock__Prefab.board_Circle_Sprites"] = 4, ["UI__Gameplay__Clock__Prefab.board_Square_Sprites"] = 4,
+			["UI__Gameplay__Compass__Prefab.button_Direction_Objs"] = 8, ["UI__Gameplay__Compass__Prefab.voice_Chinese"] = 8,
+			["UI__Gameplay__Compass__Prefab.voice_English"] = 8, ["UI__Gameplay__Compass__Prefab.voice_Japanese"] = 8,
+			// the pairs of labels a text shows in, one a font: indexed by MyBehaviour.bitmap and MyBehaviour.dynamic (0, 1;
+			// _Language.font_Type) in Language_Set/Active/Text/Color/Alpha
+			["Initialization.loading_Text_Roots"] = 2,
+			["Network__Account__Add_Friend__Search__Prefab.button__Add_Friend__Text__Labels"] = 2, ["Network__Account__Add_Friend__Search__Prefab.button__Add_Friend__Text__Objs"] = 2,
+			["Network__Account__Add_Friend__Search__Prefab.input_Field__Text__Labels"] = 2, ["Network__Account__Add_Friend__Search__Prefab.input_Field__Text__Objs"] = 2,
+			["Network__Account__Add_Friend__Search__Prefab.message__Text__Labels"] = 2,
+			["Network__Account__Add_Friend__Search__Prefab.message__Text__Objs"] = 2, ["Network__Account__Add_Friend__Search__Prefab.name__Text__Labels"] = 2,
+			["Network__Account__Add_Friend__Search__Prefab.name__Text__Objs"] = 2,
+			["Network__Account__Add_Friend__Submit__Prefab.button__Submit__Text__Labels"] = 2, ["Network__Account__Add_Friend__Submit__Prefab.button__Submit__Text__Objs"] = 2,
+			["Network__Account__Add_Friend__Submit__Prefab.input_Field__Text__Labels"] = 2, ["Network__Account__Add_Friend__Submit__Prefab.input_Field__Text__Objs"] = 2,
+			["Network__Account__Add_Friend__Submit__Prefab.message__Text__Labels"] = 2,
+			["Network__Account__Add_Friend__Submit__Prefab.message__Text__Objs"] = 2, ["Network__Account__Add_Friend__Submit__Prefab.name__Text__Labels"] = 2,
+			["Network__Account__Add_Friend__Submit__Prefab.name__Text__Objs"] = 2,
+			["Network__Account__Blacklist__Prefab.button__Relieve__Text__Labels"] = 2,
+			["Network__Account__Blacklist__Prefab.button__Relieve__Text__Objs"] = 2, ["Network__Account__Blacklist__Prefab.name__Text__Labels"] = 2,
+			["Network__Account__Blacklist__Prefab.name__Text__Objs"] = 2,
+			["Network__Account__Friend_Profile__Prefab.name__Text__Labels"] = 2, ["Network__Account__Friend_Profile__Prefab.name__Text__Objs"] = 2,
+			["Network__Account__Friend_Verify_Success__Prefab.button__Send_Message__Text__Labels"] = 2,
+			["Network__Account__Friend_Verify_Success__Prefab.button__Send_Message__Text__Objs"] = 2, ["Network__Account__Friend_Verify_Success__Prefab.message__Text__Labels"] = 2,
+			["Network__Account__Friend_Verify_Success__Prefab.message__Text__Objs"] = 2, ["Network__Account__Friend_Verify_Success__Prefab.name__Text__Labels"] = 2,
+			["Network__Account__Friend_Verify_Success__Prefab.name__Text__Objs"] = 2,
+			["Network__Account__Friend_Verify__Prefab.button__Add__Text__Labels"] = 2, ["Network__Account__Friend_Verify__Prefab.button__Add__Text__Objs"] = 2,
+			["Network__Account__Friend_Verify__Prefab.button__Decline__Text__Labels"] = 2, ["Network__Account__Friend_Verify__Prefab.button__Decline__Text__Objs"] = 2,
+			["Network__Account__Friend_Verify__Prefab.content__Text__Labels"] = 2, ["Network__Account__Friend_Verify__Prefab.content__Text__Objs"] = 2,
+			["Network__Account__Friend_Verify__Prefab.name__Text__Labels"] = 2, ["Network__Account__Friend_Verify__Prefab.name__Text__Objs"] = 2,
+			["Network__Account__Message_Chat__Prefab.input_Field__Text__Labels"] = 2, ["Network__Account__Message_Chat__Prefab.input_Field__Text__Objs"] = 2,
+			["Network__Account__Message_Chat__Prefab.name__Text__Labels"] = 2, ["Network__Account__Message_Chat__Prefab.name__Text__Objs"] = 2,
+			["Network__Account__Message_Chat__Prefab.network_State__Text__Labels"] = 2, ["Network__Account__Message_Chat__Prefab.network_State__Text__Objs"] = 2,
+			["Network__Account__User_Detail__Prefab.button__Portrait__Edit__Text__Labels"] = 2, ["Network__Account__User_Detail__Prefab.button__Portrait__Edit__Text__Objs"] = 2,
+			["Network__Account__User_List__Prefab.message__Text__Labels"] = 2, ["Network__Account__User_List__Prefab.message__Text__Objs"] = 2,
+			["Network__Multiplayer__Chat__Prefab.input_Field__Text__Labels"] = 2, ["Network__Multiplayer__Chat__Prefab.input_Field__Text__Objs"] = 2,
+			["Network__Multiplayer__Chat__Prefab.no_Message__Text__Labels"] = 2, ["Network__Multiplayer__Chat__Prefab.no_Message__Text__Objs"] = 2,
+			["Network__Multiplayer__Give_Candy__Prefab.current_Text_Labels"] = 2, ["Network__Multiplayer__Give_Candy__Prefab.current_Text_Objs"] = 2,
+			["Network__Multiplayer__Give_Candy__Prefab.give_Candy_To_Text_Labels"] = 2,
+			["Network__Multiplayer__Give_Candy__Prefab.give_Candy_To_Text_Objs"] = 2, ["Network__Multiplayer__Give_Candy__Prefab.give_Text_Labels"] = 2,
+			["Network__Multiplayer__Give_Candy__Prefab.give_Text_Objs"] = 2, ["Network__Multiplayer__Give_Candy__Prefab.keyboard_Clear_Text_Labels"] = 2,
+			["Network__Multiplayer__Give_Candy__Prefab.keyboard_Clear_Text_Objs"] = 2,
+			["Network__Multiplayer__Give_Candy__Prefab.keyboard_Ok_Text_Labels"] = 2, ["Network__Multiplayer__Give_Candy__Prefab.keyboard_Ok_Text_Objs"] = 2,
+			["Network__Multiplayer__Give_Candy__Prefab.remain_Text_Labels"] = 2, ["Network__Multiplayer__Give_Candy__Prefab.remain_Text_Objs"] = 2,
+			["Network__Multiplayer__Guest__Profile__Prefab.add_Friend_Text_Labels"] = 2, ["Network__Multiplayer__Guest__Profile__Prefab.add_Friend_Text_Objs"] = 2,
+			["Network__Multiplayer__Guest__Profile__Prefab.button_Give_Candy_Text_Labels"] = 2, ["Network__Multiplayer__Guest__Profile__Prefab.button_Give_Candy_Text_Objs"] = 2,
+			["Network__Multiplayer__Guest__Profile__Prefab.button_Kick_Text_Labels"] = 2, ["Network__Multiplayer__Guest__Profile__Prefab.button_Kick_Text_Objs"] = 2,
+			["Network__Multiplayer__Guest__Profile__Prefab.detail_Text_Labels"] = 2, ["Network__Multiplayer__Guest__Profile__Prefab.detail_Text_Objs"] = 2,
+			["Network__Multiplayer__Guest__Profile__Prefab.name_Text_Labels"] = 2, ["Network__Multiplayer__Guest__Profile__Prefab.name_Text_Objs"] = 2,
+			["Network__Multiplayer__Room__Prefab.player_Number_Content_Text_Labels"] = 2, ["Network__Multiplayer__Room__Prefab.player_Number_Content_Text_Objs"] = 2,
+			["Network__Multiplayer__Room__Prefab.player_Number_Title_Text_Labels"] = 2,
+			["Network__Multiplayer__Room__Prefab.player_Number_Title_Text_Objs"] = 2, ["Network__Multiplayer__Room__Prefab.room_Name_Title_Text_Labels"] = 2,
+			["Network__Multiplayer__Room__Prefab.room_Name_Title_Text_Objs"] = 2, ["Network__Multiplayer__Room__Prefab.type_Content_Text_Labels"] = 2,
+			["Network__Multiplayer__Room__Prefab.type_Content_Text_Objs"] = 2, ["Network__Multiplayer__Room__Prefab.type_Title_Text_Labels"] = 2,
+			["Network__Multiplayer__Room__Prefab.type_Title_Text_Objs"] = 2,
+			["Network__Multiplayer__Setting__Prefab.text_Labels"] = 2, ["Network__Multiplayer__Setting__Prefab.text_Objs"] = 2,
+			["Network__Multiplayer__Setting__Prefab.toggle_Text_Labels"] = 2, ["Network__Multiplayer__Setting__Prefab.toggle_Text_Objs"] = 2,
+			["Network__Single__Multiplayer__World__Create__Room_Name__Prefab.room_Name_Text_Labels"] = 2,
+			["Network__Single__Multiplayer__World__Create__Room_Name__Prefab.room_Name_Text_Objs"] = 2,
+			["Network__Single__Multiplayer__World__Create__Type__Prefab.content_Text_Labels"] = 2, ["Network__Single__Multiplayer__World__Create__Type__Prefab.content_Text_Objs"] = 2,
+			["Network__Single__Multiplayer__World__Create__Type__Prefab.title_Text_Labels"] = 2, ["Network__Single__Multiplayer__World__Create__Type__Prefab.title_Text_Objs"] = 2,
+			["Network__Single__Multiplayer__World__Join__Prefab.message_Text_Labels"] = 2, ["Network__Single__Multiplayer__World__Join__Prefab.message_Text_Objs"] = 2,
+			["Network__Single__Multiplayer__World__Region__Prefab.text_Labels"] = 2, ["Network__Single__Multiplayer__World__Region__Prefab.text_Objs"] = 2,
+			["Network__Single__World_Cloud__Browse__Prefab.message_Text_Labels"] = 2, ["Network__Single__World_Cloud__Browse__Prefab.message_Text_Objs"] = 2,
+			["Network__Single__World_Cloud__Detail__Prefab.button__Rate__Text__Labels"] = 2, ["Network__Single__World_Cloud__Detail__Prefab.button__Rate__Text__Objs"] = 2,
+			["Network__Single__World_Cloud__Detail__Prefab.title_Text_Labels"] = 2, ["Network__Single__World_Cloud__Detail__Prefab.title_Text_Objs"] = 2,
+			["UI__Gameplay.third__Voice__Text__Labels"] = 2, ["UI__Gameplay.third__Voice__Text__Objs"] = 2, ["UI__Gameplay.voice_Text_Labels"] = 2, ["UI__Gameplay.voice_Text_Objs"] = 2,
+			["UI__Gameplay__Calendar__Prefab.month_Text_Labels"] = 2, ["UI__Gameplay__Calendar__Prefab.month_Text_Objs"] = 2,
+			["UI__Gameplay__Free_Candy.button_Text_Labels"] = 2, ["UI__Gameplay__Free_Candy.button_Text_Objs"] = 2,
+			["UI__Gameplay__Window.head_Text_Labels"] = 2, ["UI__Gameplay__Window.head_Text_Objs"] = 2,
+			["UI__Loading.text_Labels"] = 2, ["UI__Loading.text_Objs"] = 2,
+			["UI__Manager.note_Text_Objs"] = 2,
+			["UI__Menu.button_Bottom_Text_Labels"] = 2, ["UI__Menu.button_Bottom_Text_Objs"] = 2, ["UI__Menu.title_Text_Labels"] = 2,
+			["UI__Menu.title_Text_Objs"] = 2, ["UI__Menu.toggle_2_Message_Labels"] = 2, ["UI__Menu.toggle_2_Message_Objs"] = 2,
+			["UI__Menu__About__Prefab.credits_Text_Labels"] = 2, ["UI__Menu__About__Prefab.credits_Text_Objs"] = 2,
+			["UI__Menu__About__Prefab.version_Text_Label"] = 2, ["UI__Menu__About__Prefab.version_Text_Obj"] = 2,
+			["UI__Menu__Contact__Prefab.text_Labels"] = 2, ["UI__Menu__Contact__Prefab.text_Objs"] = 2,
+			["UI__Menu__Download__Prefab.app_Icon_Text_Labels"] = 2, ["UI__Menu__Download__Prefab.app_Icon_Text_Objs"] = 2,
+			["UI__Menu__Download__Prefab.app_Store_Text_Labels"] = 2, ["UI__Menu__Download__Prefab.app_Store_Text_Objs"] = 2,
+			["UI__Menu__Message__Prefab.text_Labels"] = 2, ["UI__Menu__Message__Prefab.text_Objs"] = 2,
+			["UI__Menu__Photo__Prefab.button_Album_Text_Labels"] = 2, ["UI__Menu__Photo__Prefab.button_Album_Text_Objs"] = 2,
+			["UI__Menu__Photo__Prefab.share_Button_Large__Text__Labels"] = 2, ["UI__Menu__Photo__Prefab.share_Button_Large__Text__Objs"] = 2,
+			["UI__Menu__Photo__Prefab.share_Text_Labels"] = 2, ["UI__Menu__Photo__Prefab.share_Text_Objs"] = 2,
+			["UI__Menu__Profile__Prefab.birthday_Day_Text_Labels"] = 2, ["UI__Menu__Profile__Prefab.birthday_Day_Text_Objs"] = 2,
+			["UI__Menu__Profile__Prefab.birthday_Month_Text_Labels"] = 2, ["UI__Menu__Profile__Prefab.birthday_Month_Text_Objs"] = 2,
+			["UI__Menu__Profile__Prefab.birthday_Text_Labels"] = 2, ["UI__Menu__Profile__Prefab.birthday_Text_Objs"] = 2,
+			["UI__Menu__Profile__Prefab.birthday_Year_Text_Labels"] = 2, ["UI__Menu__Profile__Prefab.birthday_Year_Text_Objs"] = 2,
+			["UI__Menu__Profile__Prefab.gender_Text_Labels"] = 2, ["UI__Menu__Profile__Prefab.gender_Text_Objs"] = 2,
+			["UI__Menu__Profile__Prefab.name_Text_Labels"] = 2, ["UI__Menu__Profile__Prefab.name_Text_Objs"] = 2,
+			["UI__Menu__Unlock__Dressing__Prefab.text_Labels"] = 2, ["UI__Menu__Unlock__Dressing__Prefab.text_Objs"] = 2,
+			["UI__Menu__Unlock__Menu__Prefab.text_Labels"] = 2, ["UI__Menu__Unlock__Menu__Prefab.text_Objs"] = 2,
+			["UI__Menu__Unlock__Tile__Prefab.text_Labels"] = 2, ["UI__Menu__Unlock__Tile__Prefab.text_Objs"] = 2,
+			["UI__Menu__World.data_Snapshot_Text_Labels"] = 2, ["UI__Menu__World.data_Snapshot_Text_Objs"] = 2,
+			["UI__Menu__World.new_Button_Default_Text_Labels"] = 2, ["UI__Menu__World.new_Button_Default_Text_Objs"] = 2,
+			["UI__Menu__World.new_Geology_Text_Labels"] = 2, ["UI__Menu__World.new_Geology_Text_Objs"] = 2,
+			["UI__Menu__World.new_Size_Height_Text_Labels"] = 2, ["UI__Menu__World.new_Size_Height_Text_Objs"] = 2,
+			["UI__Menu__World.new_Size_Width_Text_Labels"] = 2, ["UI__Menu__World.new_Size_Width_Text_Objs"] = 2,
+			["UI__Menu__World.new_Terrain_Text_Labels"] = 2, ["UI__Menu__World.new_Terrain_Text_Objs"] = 2,
+			["UI__Menu__World.world_Size_Height_Text_Height_Labels"] = 2, ["UI__Menu__World.world_Size_Height_Text_Height_Objs"] = 2,
+			["UI__Menu__World.world_Size_Text_Left_Labels"] = 2, ["UI__Menu__World.world_Size_Text_Left_Objs"] = 2,
+			["UI__Menu__World.world_Size_Text_Right_Labels"] = 2, ["UI__Menu__World.world_Size_Text_Right_Objs"] = 2,
+			["UI__Menu__World.world_Size_Width_Text_Width_Labels"] = 2, ["UI__Menu__World.world_Size_Width_Text_Width_Objs"] = 2,
+			["UI__Message.button_No_Text_Labels"] = 2, ["UI__Message.button_No_Text_Objs"] = 2, ["UI__Message.button_Ok_Text_Labels"] = 2,
+			["UI__Message.button_Ok_Text_Objs"] = 2, ["UI__Message.button_Yes_Text_Labels"] = 2, ["UI__Message.button_Yes_Text_Objs"] = 2,
+			["UI__Message.check_Box__No__Text__Labels"] = 2, ["UI__Message.check_Box__No__Text__Objs"] = 2, ["UI__Message.check_Box__Yes__Text__Labels"] = 2,
+			["UI__Message.check_Box__Yes__Text__Objs"] = 2, ["UI__Message.content_Labels"] = 2, ["UI__Message.content_Objs"] = 2,
+			["UI__Message.title_Labels"] = 2, ["UI__Message.title_Objs"] = 2, ["UI__Message.unlock_Message_Labels"] = 2,
+			["UI__Message.unlock_Message_Objs"] = 2, ["UI__Message.unlock_Text_Labels"] = 2, ["UI__Message.unlock_Text_Objs"] = 2,
+			// the previous and next page buttons: indexed by MyBehaviour.page_Prev and page_Next (0, 1)
+			["Network__Account__Portrait__Edit__Prefab.item__Button__Page__Objs"] = 2, ["Network__Account__Portrait__Edit__Prefab.item__Button__Page__Roots"] = 2,
+			["Network__Account__Portrait__Edit__Prefab.type__Button__Page__Objs"] = 2, ["Network__Account__Portrait__Edit__Prefab.type__Button__Page__Roots"] = 2,
+			["Network__Account__User_Detail__Prefab.button__Page__Roots"] = 2,
+			["Network__Account__User_List__Prefab.button__Page__Roots"] = 2,
+			["Network__Single__Multiplayer__World__Join__Prefab.button__Page__Objs"] = 2, ["Network__Single__Multiplayer__World__Join__Prefab.button__Page__Roots"] = 2,
+			["Network__Single__World_Cloud__Browse__Prefab.button__Page__Roots"] = 2,
+			["UI__Gameplay__Calendar__Prefab.button__Page__Roots"] = 2,
+			["UI__Menu.button_1__Button__Page__Objs"] = 2, ["UI__Menu.button_1__Button__Page__Roots"] = 2, ["UI__Menu.button_3__Button__Page__Objs"] = 2,
+			["UI__Menu.button_3__Button__Page__Roots"] = 2, ["UI__Menu.button_4__Button__Page__Objs"] = 2, ["UI__Menu.button_4__Button__Page__Roots"] = 2,
+			["UI__Menu.item__Page__Button__Double__Objs"] = 2, ["UI__Menu.item__Page__Button__Double__Roots"] = 2,
+			["UI__Menu__About__Prefab.page__Button__Objs"] = 2, ["UI__Menu__About__Prefab.page__Button__Roots"] = 2,
+			["UI__Menu__Dressing.item__Button__Page__Objs"] = 2, ["UI__Menu__Dressing.item__Button__Page__Roots"] = 2,
+			["UI__Menu__Dressing.type__Button__Page__Objs"] = 2, ["UI__Menu__Dressing.type__Button__Page__Roots"] = 2,
+			["UI__Menu__Photo__Prefab.share__Page__Objs"] = 2, ["UI__Menu__Photo__Prefab.share__Page__Roots"] = 2,
+			["UI__Menu__Setting__Language__Prefab.page__Button__Objs"] = 2, ["UI__Menu__Setting__Language__Prefab.page__Button__Roots"] = 2,
+			["UI__Menu__Task__Prefab.page__Button__Objs"] = 2, ["UI__Menu__Task__Prefab.page__Button__Roots"] = 2,
+			["UI__Menu__Tile.item__Button__Page__Objs"] = 2, ["UI__Menu__Tile.item__Button__Page__Roots"] = 2,
+			["UI__Menu__Tile.type__Button__Page__Objs"] = 2, ["UI__Menu__Tile.type__Button__Page__Roots"] = 2,
+			["UI__Menu__Unlock__Dressing__Prefab.button__Page__Objs"] = 2, ["UI__Menu__Unlock__Dressing__Prefab.button__Page__Roots"] = 2,
+			["UI__Menu__Unlock__Tile__Prefab.button__Page__Objs"] = 2, ["UI__Menu__Unlock__Tile__Prefab.button__Page__Roots"] = 2,
+			["UI__Menu__World.data__Button__Page__Objs"] = 2, ["UI__Menu__World.data__Button__Page__Roots"] = 2,
 		};
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
@@ -632,7 +837,7 @@ namespace UnityEngine
 			if (t.IsArray)
 			{
 				var et = t.GetElementType();
-				var arr = Array.CreateInstance(et, key != null && ArrayLengths.TryGetValue(key, out int n) ? n : PlaceholderArrayLength);
+				var arr = Array.CreateInstance(et, key != null && (ArrayLengths.TryGetValue(owner.name + "/" + key, out int n) || ArrayLengths.TryGetValue(key, out n)) ? n : PlaceholderArrayLength);
 				if (!et.IsValueType)
 					for (int i = 0; i < arr.Length; i++) arr.SetValue(Placeholder(owner, et, name + "_" + i, depth, false, null, under, i), i);
 				return arr;
