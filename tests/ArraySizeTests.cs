@@ -36,6 +36,7 @@ public class ArraySizeTests
 		int errors = Host.Exceptions;
 		Background__Weather weather = mag.bg.weather;
 
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.storage.button_Root), 0));
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.storage.button_Weather_Obj), 0));
 		foreach (int id in new[] { weather._id.snow, weather._id.leaf })
 		{
