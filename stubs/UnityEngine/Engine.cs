@@ -571,6 +571,10 @@ namespace UnityEngine
 			}
 		}
 
+		// widgets paired with an object their names don't name: a menu slot's price shows and hides with its
+		// currency mark (UI__Menu__Tile/UI__Menu__Dressing hide only item_Slot_Currency_Objs once it is bought)
+		static readonly Dictionary<string, string> PairedBy = new Dictionary<string, string> { ["item_Slot_Price_Labels"] = "item_Slot_Currency_Objs" };
+
 		// Where a field's placeholders hang, as the scene had them (by element index for arrays): a widget or
 		// other engine component beside its object (x_Sprite(s)/x_Label(s)... and x_Obj(s), or x_Sprite and
 		// x_Sprite_Obj, of the same class) under that object; the rest, and the object of a component of the game
@@ -588,6 +592,7 @@ namespace UnityEngine
 				string prefix = f.Name.Substring(0, f.Name.LastIndexOf('_') + 1);
 				foreach (var n in new[] { prefix + "Obj", prefix + "Objs", f.Name + "_Obj", f.Name + "_Objs" })
 					if (prefix.Length > 0 && pair == null) pair = target.GetType().GetField(n)?.GetValue(target);
+				if (pair == null && PairedBy.TryGetValue(f.Name, out var by)) pair = target.GetType().GetField(by)?.GetValue(target);
 			}
 			return i =>
 			{
