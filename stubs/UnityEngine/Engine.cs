@@ -239,6 +239,32 @@ namespace UnityEngine
 			["UI__Message.check_Box__Yes__Text__Objs"] = 2, ["UI__Message.content_Labels"] = 2, ["UI__Message.content_Objs"] = 2,
 			["UI__Message.title_Labels"] = 2, ["UI__Message.title_Objs"] = 2, ["UI__Message.unlock_Message_Labels"] = 2,
 			["UI__Message.unlock_Message_Objs"] = 2, ["UI__Message.unlock_Text_Labels"] = 2, ["UI__Message.unlock_Text_Objs"] = 2,
+			// the vibraphone's keys by UI__Gameplay__Vibraphone._key.id (c to c_High, 8: keys_Length), the drum kit's layers by the three
+			// shades a layer Drum_Shades and the colour kit give (sprite numbers 3, 2, 1), the trumpet's mouthpiece, body and bell by
+			// Sprite_Set's back, middle, front and its valves by _valve.number (3)
+			["UI__Gameplay__Vibraphone__Prefab.key_Objs"] = 8, ["UI__Gameplay__Vibraphone__Prefab.key_Pivots"] = 8, ["UI__Gameplay__Vibraphone__Prefab.key_Text_Objs"] = 8, ["UI__Gameplay__Vibraphone__Prefab.key_Text_Labels"] = 8,
+			["UI__Gameplay__Drum_Kit__Prefab.tom_Snare_Objs"] = 3, ["UI__Gameplay__Drum_Kit__Prefab.tom_Snare_Sprites"] = 3, ["UI__Gameplay__Drum_Kit__Prefab.bass_Objs"] = 3, ["UI__Gameplay__Drum_Kit__Prefab.bass_Sprites"] = 3, ["UI__Gameplay__Drum_Kit__Prefab.tom_Small_Objs"] = 3, ["UI__Gameplay__Drum_Kit__Prefab.tom_Small_Sprites"] = 3,
+			["UI__Gameplay__Drum_Kit__Prefab.tom_Medium_Objs"] = 3, ["UI__Gameplay__Drum_Kit__Prefab.tom_Medium_Sprites"] = 3, ["UI__Gameplay__Drum_Kit__Prefab.tom_Floor_Front_Sprites"] = 3,
+			["UI__Gameplay__Trumpet__Prefab.trumpet_Mouthpiece_Sprites"] = 3, ["UI__Gameplay__Trumpet__Prefab.trumpet_Middle_Sprites"] = 3, ["UI__Gameplay__Trumpet__Prefab.trumpet_Bell_Sprites"] = 3, ["UI__Gameplay__Trumpet__Prefab.trumpet_Valve_Objs"] = 3, ["UI__Gameplay__Trumpet__Prefab.trumpet_Valve_Pivots"] = 3,
+			// the storage's pages: Refresh fills page 1 (weather, period, background, mode) and page 2 (playback, video record);
+			// the tutorial's two text labels by its text.id (front, back; _Sprite.depth.tutorial.text.texts, new int[2])
+			["UI__Gameplay__Storage.page_Objs"] = 2, ["Tutorial__Prefab.text_Labels"] = 2,
+			// the tile edit's buttons by UI__Gameplay__Tile_Edit._button._id (select, move, copy, cut)
+			["UI__Gameplay__Tile_Edit__Prefab.button_Objs"] = 4, ["UI__Gameplay__Tile_Edit__Prefab.button_Sprites"] = 4,
+			// the get-candy buttons by UI__Menu__Get_Candy._button._id (five packs, free: candys.packs and prices)
+			["UI__Menu__Get_Candy.button_Objs"] = 6, ["UI__Menu__Get_Candy.button_Candy_Labels"] = 6, ["UI__Menu__Get_Candy.button_Price_Labels"] = 6,
+			// the portrait editor: item slots by Network__Account__Portrait_Edit.item.slot_Number (10; Item__Refresh__Slot__Main_Menu),
+			// type pages by type._page (shape, color)
+			["Network__Account__Portrait__Edit__Prefab.item__Slot__Roots"] = 10, ["Network__Account__Portrait__Edit__Prefab.item__Slot__Bg__Sprites"] = 10, ["Network__Account__Portrait__Edit__Prefab.item__Slot__Border__Sprites"] = 10, ["Network__Account__Portrait__Edit__Prefab.item__Slot__Currency__Objs"] = 10,
+			["Network__Account__Portrait__Edit__Prefab.item__Slot__Expand__Roots"] = 10, ["Network__Account__Portrait__Edit__Prefab.item__Slot__Expand__Sprites"] = 10, ["Network__Account__Portrait__Edit__Prefab.item__Slot__Lock__Objs"] = 10, ["Network__Account__Portrait__Edit__Prefab.item__Slot__Price__Labels"] = 10,
+			["Network__Account__Portrait__Edit__Prefab.type__Page__Roots"] = 2, ["Network__Account__Portrait__Edit__Prefab.type__Slot__Page__Bg__Sprites"] = 2,
+			// the unlock menu's dressing pages by UI__Menu__Dressing._type._page (3) and slots as the dressing menu's type slots (7, 5, 7)
+			["UI__Menu__Unlock__Dressing__Prefab.page_Objs"] = 3, ["UI__Menu__Unlock__Dressing__Prefab.page_Bg_Sprites"] = 3, ["UI__Menu__Unlock__Dressing__Prefab.slot_Shape_Objs"] = 7, ["UI__Menu__Unlock__Dressing__Prefab.slot_Icon_Shape_Sprites"] = 7, ["UI__Menu__Unlock__Dressing__Prefab.slot_Bg_Shape_Sprites"] = 7,
+			["UI__Menu__Unlock__Dressing__Prefab.slot_Handheld_Objs"] = 5, ["UI__Menu__Unlock__Dressing__Prefab.slot_Icon_Handheld_Sprites"] = 5, ["UI__Menu__Unlock__Dressing__Prefab.slot_Bg_Handheld_Sprites"] = 5, ["UI__Menu__Unlock__Dressing__Prefab.slot_Color_Objs"] = 7, ["UI__Menu__Unlock__Dressing__Prefab.slot_Icon_Color_Sprites"] = 7, ["UI__Menu__Unlock__Dressing__Prefab.slot_Bg_Color_Sprites"] = 7,
+			// a user's detail: three lines a page, by Network__Account__My_Account._detail.line._id (0-2, each page from 0)
+			["Network__Account__User_Detail__Prefab.line__Roots"] = 3, ["Network__Account__User_Detail__Prefab.button__Edit__Roots"] = 3, ["Network__Account__User_Detail__Prefab.button__Edit__Objs"] = 3, ["Network__Account__User_Detail__Prefab.button__Edit__Sprites"] = 3, ["Network__Account__User_Detail__Prefab.title__Roots"] = 3, ["Network__Account__User_Detail__Prefab.content__Roots"] = 3,
+			["Network__Account__User_Detail__Prefab.title__Text__Bitmap__Objs"] = 3, ["Network__Account__User_Detail__Prefab.title__Text__Bitmap__Labels"] = 3, ["Network__Account__User_Detail__Prefab.title__Text__Dynamic__Objs"] = 3, ["Network__Account__User_Detail__Prefab.title__Text__Dynamic__Labels"] = 3,
+			["Network__Account__User_Detail__Prefab.content__Text__Bitmap__Objs"] = 3, ["Network__Account__User_Detail__Prefab.content__Text__Bitmap__Labels"] = 3, ["Network__Account__User_Detail__Prefab.content__Text__Dynamic__Objs"] = 3, ["Network__Account__User_Detail__Prefab.content__Text__Dynamic__Labels"] = 3,
 			// the previous and next page buttons: indexed by MyBehaviour.page_Prev and page_Next (0, 1)
 			["Network__Account__Portrait__Edit__Prefab.item__Button__Page__Objs"] = 2, ["Network__Account__Portrait__Edit__Prefab.item__Button__Page__Roots"] = 2,
 			["Network__Account__Portrait__Edit__Prefab.type__Button__Page__Objs"] = 2, ["Network__Account__Portrait__Edit__Prefab.type__Button__Page__Roots"] = 2,
