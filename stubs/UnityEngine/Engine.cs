@@ -21,7 +21,8 @@ namespace UnityEngine
 
 		// The array sizes the game's scenes had, which its code assumes (it fixes these counts elsewhere);
 		// scene data is otherwise not written. Keyed by "DeclaringType.field" (nested types joined by '.'), or
-		// "object/DeclaringType.field" where copies of one prefab type differ; the other arrays get PlaceholderArrayLength.
+		// "object/DeclaringType.field" where copies of one prefab type differ (the owner component's object, or the prefab
+		// placeholder its copy was made from, named after its field); the other arrays get PlaceholderArrayLength.
 		static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>
 		{
 			// the dressing slot's hat and body layers: depth tables sized by _Sprite._player_Image.number.hats,
@@ -51,9 +52,28 @@ namespace UnityEngine
 			["UI__Menu__Dressing.type_Slot_Page_Shape_Objs"] = 7, ["UI__Menu__Dressing.type_Slot_Page_Handheld_Objs"] = 5, ["UI__Menu__Dressing.type_Slot_Page_Color_Objs"] = 7,
 			// the tile atlases, indexed by _Tile.altas_Type (number: 12)
 			["Init__Db__Tile.altas"] = 12,
-			// an object's sprites, one field for every kind's prefab: the most a kind numbers (Objects__Horse's __sprite._id,
-			// 22; Objects__Car's __sprite.id.number 17, the motorcycle's 11)
-			["Objects__Main.sprites"] = 22, ["Objects__Main.objs"] = 22, // _Sprites_Scale indexes objs by sprites' length
+			// an object's sprites, each kind's prefab its own (objs as many: _Sprites_Scale indexes them by sprites' length):
+			// the ball's 3 (Objects__Ball.Init_Sprite: the gacha ball's white, colour back and front; a ball's back and front),
+			// the square's back and front (Objects__Square.Init_Sprite), the bicycle's 11, motorcycle's 11 and car's 17
+			// (their __sprite.id.number), the horse's 22 (Objects__Horse's __sprite._id), the sparrow's inside, outside
+			// back and front, eyes (Objects__Sparrow's sprite_Names 0-3), the fish's and crab's back, front, eyes
+			// (Init_Sprite), the turtle's 6 (Objects__Turtle.Init_Sprite: body back ... eyes); the hen, chick, duck,
+			// duckling and bullet use sprites[0] alone
+			["prefab_Ball/Objects__Main.sprites"] = 3, ["prefab_Ball/Objects__Main.objs"] = 3,
+			["prefab_Square/Objects__Main.sprites"] = 2, ["prefab_Square/Objects__Main.objs"] = 2,
+			["prefab_Bicycle/Objects__Main.sprites"] = 11, ["prefab_Bicycle/Objects__Main.objs"] = 11,
+			["prefab_Motorcycle/Objects__Main.sprites"] = 11, ["prefab_Motorcycle/Objects__Main.objs"] = 11,
+			["prefab_Car/Objects__Main.sprites"] = 17, ["prefab_Car/Objects__Main.objs"] = 17,
+			["prefab_Hen/Objects__Main.sprites"] = 1, ["prefab_Hen/Objects__Main.objs"] = 1,
+			["prefab_Chickren/Objects__Main.sprites"] = 1, ["prefab_Chickren/Objects__Main.objs"] = 1,
+			["prefab_Duck/Objects__Main.sprites"] = 1, ["prefab_Duck/Objects__Main.objs"] = 1,
+			["prefab_Duckling/Objects__Main.sprites"] = 1, ["prefab_Duckling/Objects__Main.objs"] = 1,
+			["prefab_Horse/Objects__Main.sprites"] = 22, ["prefab_Horse/Objects__Main.objs"] = 22,
+			["prefab_Sparrow/Objects__Main.sprites"] = 4, ["prefab_Sparrow/Objects__Main.objs"] = 4,
+			["prefab_Fish/Objects__Main.sprites"] = 3, ["prefab_Fish/Objects__Main.objs"] = 3,
+			["prefab_Turtle/Objects__Main.sprites"] = 6, ["prefab_Turtle/Objects__Main.objs"] = 6,
+			["prefab_Crab/Objects__Main.sprites"] = 3, ["prefab_Crab/Objects__Main.objs"] = 3,
+			["prefab_Bullet/Objects__Main.sprites"] = 1, ["prefab_Bullet/Objects__Main.objs"] = 1,
 			// the calculator's keys, indexed by the 19 ids UI__Gameplay__Calculator._key numbers
 			["UI__Gameplay__Calculator__Prefab.key_Objs"] = 19, ["UI__Gameplay__Calculator__Prefab.key_Pivots"] = 19,
 			// the main menu's buttons: 6 a page (Input__Began__Menu handles ids 0-5 on page 1, 6-11 on page 2, quit on page 3)
@@ -673,6 +693,7 @@ namespace UnityEngine
 			{
 				copy = CloneObjects(src, null, map);
 				copy.name = src.name + "(Clone)";
+				copy.prefab = src.asset ? src.name : src.prefab;
 				foreach (var kv in map.ToArray())
 					if (kv.Key is Component oc && !(oc is Transform)) CopyFields(oc, (Component)kv.Value, map);
 				copy.transform.position = src.transform.position;
@@ -868,7 +889,7 @@ namespace UnityEngine
 			if (t.IsArray)
 			{
 				var et = t.GetElementType();
-				var arr = Array.CreateInstance(et, key != null && (ArrayLengths.TryGetValue(owner.name + "/" + key, out int n) || ArrayLengths.TryGetValue(key, out n)) ? n : PlaceholderArrayLength);
+				var arr = Array.CreateInstance(et, key != null && (ArrayLengths.TryGetValue(owner.name + "/" + key, out int n) || ArrayLengths.TryGetValue(owner.gameObject.prefab + "/" + key, out n) || ArrayLengths.TryGetValue(key, out n)) ? n : PlaceholderArrayLength);
 				if (!et.IsValueType)
 					for (int i = 0; i < arr.Length; i++) arr.SetValue(Placeholder(owner, et, name + "_" + i, depth, false, null, under, i), i);
 				return arr;

@@ -97,6 +97,9 @@ namespace UnityEngine
 		internal bool asset;
 		// A copy of a prefab placeholder (Instantiate): its components' links stay inside it, as a prefab's do.
 		internal bool prefabCopy;
+		// The name of the prefab placeholder a copy's top was made from (the game renames its copies): the
+		// components it gets are the prefab's, sized by the prefab's entries in Engine.ArrayLengths.
+		internal string prefab;
 		public string tag = "Untagged";
 		public int layer;
 		readonly Transform _transform;
