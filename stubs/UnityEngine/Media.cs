@@ -1,7 +1,7 @@
 // Stand-in for Unity's media and devices: AudioClip (keeps its samples), AudioSource (play state only, no
 // sound), Microphone (no device), textures (blank pixels; PNG encode/decode of the size only),
-// WebCamTexture (no camera), Compass (no readings) and TouchScreenKeyboard (no keyboard appears: text stays
-// as given, never done).
+// WebCamTexture (no camera), Compass (no readings) and TouchScreenKeyboard (the host's `type` gives the open
+// one its text and ends it).
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -11,7 +11,8 @@ namespace UnityEngine
 	public sealed class AudioClip : Object
 	{
 		float[] data = new float[0];
-		public int samples { get; private set; }
+		// a placeholder clip (the game's sounds are not shipped) is one second of silence, so a sound plays for a while
+		public int samples { get; private set; } = 44100;
 		public int channels { get; private set; } = 1;
 		public int frequency { get; private set; } = 44100;
 		public float length => frequency > 0 ? (float)samples / frequency : 0f;
