@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 // Scene arrays as long as the game's code takes them (Engine.ArrayLengths): the main menu's buttons over
-// their pages, and the weather layers a weather builds.
+// their pages, the weather layers a weather builds, and the crocodile dentist's teeth.
 public class ArraySizeTests
 {
 	[Fact]
@@ -45,5 +45,33 @@ public class ArraySizeTests
 			Assert.Equal(id, weather.id);
 		}
 		Assert.Equal(errors, Host.Exceptions);
+	}
+
+	[Fact]
+	public void The_Crocodile_Dentist_Opens_With_Its_Thirteen_Teeth_And_A_Last_Tooth_Is_Pressed()
+	{
+		Manager mag = Game.ToMain();
+		mag.tutorial.Input__Skip__Confirm__Yes();
+		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
+		int ex = Host.Exceptions;
+
+		int id = _Tile.id.shop.table_Game.crocodile_Dentist;
+		var menu = mag.ui.menu.tile;
+		menu.item.select_Id = id;
+		menu._Start(0);
+		int position = _Tile.slot_Types[menu.type.select].slot.id.IndexOf(id);
+		menu.Item__Input__Set(position - menu.item.slot_Number * (menu.item.page.select - 1));
+		Vector2 cell = mag.player.phy.position.tile;
+		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
+
+		// Up opens the game; a tap on the crocodile opens its jaws, then the last tooth is pressed.
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Up_Objs[0]), 5));
+		UI__Gameplay__Crocodile_Dentist game = mag.ui.gameplay.crocodile_Dentist;
+		Assert.NotNull(game.cls);
+		Assert.True(Host.Touch(Host.Path(game.cls.crocodile__Root), 0));
+		Game.RunUntil(() => false, 90);
+		Assert.True(Host.Touch(Host.Path(game.cls.crocodile__Tooth__Roots[12]), 0));
+		Assert.True(game.tooths[12].pressed, "the last tooth was not pressed");
+		Assert.Equal(ex, Host.Exceptions);
 	}
 }
