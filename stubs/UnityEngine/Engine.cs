@@ -307,6 +307,52 @@ namespace UnityEngine
 			["UI__Menu__Unlock__Dressing__Prefab.button__Page__Objs"] = 2, ["UI__Menu__Unlock__Dressing__Prefab.button__Page__Roots"] = 2,
 			["UI__Menu__Unlock__Tile__Prefab.button__Page__Objs"] = 2, ["UI__Menu__Unlock__Tile__Prefab.button__Page__Roots"] = 2,
 			["UI__Menu__World.data__Button__Page__Objs"] = 2, ["UI__Menu__World.data__Button__Page__Roots"] = 2,
+			// connect four: a column's cells by _number.box.vertical (6; Init__Combine__Box_Piece copies that many), the column lights
+			// by the column Light(n) is passed (slots, _slot.number.horizontal 7), the disc piles by the disc type they pass on
+			// (Input__Pieces(object_Id) indexes _piece.colors, _piece._type.number 2), a pile's sprites by _number.pieces.depth (3)
+			["UI__Gameplay__Connect_Four__Prefab.box__Piece_1__Roots"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_1__Back__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_1__Front__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_1__Color__Objs"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_1__Color__Sprites"] = 6,
+			["UI__Gameplay__Connect_Four__Prefab.box__Piece_2__Roots"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_2__Back__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_2__Front__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_2__Color__Objs"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_2__Color__Sprites"] = 6,
+			["UI__Gameplay__Connect_Four__Prefab.box__Piece_3__Roots"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_3__Back__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_3__Front__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_3__Color__Objs"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_3__Color__Sprites"] = 6,
+			["UI__Gameplay__Connect_Four__Prefab.box__Piece_4__Roots"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_4__Back__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_4__Front__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_4__Color__Objs"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_4__Color__Sprites"] = 6,
+			["UI__Gameplay__Connect_Four__Prefab.box__Piece_5__Roots"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_5__Back__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_5__Front__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_5__Color__Objs"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_5__Color__Sprites"] = 6,
+			["UI__Gameplay__Connect_Four__Prefab.box__Piece_6__Roots"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_6__Back__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_6__Front__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_6__Color__Objs"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_6__Color__Sprites"] = 6,
+			["UI__Gameplay__Connect_Four__Prefab.box__Piece_7__Roots"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_7__Back__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_7__Front__Sprites"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_7__Color__Objs"] = 6, ["UI__Gameplay__Connect_Four__Prefab.box__Piece_7__Color__Sprites"] = 6,
+			["UI__Gameplay__Connect_Four__Prefab.light__Objs"] = 7, ["UI__Gameplay__Connect_Four__Prefab.pieces__Roots"] = 2, ["UI__Gameplay__Connect_Four__Prefab.pieces_1__Sprites"] = 3, ["UI__Gameplay__Connect_Four__Prefab.pieces_2__Sprites"] = 3,
+			// the crocodile's teeth by UI__Gameplay__Crocodile_Dentist._tooth.number (13; Refresh__Tooth indexes them by tooths' index),
+			// the penguin trap's ice rows: eleven Init__Ice_Cube__Set_Line rows, one a pivot
+			["UI__Gameplay__Crocodile_Dentist__Prefab.crocodile__Tooth__Roots"] = 13, ["UI__Gameplay__Crocodile_Dentist__Prefab.crocodile__Tooth__Colliders"] = 13,
+			["UI__Gameplay__Crocodile_Dentist__Prefab.crocodile__Tooth__Sprites"] = 13, ["UI__Gameplay__Penguin_Trap__Prefab.ice_Cube__Pivots"] = 11,
+			// the account input field's two rows: a screen's fields by their _id (login's and sign-up's password and repeat, change
+			// password's new password and repeat: _id.number 2); one-field screens hide row 1 (One(ref i))
+			["Network__Account__Input_Field__Prefab.title__Roots"] = 2, ["Network__Account__Input_Field__Prefab.title__Text__Roots"] = 2, ["Network__Account__Input_Field__Prefab.title__Text__Bitmap__Objs"] = 2, ["Network__Account__Input_Field__Prefab.title__Text__Bitmap__Labels"] = 2, ["Network__Account__Input_Field__Prefab.title__Text__Dynamic__Objs"] = 2, ["Network__Account__Input_Field__Prefab.title__Text__Dynamic__Labels"] = 2,
+			["Network__Account__Input_Field__Prefab.colon__Objs"] = 2, ["Network__Account__Input_Field__Prefab.input_Field__Roots"] = 2, ["Network__Account__Input_Field__Prefab.input_Field__Text__Roots"] = 2, ["Network__Account__Input_Field__Prefab.input_Field__Text__Bitmap__Objs"] = 2, ["Network__Account__Input_Field__Prefab.input_Field__Text__Bitmap__Labels"] = 2, ["Network__Account__Input_Field__Prefab.input_Field__Text__Dynamic__Objs"] = 2,
+			["Network__Account__Input_Field__Prefab.input_Field__Text__Dynamic__Labels"] = 2, ["Network__Account__Input_Field__Prefab.input_Field__Icon__Roots"] = 2, ["Network__Account__Input_Field__Prefab.input_Field__Icon__Pivots"] = 2, ["Network__Account__Input_Field__Prefab.input_Field__Icon__Sprites"] = 2, ["Network__Account__Input_Field__Prefab.message__Roots"] = 2, ["Network__Account__Input_Field__Prefab.message__Text__Bitmap__Objs"] = 2,
+			["Network__Account__Input_Field__Prefab.message__Text__Bitmap__Labels"] = 2, ["Network__Account__Input_Field__Prefab.message__Text__Dynamic__Objs"] = 2, ["Network__Account__Input_Field__Prefab.message__Text__Dynamic__Labels"] = 2,
+			// give candy: the number keys by the digit they pass on (button.id.numbers, new int[10]; Button_Refresh_All refreshes all ten),
+			// the confirm's two players by its id (player, guest: id.number 2)
+			["Network__Multiplayer__Give_Candy__Prefab.keyboard_Number_Objs"] = 10, ["Network__Multiplayer__Give_Candy__Prefab.keyboard_Number_Sprites"] = 10,
+			["Network__Multiplayer__Give_Candy__Prefab.keyboard_Number_Text_Objs"] = 10, ["Network__Multiplayer__Give_Candy__Prefab.keyboard_Number_Text_Labels"] = 10,
+			["Network__Multiplayer__Give_Candy__Confirm__Prefab.player_Roots"] = 2, ["Network__Multiplayer__Give_Candy__Confirm__Prefab.image_Roots"] = 2, ["Network__Multiplayer__Give_Candy__Confirm__Prefab.image_Pivots"] = 2, ["Network__Multiplayer__Give_Candy__Confirm__Prefab.color_Sprites"] = 2, ["Network__Multiplayer__Give_Candy__Confirm__Prefab.name_Labels"] = 2,
+			// the dressing slot's parts:
+			// the hair layers by _Image._depth (back, front), brows and upper face-plus by their data's sprites (new [2]; left, right)
+			["UI__Dressing_Slot__Color__Hair.hair_Front_Sprites"] = 2, ["Player__Image__Head.head_Pivots"] = 2,
+			["UI__Dressing_Slot__Head.hair_Upper_Back_Objs"] = 2, ["UI__Dressing_Slot__Head.hair_Upper_Back_Sprites"] = 2, ["UI__Dressing_Slot__Head.hair_Upper_Front_Objs"] = 2, ["UI__Dressing_Slot__Head.hair_Upper_Front_Sprites"] = 2, ["UI__Dressing_Slot__Head.hair_Lower_Back_Objs"] = 2,
+			["UI__Dressing_Slot__Head.hair_Lower_Back_Sprites"] = 2, ["UI__Dressing_Slot__Head.hair_Lower_Front_Objs"] = 2, ["UI__Dressing_Slot__Head.hair_Lower_Front_Sprites"] = 2, ["UI__Dressing_Slot__Head.hair_Back_Objs"] = 2, ["UI__Dressing_Slot__Head.hair_Back_Sprites"] = 2,
+			["UI__Dressing_Slot__Hat.hair_Upper_Back_Objs"] = 2, ["UI__Dressing_Slot__Hat.hair_Upper_Back_Sprites"] = 2, ["UI__Dressing_Slot__Hat.hair_Upper_Front_Objs"] = 2, ["UI__Dressing_Slot__Hat.hair_Upper_Front_Sprites"] = 2, ["UI__Dressing_Slot__Hat.hair_Lower_Back_Objs"] = 2,
+			["UI__Dressing_Slot__Hat.hair_Lower_Back_Sprites"] = 2, ["UI__Dressing_Slot__Hat.hair_Lower_Front_Objs"] = 2, ["UI__Dressing_Slot__Hat.hair_Lower_Front_Sprites"] = 2, ["UI__Dressing_Slot__Hat.hair_Back_Objs"] = 2, ["UI__Dressing_Slot__Hat.hair_Back_Sprites"] = 2,
+			["Player__Image__Head.hair_Upper_Back_Objs"] = 2, ["Player__Image__Head.hair_Upper_Back_Sprites"] = 2, ["Player__Image__Head.hair_Upper_Front_Objs"] = 2, ["Player__Image__Head.hair_Upper_Front_Sprites"] = 2, ["Player__Image__Head.hair_Lower_Back_Objs"] = 2,
+			["Player__Image__Head.hair_Lower_Back_Sprites"] = 2, ["Player__Image__Head.hair_Lower_Front_Objs"] = 2, ["Player__Image__Head.hair_Lower_Front_Sprites"] = 2, ["Player__Image__Head.hair_Back_Objs"] = 2, ["Player__Image__Head.hair_Back_Sprites"] = 2,
+			["UI__Dressing_Slot__Face.brow_Roots"] = 2, ["UI__Dressing_Slot__Face.brow_Objs"] = 2, ["UI__Dressing_Slot__Face.brow_Sprites"] = 2, ["UI__Dressing_Slot__Face.face_Plus_Upper_Roots"] = 2, ["UI__Dressing_Slot__Face.face_Plus_Upper_Objs"] = 2, ["UI__Dressing_Slot__Face.face_Plus_Upper_Sprites"] = 2,
+			["Player__Image__Head.brow_Roots"] = 2, ["Player__Image__Head.brow_Objs"] = 2, ["Player__Image__Head.brow_Sprites"] = 2, ["Player__Image__Head.face_Plus_Upper_Roots"] = 2, ["Player__Image__Head.face_Plus_Upper_Objs"] = 2, ["Player__Image__Head.face_Plus_Upper_Sprites"] = 2,
+			["UI__Dressing_Slot__Face.eyes_Parts_Pivots"] = 3, ["UI__Dressing_Slot__Face.eyes_Parts_Objs"] = 3, ["UI__Dressing_Slot__Face.eyes_Parts_Sprites"] = 3,
+			// the user id label pairs (bitmap, dynamic as above; Network__Account__Manager.Elvito_Id sets them by @dynamic)
+			["Network__Account__Add_Friend__Search__Prefab.elvito_Id__Text__Objs"] = 2, ["Network__Account__Add_Friend__Search__Prefab.elvito_Id__Text__Labels"] = 2,
+			["Network__Account__Add_Friend__Submit__Prefab.elvito_Id__Text__Objs"] = 2, ["Network__Account__Add_Friend__Submit__Prefab.elvito_Id__Text__Labels"] = 2,
+			["Network__Account__Blacklist__Prefab.elvito_Id__Text__Objs"] = 2, ["Network__Account__Blacklist__Prefab.elvito_Id__Text__Labels"] = 2,
+			["Network__Account__Friend_Profile__Prefab.elvito_Id__Text__Objs"] = 2, ["Network__Account__Friend_Profile__Prefab.elvito_Id__Text__Labels"] = 2,
+			["Network__Account__Friend_Verify_Success__Prefab.elvito_Id__Text__Objs"] = 2, ["Network__Account__Friend_Verify_Success__Prefab.elvito_Id__Text__Labels"] = 2,
+			["Network__Account__Friend_Verify__Prefab.elvito_Id__Text__Objs"] = 2, ["Network__Account__Friend_Verify__Prefab.elvito_Id__Text__Labels"] = 2,
+			["Network__Account__Input_Field__Prefab.button__Forget_Password__Text__Objs"] = 2, ["Network__Account__Input_Field__Prefab.button__Forget_Password__Text__Labels"] = 2,
 		};
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
