@@ -333,9 +333,10 @@ namespace UnityEngine
 			["Network__Multiplayer__Give_Candy__Prefab.keyboard_Number_Objs"] = 10, ["Network__Multiplayer__Give_Candy__Prefab.keyboard_Number_Sprites"] = 10,
 			["Network__Multiplayer__Give_Candy__Prefab.keyboard_Number_Text_Objs"] = 10, ["Network__Multiplayer__Give_Candy__Prefab.keyboard_Number_Text_Labels"] = 10,
 			["Network__Multiplayer__Give_Candy__Confirm__Prefab.player_Roots"] = 2, ["Network__Multiplayer__Give_Candy__Confirm__Prefab.image_Roots"] = 2, ["Network__Multiplayer__Give_Candy__Confirm__Prefab.image_Pivots"] = 2, ["Network__Multiplayer__Give_Candy__Confirm__Prefab.color_Sprites"] = 2, ["Network__Multiplayer__Give_Candy__Confirm__Prefab.name_Labels"] = 2,
-			// the dressing slot's parts:
+			// the dressing slot's part roots by dressing type (UI__Item_Slot.Dressing shows roots[Type]; _Dressing._type.number 13);
+			// its parts:
 			// the hair layers by _Image._depth (back, front), brows and upper face-plus by their data's sprites (new [2]; left, right)
-			["UI__Dressing_Slot__Color__Hair.hair_Front_Sprites"] = 2, ["Player__Image__Head.head_Pivots"] = 2,
+			["UI__Dressing_Slot.roots"] = 13, ["UI__Dressing_Slot__Color__Hair.hair_Front_Sprites"] = 2, ["Player__Image__Head.head_Pivots"] = 2,
 			["UI__Dressing_Slot__Head.hair_Upper_Back_Objs"] = 2, ["UI__Dressing_Slot__Head.hair_Upper_Back_Sprites"] = 2, ["UI__Dressing_Slot__Head.hair_Upper_Front_Objs"] = 2, ["UI__Dressing_Slot__Head.hair_Upper_Front_Sprites"] = 2, ["UI__Dressing_Slot__Head.hair_Lower_Back_Objs"] = 2,
 			["UI__Dressing_Slot__Head.hair_Lower_Back_Sprites"] = 2, ["UI__Dressing_Slot__Head.hair_Lower_Front_Objs"] = 2, ["UI__Dressing_Slot__Head.hair_Lower_Front_Sprites"] = 2, ["UI__Dressing_Slot__Head.hair_Back_Objs"] = 2, ["UI__Dressing_Slot__Head.hair_Back_Sprites"] = 2,
 			["UI__Dressing_Slot__Hat.hair_Upper_Back_Objs"] = 2, ["UI__Dressing_Slot__Hat.hair_Upper_Back_Sprites"] = 2, ["UI__Dressing_Slot__Hat.hair_Upper_Front_Objs"] = 2, ["UI__Dressing_Slot__Hat.hair_Upper_Front_Sprites"] = 2, ["UI__Dressing_Slot__Hat.hair_Lower_Back_Objs"] = 2,
