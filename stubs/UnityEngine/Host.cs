@@ -18,7 +18,8 @@
 //   Host.Quit()                  as the app is left: OnApplicationPause(true), OnApplicationQuit, PlayerPrefs saved
 //   Host.QuitRequested           the game called Application.Quit
 //   Host.Reset()                 drop every object and scene state, and set the game's static fields back to
-//                                their initial values (tests start afresh, as in a new process)
+//                                their initial values (tests start afresh, as in a new process), Random on
+//                                one fixed sequence (each test meets the same world every run)
 //   Host.Exceptions              how many exceptions the frames' callbacks have logged so far
 using System;
 using System.Collections.Generic;
@@ -168,6 +169,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Engine.Reset();
+			Random.Reset(1);
 			PlayerPrefs.Forget();
 			Application.isQuitting = false;
 			quit = false;

@@ -150,6 +150,8 @@ namespace UnityEngine
 	public static class Random
 	{
 		static System.Random rng = new System.Random();
+		// the host's fresh start for tests: one fixed sequence, so a test meets the same world each run
+		internal static void Reset(int seed) => rng = new System.Random(seed);
 		// [min, max] inclusive for floats
 		public static float Range(float min, float max) => min + (float)rng.NextDouble() * (max - min);
 		// [min, max) for ints; min when max <= min
