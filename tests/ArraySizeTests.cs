@@ -50,19 +50,10 @@ public class ArraySizeTests
 	[Fact]
 	public void The_Crocodile_Dentist_Opens_With_Its_Thirteen_Teeth_And_A_Last_Tooth_Is_Pressed()
 	{
-		Manager mag = Game.ToMain();
-		mag.tutorial.Input__Skip__Confirm__Yes();
-		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
+		Manager mag = Game.Play();
 		int ex = Host.Exceptions;
-
-		int id = _Tile.id.shop.table_Game.crocodile_Dentist;
-		var menu = mag.ui.menu.tile;
-		menu.item.select_Id = id;
-		menu._Start(0);
-		int position = _Tile.slot_Types[menu.type.select].slot.id.IndexOf(id);
-		menu.Item__Input__Set(position - menu.item.slot_Number * (menu.item.page.select - 1));
 		Vector2 cell = mag.player.phy.position.tile;
-		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
+		Game.Put(mag, _Tile.id.shop.table_Game.crocodile_Dentist, cell);
 
 		// Up opens the game; a tap on the crocodile opens its jaws, then the last tooth is pressed.
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Up_Objs[0]), 5));

@@ -11,9 +11,7 @@ public class DressingDataTests
 	[Fact]
 	public void The_Trumpet_Picked_On_The_Handheld_Page_Is_Played()
 	{
-		Manager mag = Game.ToMain();
-		mag.tutorial.Input__Skip__Confirm__Yes();
-		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
+		Manager mag = Game.Play();
 		int errors = Host.Exceptions;
 		UI__Menu__Dressing menu = mag.ui.menu.dressing;
 		int handheld = _Dressing._type.handheld, daily = menu._type._id.handheld.daily, golden = _Dressing._id.handheld.trumpet.golden;

@@ -57,4 +57,25 @@ public static class Game
 		ToTitle();
 		return Gameplay();
 	}
+
+	// Main with the welcome tutorial skipped and the player standing on the ground.
+	public static Manager Play()
+	{
+		Manager mag = ToMain();
+		mag.tutorial.Input__Skip__Confirm__Yes();
+		Assert.True(RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
+		return mag;
+	}
+
+	// The tile menu opens on the tile's category and page and the tile goes into the toolbar (as a tap on its
+	// slot does); then it is put down at the cell.
+	public static void Put(Manager mag, int id, Vector2 cell)
+	{
+		var menu = mag.ui.menu.tile;
+		menu.item.select_Id = id;
+		menu._Start(0);
+		int position = _Tile.slot_Types[menu.type.select].slot.id.IndexOf(id);
+		menu.Item__Input__Set(position - menu.item.slot_Number * (menu.item.page.select - 1));
+		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
+	}
 }

@@ -5,19 +5,10 @@ using Xunit;
 // moved across the screen.
 public class InputTests
 {
-	static Manager Gameplay()
-	{
-		Manager mag = Game.ToMain();
-		// A first start runs the tutorial, which holds the menus and the world: skip it.
-		mag.tutorial.Input__Skip__Confirm__Yes();
-		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
-		return mag;
-	}
-
 	[Fact]
 	public void A_Name_Typed_In_The_Profile_Is_Shown_And_Kept()
 	{
-		Manager mag = Gameplay();
+		Manager mag = Game.Play();
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Menu_Obj), 0));
 		int profile = mag.ui.menu.Button__To__Button_Id(mag.ui.menu.button_1_Button_Objs, mag.ui.menu.main._main.button._id.profile);
 		Assert.True(Host.Touch(Host.Path(mag.ui.menu.button_1_Button_Objs[profile]), 0));
@@ -34,7 +25,7 @@ public class InputTests
 	[Fact]
 	public void A_Drag_Over_The_World_Paints_A_Row_Of_Cells()
 	{
-		Manager mag = Gameplay();
+		Manager mag = Game.Play();
 		// With no toolbar slot selected a stroke clears every cell it crosses, so the next one starts on
 		// an empty cell and adds its tile to each cell it crosses.
 		Host.Drag(200, 360, 1000, 360, 40);

@@ -6,27 +6,6 @@ using Xunit;
 // tile, a door in toggle mode, the TNT trigger's explosion, a hen put down as an object, a priced tile bought.
 public class TileDataTests
 {
-	static Manager Play()
-	{
-		Manager mag = Game.ToMain();
-		mag.tutorial.Input__Skip__Confirm__Yes();
-		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
-		return mag;
-	}
-
-	// The tile menu opens on the tile's category and page and the tile goes into the toolbar (as a tap on its
-	// slot does); then it is put down at the cell.
-	static void Put(Manager mag, int id, Vector2 cell)
-	{
-		var menu = mag.ui.menu.tile;
-		menu.item.select_Id = id;
-		menu._Start(0);
-		int position = _Tile.slot_Types[menu.type.select].slot.id.IndexOf(id);
-		menu.Item__Input__Set(position - menu.item.slot_Number * (menu.item.page.select - 1));
-		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
-	}
-
-
 	// The cell a touch at a screen point reaches, as the game takes it: the touch's local point
 	// (Input__Manager.Screen_To_Local) through the game's own converters.
 	static Vector2 CellAt(Manager mag, float x, float y)
@@ -64,11 +43,11 @@ public class TileDataTests
 	[Fact]
 	public void A_Calculator_Beside_The_Player_Opens_Its_Panel_And_Calculates()
 	{
-		Manager mag = Play();
+		Manager mag = Game.Play();
 		int ex = Host.Exceptions;
 		int id = _Tile.id.office.calculator.grey;
 		Vector2 cell = mag.player.phy.position.tile;
-		Put(mag, id, cell);
+		Game.Put(mag, id, cell);
 		Assert.Equal(id, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.tiles[id].depth].id);
 
 		// Up on the control opens the calculator's panel; its keys give 12 + 30 = 42, then 42 x 2 = 84.
@@ -88,11 +67,11 @@ public class TileDataTests
 	[Fact]
 	public void A_Door_Toggles_In_Toggle_Mode()
 	{
-		Manager mag = Play();
+		Manager mag = Game.Play();
 		int ex = Host.Exceptions;
 		int id = _Tile.id.home.door.standard.a.brown_B_Light;
 		Vector2 cell = CellOnScreen(mag);
-		Put(mag, id, cell);
+		Game.Put(mag, id, cell);
 		int depth = _Tile.tiles[id].depth;
 		Assert.Equal(id, mag.tile.tiles[(int)cell.x, (int)cell.y, depth].id);
 		Assert.Equal(0, mag.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
@@ -110,14 +89,14 @@ public class TileDataTests
 	[Fact]
 	public void The_Tnt_Trigger_Sets_Off_An_Explosive_On_Its_Wire()
 	{
-		Manager mag = Play();
+		Manager mag = Game.Play();
 		int ex = Host.Exceptions;
 		// The trigger, then two cells on, the explosive; a red wire runs under the three cells.
 		Vector2 trigger = CellOnScreen(mag), explosive = CellOnScreen(mag, 2);
-		for (int i = 0; i <= 2; i++) Put(mag, _Tile.id.factory.wire.red, CellOnScreen(mag, i));
-		Put(mag, _Tile.id.factory.tnt.trigger, trigger);
+		for (int i = 0; i <= 2; i++) Game.Put(mag, _Tile.id.factory.wire.red, CellOnScreen(mag, i));
+		Game.Put(mag, _Tile.id.factory.tnt.trigger, trigger);
 		int id = _Tile.id.factory.tnt.explosive.white;
-		Put(mag, id, explosive);
+		Game.Put(mag, id, explosive);
 		Assert.Equal(id, mag.tile.tiles[(int)explosive.x, (int)explosive.y, _Tile.depth.front].id);
 
 		// A tap on the trigger in toggle mode switches it on and sends "on" down the wire: the explosive
@@ -132,11 +111,11 @@ public class TileDataTests
 	[Fact]
 	public void A_Hen_Put_Down_Walks_As_An_Object()
 	{
-		Manager mag = Play();
+		Manager mag = Game.Play();
 		int ex = Host.Exceptions;
 		int kind = _Objects.id.animal.hen.white;
 		Vector2 cell = mag.player.phy.position.tile;
-		Put(mag, _Tile.id.nature.animal.hen.white, cell);
+		Game.Put(mag, _Tile.id.nature.animal.hen.white, cell);
 		Objects__Main hen = Assert.Single(mag.objects.kinds[kind].objects);
 		float x = hen.phy.position.world.x;
 		Assert.True(Game.RunUntil(() => hen.phy.position.world.x != x, 3000), "the hen did not move");
@@ -146,7 +125,7 @@ public class TileDataTests
 	[Fact]
 	public void A_Priced_Tile_Shows_Locked_And_Is_Bought_With_Candies()
 	{
-		Manager mag = Play();
+		Manager mag = Game.Play();
 		int ex = Host.Exceptions;
 		var menu = mag.ui.menu.tile;
 		int vent = _Tile.id.factory.vent, pole = _Tile.id.workshop.pole.grey;

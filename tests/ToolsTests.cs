@@ -10,21 +10,13 @@ public class ToolsTests
 	[Fact]
 	public void A_Piano_Put_Down_Is_Played_From_Its_Panel()
 	{
-		Manager mag = Game.ToMain();
-		mag.tutorial.Input__Skip__Confirm__Yes();
-		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
+		Manager mag = Game.Play();
 		int ex = Host.Exceptions;
 
-		// The tile menu opens on the piano's category and page; the piano goes into the toolbar and is put
-		// down where the player stands.
+		// The piano goes into the toolbar from the tile menu and is put down where the player stands.
 		int id = _Tile.id.stage.piano.standard_Black_Front;
-		var menu = mag.ui.menu.tile;
-		menu.item.select_Id = id;
-		menu._Start(0);
-		int position = _Tile.slot_Types[menu.type.select].slot.id.IndexOf(id);
-		menu.Item__Input__Set(position - menu.item.slot_Number * (menu.item.page.select - 1));
 		Vector2 cell = mag.player.phy.position.tile;
-		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
+		Game.Put(mag, id, cell);
 		Assert.Equal(id, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.tiles[id].depth].id);
 
 		// Up on the control: the player sits at the piano and its panel opens.
