@@ -1,6 +1,6 @@
 // The start: tells the engine stand-in which root component each scene holds, loads Init, and runs the game
 // on typed commands from standard input, one a line (see README.md):
-//   wait N | tap X Y | tap PATH | hold X Y N | hold PATH N | drag X1 Y1 X2 Y2 N | type TEXT | key NAME | look | quit
+//   wait N | tap X Y | tap PATH | hold X Y N | hold PATH N | drag X1 Y1 X2 Y2 N | drag PATH X2 Y2 N | type TEXT | key NAME | look | quit
 // Each command is answered on standard output (`ok`, or `error: ...`); `look` first prints, by object path,
 // each active UILabel's text and UISprite's sprite name that shows something. The end of input quits the
 // game as the app would.
@@ -58,7 +58,12 @@ public static class Program
 				return "error: hold X Y N | hold PATH N";
 			case "drag":
 				if (w.Length == 6 && Number(w[1], out x) && Number(w[2], out y) && Number(w[3], out float x2) && Number(w[4], out float y2) && Number(w[5], out n)) { Host.Drag(x, y, x2, y2, (int)n); return "ok"; }
-				return "error: drag X1 Y1 X2 Y2 N";
+				if (w.Length >= 5 && Number(w[w.Length - 3], out x) && Number(w[w.Length - 2], out y) && Number(w[w.Length - 1], out n))
+				{
+					string path = string.Join(" ", w, 1, w.Length - 4);
+					return Host.Drag(path, x, y, (int)n) ? "ok" : "error: no active object with a collider at " + path;
+				}
+				return "error: drag X1 Y1 X2 Y2 N | drag PATH X2 Y2 N";
 			case "type":
 				return Host.Type(rest) ? "ok" : "error: no keyboard is open";
 			case "key":

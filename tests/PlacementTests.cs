@@ -51,7 +51,7 @@ public class PlacementTests
 	}
 
 	[Fact]
-	public void The_Music_Slider_Tapped_At_Its_Middle_Gives_A_Middle_Value()
+	public void The_Music_Slider_Tapped_At_Its_Middle_Gives_A_Middle_Value_And_Slides_To_Zero()
 	{
 		Manager mag = Played();
 		mag.ui.menu.setting.Main_();
@@ -64,5 +64,10 @@ public class PlacementTests
 		int music = PlayerPrefs.GetInt("Setting_Volume_Music", -1);
 		Assert.InRange(music, 4, 6);
 		Assert.Equal(music, Global.setting.sound.volume.music);
+
+		// Slid from the bar to the screen's left edge, it goes down to 0.
+		Assert.True(Host.Drag(Host.Path(mag.ui.menu.slider_Bar_Objs[mag.ui.menu.setting.__sound.button._id.music]), 0, Screen.height / 2f, 20));
+		Host.Frames(2);
+		Assert.Equal(0, PlayerPrefs.GetInt("Setting_Volume_Music", -1));
 	}
 }

@@ -10,6 +10,7 @@
 //                                object or its collider is off. It touches the screen where the first camera
 //                                shows the collider, so the game reads the object's position back.
 //   Host.Drag(x1, y1, x2, y2, n) a touch that begins at x1,y1, moves in n frames (Moved) to x2,y2 and ends there
+//   Host.Drag(path, x2, y2, n)   the same from an object (as Touch(path)), its collider hit by every raycast
 //   Host.Type(text)              the open keyboard gets that text and is done, as by its Done key (1 frame);
 //                                false when no keyboard is open
 //   Host.Key(key)                a key press: down for one frame, up the next (2 frames)
@@ -57,18 +58,27 @@ namespace UnityEngine
 
 		public static bool Touch(string path, int held)
 		{
+			if (!Target(path, out var box, out var p)) return false;
+			TouchAt(p, held, box);
+			return true;
+		}
+
+		// The collider of the object at path and the screen point where the first camera shows it.
+		static bool Target(string path, out BoxCollider box, out Vector2 p)
+		{
 			var g = Find(path);
+			p = default;
 			// A placeholder has no scene data: its collider is made here, with the tag the scene's controls had.
 			if (g != null && g.placeholder && g.tag == "Untagged") g.tag = "UI";
 			bool made = g != null && g.GetComponents<BoxCollider>().Length == 0;
-			var box = g != null ? g.GetComponent<BoxCollider>() : null;
+			box = g != null ? g.GetComponent<BoxCollider>() : null;
 			if (box == null || !box.enabled) return false;
 			// made for taps by path: a screen tap at that point doesn't hit it (its size is not the scene's)
 			if (made) box.pathOnly = true;
 			Camera cam = Camera.main;
 			if (cam == null) foreach (var c in Camera.allCameras) { cam = c; break; }
-			Vector3 p = cam != null ? cam.WorldToScreenPoint(box.transform.TransformPoint(box.center)) : new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
-			TouchAt(new Vector2(p.x, p.y), held, box);
+			Vector3 w = cam != null ? cam.WorldToScreenPoint(box.transform.TransformPoint(box.center)) : new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
+			p = new Vector2(w.x, w.y);
 			return true;
 		}
 
@@ -97,17 +107,28 @@ namespace UnityEngine
 			Input.touches.Add(new Touch { position = p, phase = phase });
 		}
 
-		public static void Drag(float x1, float y1, float x2, float y2, int n)
+		public static void Drag(float x1, float y1, float x2, float y2, int n) => Drag(new Vector2(x1, y1), new Vector2(x2, y2), n, null);
+
+		// The same from an object: every raycast of the touch hits its collider, as a finger sliding along it.
+		public static bool Drag(string path, float x2, float y2, int n)
 		{
+			if (!Target(path, out var box, out var p)) return false;
+			Drag(p, new Vector2(x2, y2), n, box);
+			return true;
+		}
+
+		static void Drag(Vector2 a, Vector2 b, int n, Collider target)
+		{
+			Physics.forcedHit = target;
 			try
 			{
-				SetTouch(new Vector2(x1, y1), TouchPhase.Began);
+				SetTouch(a, TouchPhase.Began);
 				Frame();
-				for (int i = 1; i <= n; i++) { SetTouch(new Vector2(x1 + (x2 - x1) * i / n, y1 + (y2 - y1) * i / n), TouchPhase.Moved); Frame(); }
-				SetTouch(new Vector2(x2, y2), TouchPhase.Ended);
+				for (int i = 1; i <= n; i++) { SetTouch(a + (b - a) * i / n, TouchPhase.Moved); Frame(); }
+				SetTouch(b, TouchPhase.Ended);
 				Frame();
 			}
-			finally { Input.touches.Clear(); }
+			finally { Input.touches.Clear(); Physics.forcedHit = null; }
 		}
 
 		public static bool Type(string text)
