@@ -354,6 +354,44 @@ namespace UnityEngine
 			["Network__Account__Friend_Verify_Success__Prefab.elvito_Id__Text__Objs"] = 2, ["Network__Account__Friend_Verify_Success__Prefab.elvito_Id__Text__Labels"] = 2,
 			["Network__Account__Friend_Verify__Prefab.elvito_Id__Text__Objs"] = 2, ["Network__Account__Friend_Verify__Prefab.elvito_Id__Text__Labels"] = 2,
 			["Network__Account__Input_Field__Prefab.button__Forget_Password__Text__Objs"] = 2, ["Network__Account__Input_Field__Prefab.button__Forget_Password__Text__Labels"] = 2,
+			// the setting menu's choice rows: Player__Refresh (UI__Menu__Setting.cs:863-868) fills row 0 and hides rows 1 and 2;
+			// UI__Menu.Init_Choice joins the slot arrays row by row over choice_Objs
+			["UI__Menu.choice_Objs"] = 3, ["UI__Menu.choice_Icon_Objs"] = 3, ["UI__Menu.choice_Icon_Sprites"] = 3, ["UI__Menu.choice_Text_Roots"] = 3,
+			["UI__Menu.choice_Slot_Text_Roots"] = 3, ["UI__Menu.choice_Text_Bitmap_Objs"] = 3, ["UI__Menu.choice_Text_Bitmap_Labels"] = 3, ["UI__Menu.choice_Text_Dynamic_Objs"] = 3,
+			["UI__Menu.choice_Text_Dynamic_Labels"] = 3, ["UI__Menu.choice_Slot_1_Objs"] = 3, ["UI__Menu.choice_Slot_1_Sprites"] = 3, ["UI__Menu.choice_Slot_1_Text_Bitmap_Objs"] = 3,
+			["UI__Menu.choice_Slot_1_Text_Bitmap_Labels"] = 3, ["UI__Menu.choice_Slot_1_Text_Dynamic_Objs"] = 3, ["UI__Menu.choice_Slot_1_Text_Dynamic_Labels"] = 3, ["UI__Menu.choice_Slot_2_Objs"] = 3,
+			["UI__Menu.choice_Slot_2_Sprites"] = 3, ["UI__Menu.choice_Slot_2_Text_Bitmap_Objs"] = 3, ["UI__Menu.choice_Slot_2_Text_Bitmap_Labels"] = 3, ["UI__Menu.choice_Slot_2_Text_Dynamic_Objs"] = 3,
+			["UI__Menu.choice_Slot_2_Text_Dynamic_Labels"] = 3,
+			// the account user list's rows: Network__Account__Message_List._layout.user.number (3; rows 0-2 placed at :133-140, closes
+			// = new bool[number]) and Network__Account__Friend_Verify's user.number (3); Friend_List and Blacklist page by user__Roots.Length
+			["Network__Account__User_List__Prefab.user__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Colliders"] = 3, ["Network__Account__User_List__Prefab.user__Left__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Right__Roots"] = 3,
+			["Network__Account__User_List__Prefab.user__Portrait__Pivots"] = 3, ["Network__Account__User_List__Prefab.user__Portrait__Prompt__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Portrait__Prompt__Labels"] = 3, ["Network__Account__User_List__Prefab.user__Portrait__Reject__Roots"] = 3,
+			["Network__Account__User_List__Prefab.user__Line_1__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Line_2__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Name__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Name__Text__Bitmap__Objs"] = 3,
+			["Network__Account__User_List__Prefab.user__Name__Text__Bitmap__Labels"] = 3, ["Network__Account__User_List__Prefab.user__Name__Text__Dynamic__Objs"] = 3, ["Network__Account__User_List__Prefab.user__Name__Text__Dynamic__Labels"] = 3, ["Network__Account__User_List__Prefab.user__Time__Roots"] = 3,
+			["Network__Account__User_List__Prefab.user__Time__Text__Bitmap__Objs"] = 3, ["Network__Account__User_List__Prefab.user__Time__Text__Bitmap__Labels"] = 3, ["Network__Account__User_List__Prefab.user__Time__Text__Dynamic__Objs"] = 3, ["Network__Account__User_List__Prefab.user__Time__Text__Dynamic__Labels"] = 3,
+			["Network__Account__User_List__Prefab.user__Content__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Content__Text__Bitmap__Objs"] = 3, ["Network__Account__User_List__Prefab.user__Content__Text__Bitmap__Labels"] = 3, ["Network__Account__User_List__Prefab.user__Content__Text__Dynamic__Objs"] = 3,
+			["Network__Account__User_List__Prefab.user__Content__Text__Dynamic__Labels"] = 3, ["Network__Account__User_List__Prefab.user__Close__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Close__Objs"] = 3, ["Network__Account__User_List__Prefab.user__Close__Sprites"] = 3,
+			// the cloud browser's snapshots: by slot over _select.screenshots (screenshot.number 3, Network__Single__World_Cloud__Download.cs:208,
+			// :611, :652-659; three collider groups pick columns 0-2); its date filter labels a bitmap/dynamic pair (Language_Set as above)
+			["Network__Single__World_Cloud__Browse__Prefab.snapshot_Objs"] = 3, ["Network__Single__World_Cloud__Browse__Prefab.snapshot_Textures"] = 3, ["Network__Single__World_Cloud__Browse__Prefab.snapshot_Bg_Sprites"] = 3, ["Network__Single__World_Cloud__Browse__Prefab.snapshot__Rate__Roots"] = 3,
+			["Network__Single__World_Cloud__Browse__Prefab.snapshot__Rate__Heart__Objs"] = 3, ["Network__Single__World_Cloud__Browse__Prefab.snapshot__Rate__Value__Objs"] = 3, ["Network__Single__World_Cloud__Browse__Prefab.snapshot__Rate__Value__Labels"] = 3, ["Network__Single__World_Cloud__Browse__Prefab.snapshot__Rate__Bg__Objs"] = 3,
+			["Network__Single__World_Cloud__Browse__Prefab.snapshot__Rate__Bg__Sprites"] = 3, ["Network__Single__World_Cloud__Browse__Prefab.snapshot__Zoom__Roots"] = 3,
+			["Network__Single__World_Cloud__Browse__Prefab.button_Year_Text_Objs"] = 2, ["Network__Single__World_Cloud__Browse__Prefab.button_Year_Text_Labels"] = 2, ["Network__Single__World_Cloud__Browse__Prefab.button_Month_Text_Objs"] = 2, ["Network__Single__World_Cloud__Browse__Prefab.button_Month_Text_Labels"] = 2,
+			["Network__Single__World_Cloud__Browse__Prefab.button_Day_Text_Objs"] = 2, ["Network__Single__World_Cloud__Browse__Prefab.button_Day_Text_Labels"] = 2,
+			// the previous and next page buttons as above (Layout_Page_Button)
+			["Network__Single__World_Cloud__Browse__Prefab.button__Page__Objs"] = 2, ["Network__Account__User_List__Prefab.button__Page__Objs"] = 2,
+			// the room list's columns: _column_Number.standard (4; keyword rooms 3, "4-1", hide the first Length - page_Column:
+			// Network__Single__Multiplayer__World__Join__Select_Room.cs:133, :349-359)
+			["Network__Single__Multiplayer__World__Join__Prefab.column_Objs"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_Room_Name_Roots"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_Room_Name_Objs"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_Room_Name_Label_Objs"] = 4,
+			["Network__Single__Multiplayer__World__Join__Prefab.column_Room_Name_Labels"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_Player_Roots"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_Player_Sprite_Objs"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_Player_Label_Objs"] = 4,
+			["Network__Single__Multiplayer__World__Join__Prefab.column_Player_Labels"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_World_Size_Roots"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_World_Size_Label_Objs"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_World_Size_Labels"] = 4,
+			["Network__Single__Multiplayer__World__Join__Prefab.column_Button_Join_Objs"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_Lock_Objs"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_Button_Text_Bitmap_Objs"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_Button_Text_Bitmap_Labels"] = 4,
+			["Network__Single__Multiplayer__World__Join__Prefab.column_Button_Text_Dynamic_Objs"] = 4, ["Network__Single__Multiplayer__World__Join__Prefab.column_Button_Text_Dynamic_Labels"] = 4,
+			// the note's label pair (bitmap, dynamic as above: UI__Manager.cs:379-380); the gameplay message's panels by its _id (text,
+			// general: UI.Gameplay.Message.cs:41-42, Enable(Id)) and its label pair; the toolbar's hide colliders at the layout's
+			// button_Hide__Collider._1, _2 and _3 (UI__Gameplay.cs:665-667)
+			["UI__Manager.note_Text_Labels"] = 2, ["UI__Gameplay__Message.objs"] = 2, ["UI__Gameplay__Message.text_Objs"] = 2, ["UI__Gameplay__Message.text_Labels"] = 2,
+			["UI__Gameplay__Toolbar.button__Hide__Collider__Objs"] = 3, ["UI__Gameplay__Toolbar.button__Hide__Colliders"] = 3,
 		};
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
