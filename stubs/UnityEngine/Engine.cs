@@ -392,6 +392,8 @@ namespace UnityEngine
 			// button_Hide__Collider._1, _2 and _3 (UI__Gameplay.cs:665-667)
 			["UI__Manager.note_Text_Labels"] = 2, ["UI__Gameplay__Message.objs"] = 2, ["UI__Gameplay__Message.text_Objs"] = 2, ["UI__Gameplay__Message.text_Labels"] = 2,
 			["UI__Gameplay__Toolbar.button__Hide__Collider__Objs"] = 3, ["UI__Gameplay__Toolbar.button__Hide__Colliders"] = 3,
+			// the camera manager's roots with its cameras, by its _id (ui, _default: Camera__Manager.cs:52-53)
+			["Camera__Manager.roots"] = 2,
 		};
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
