@@ -853,8 +853,9 @@ namespace UnityEngine
 		// owner: the component whose object gets the placeholder children; target: it or a nested serializable object.
 		static void Fill(Component owner, object target, int depth)
 		{
-			// a screen's `root` first: the other placeholders hang under it
-			foreach (var f in AllFields(target.GetType()).OrderBy(f => f.Name == "root" ? 0 : 1))
+			// a screen's `root` first, and an object before the parts that hang under it by name (see Under)
+			var objs = AllFields(target.GetType()).Where(g => g.FieldType == typeof(GameObject) || g.FieldType == typeof(GameObject[])).ToList();
+			foreach (var f in AllFields(target.GetType()).OrderBy(f => f.Name == "root" ? -1 : objs.Count(g => g != f && f.Name.StartsWith(Stem(g) + "_"))))
 			{
 				if (!SerializedField(f) || f.FieldType.IsValueType) continue;
 				object cur = f.GetValue(target);
@@ -876,8 +877,10 @@ namespace UnityEngine
 
 		// Where a field's placeholders hang, as the scene had them (by element index for arrays): a widget or
 		// other engine component beside its object (x_Sprite(s)/x_Label(s)... and x_Obj(s), or x_Sprite and
-		// x_Sprite_Obj, of the same class) under that object; the rest, and the object of a component of the game
-		// made for the field, under the component's `root`, the object the game shows and hides its screen by
+		// x_Sprite_Obj, of the same class) under that object; else a field whose name extends an object field's
+		// name less _Obj/_Objs under that object, the longest such, the part the code hides it by
+		// (button_Yes_Text_Objs under button_Yes, button_1_Button_Icon_Objs[i] under button_1_Button_Objs[i]; not
+		// the x_Root groups); the rest, and the object of a component of the game made for the field, under the component's `root`, the object the game shows and hides its screen by
 		// (not its other groups, x_Root: e.g. the button that opens it); else on the component's object (a
 		// component of the game: on its own object at the scene's top).
 		static Func<int, Transform> Under(Component owner, object target, FieldInfo f)
@@ -893,12 +896,21 @@ namespace UnityEngine
 					if (prefix.Length > 0 && pair == null) pair = target.GetType().GetField(n)?.GetValue(target);
 				if (pair == null && PairedBy.TryGetValue(f.Name, out var by)) pair = target.GetType().GetField(by)?.GetValue(target);
 			}
+			if (pair == null && !f.Name.EndsWith("Root") && !f.Name.EndsWith("Roots"))
+			{
+				string stem = "";
+				foreach (var g in AllFields(target.GetType()))
+					if (g != f && (g.FieldType == typeof(GameObject) || g.FieldType == typeof(GameObject[])) && Stem(g).Length > stem.Length && f.Name.StartsWith(Stem(g) + "_")) { stem = Stem(g); pair = g.GetValue(target); }
+			}
 			return i =>
 			{
 				var p = pair as GameObject ?? (pair is GameObject[] a && i >= 0 && i < a.Length ? a[i] : null);
 				return (p != null && !p.destroyed ? p : root)?.transform ?? owner.transform;
 			};
 		}
+
+		// an object field's name less its _Obj/_Objs: the parts named on from it are that object's (see Under)
+		static string Stem(FieldInfo g) => g.Name.EndsWith("_Objs") ? g.Name[..^5] : g.Name.EndsWith("_Obj") ? g.Name[..^4] : g.Name;
 
 		static object Placeholder(Component owner, Type t, string name, int depth, bool single, string key = null, Func<int, Transform> under = null, int index = -1)
 		{
@@ -937,8 +949,8 @@ namespace UnityEngine
 			{
 				var et = t.GetElementType();
 				var arr = Array.CreateInstance(et, key != null && (ArrayLengths.TryGetValue(owner.name + "/" + key, out int n) || ArrayLengths.TryGetValue(owner.gameObject.prefab + "/" + key, out n) || ArrayLengths.TryGetValue(key, out n)) ? n : PlaceholderArrayLength);
-				if (!et.IsValueType)
-					for (int i = 0; i < arr.Length; i++) arr.SetValue(Placeholder(owner, et, name + "_" + i, depth, false, null, under, i), i);
+				if (!et.IsValueType) // an array of arrays: each inner one hangs by its outer element's index
+					for (int i = 0; i < arr.Length; i++) arr.SetValue(Placeholder(owner, et, name + "_" + i, depth, false, null, under, index >= 0 ? index : i), i);
 				return arr;
 			}
 			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(t);
