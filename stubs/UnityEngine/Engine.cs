@@ -895,7 +895,7 @@ namespace UnityEngine
 		{
 			// a screen's `root` first, and an object before the parts that hang under it by name (see Under)
 			var objs = AllFields(target.GetType()).Where(g => g.FieldType == typeof(GameObject) || g.FieldType == typeof(GameObject[])).ToList();
-			foreach (var f in AllFields(target.GetType()).OrderBy(f => f.Name == "root" ? -1 : objs.Count(g => g != f && f.Name.StartsWith(Stem(g) + "_"))))
+			foreach (var f in AllFields(target.GetType()).OrderBy(f => f.Name == "root" ? -1 : objs.Count(g => g != f && Extends(f, g))))
 			{
 				if (!SerializedField(f) || f.FieldType.IsValueType) continue;
 				object cur = f.GetValue(target);
@@ -915,32 +915,24 @@ namespace UnityEngine
 		// currency mark (UI__Menu__Tile/UI__Menu__Dressing hide only item_Slot_Currency_Objs once it is bought)
 		static readonly Dictionary<string, string> PairedBy = new Dictionary<string, string> { ["item_Slot_Price_Labels"] = "item_Slot_Currency_Objs" };
 
-		// Where a field's placeholders hang, as the scene had them (by element index for arrays): a widget or
-		// other engine component beside its object (x_Sprite(s)/x_Label(s)... and x_Obj(s), or x_Sprite and
-		// x_Sprite_Obj, of the same class) under that object; else a field whose name extends an object field's
-		// name less _Obj/_Objs under that object, the longest such, the part the code hides it by
-		// (button_Yes_Text_Objs under button_Yes, button_1_Button_Icon_Objs[i] under button_1_Button_Objs[i]; not
-		// the x_Root groups); the rest, and the object of a component of the game made for the field, under the component's `root`, the object the game shows and hides its screen by
-		// (not its other groups, x_Root: e.g. the button that opens it); else on the component's object (a
-		// component of the game: on its own object at the scene's top).
+		// Where a field's placeholders hang, as the scene had them (by element index for arrays): under the object
+		// field whose name, less _Obj/_Objs, the field's name is or extends, the longest such: the part the code
+		// hides it by (x_Sprites[i] under x_Objs[i], x_Sprite under x_Sprite_Obj, button_Yes_Text_Objs under
+		// button_Yes, button_1_Button_Icon_Objs[i] under button_1_Button_Objs[i]; not the x_Root groups, which
+		// the code hides on their own); else under the component's `root`, the object the game shows and hides its
+		// screen by; else on the component's object (a component of the game made for the field: on its own object
+		// at the scene's top).
 		static Func<int, Transform> Under(Component owner, object target, FieldInfo f)
 		{
 			GameObject root = null;
 			foreach (var o in new[] { target, owner })
 				if (root == null && !f.Name.EndsWith("Root") && !(o == target && f.Name == "root") && o.GetType().GetField("root")?.GetValue(o) is GameObject r && !r.destroyed) root = r;
-			object pair = null;
-			if (typeof(Component).IsAssignableFrom(f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType) && !IsGame(f.FieldType))
-			{
-				string prefix = f.Name.Substring(0, f.Name.LastIndexOf('_') + 1);
-				foreach (var n in new[] { prefix + "Obj", prefix + "Objs", f.Name + "_Obj", f.Name + "_Objs" })
-					if (prefix.Length > 0 && pair == null) pair = target.GetType().GetField(n)?.GetValue(target);
-				if (pair == null && PairedBy.TryGetValue(f.Name, out var by)) pair = target.GetType().GetField(by)?.GetValue(target);
-			}
+			object pair = PairedBy.TryGetValue(f.Name, out var by) ? target.GetType().GetField(by)?.GetValue(target) : null;
 			if (pair == null && !f.Name.EndsWith("Root") && !f.Name.EndsWith("Roots"))
 			{
 				string stem = "";
 				foreach (var g in AllFields(target.GetType()))
-					if (g != f && (g.FieldType == typeof(GameObject) || g.FieldType == typeof(GameObject[])) && Stem(g).Length > stem.Length && f.Name.StartsWith(Stem(g) + "_")) { stem = Stem(g); pair = g.GetValue(target); }
+					if (g != f && (g.FieldType == typeof(GameObject) || g.FieldType == typeof(GameObject[])) && Stem(g).Length > stem.Length && Extends(f, g)) { stem = Stem(g); pair = g.GetValue(target); }
 			}
 			return i =>
 			{
@@ -949,7 +941,8 @@ namespace UnityEngine
 			};
 		}
 
-		// an object field's name less its _Obj/_Objs: the parts named on from it are that object's (see Under)
+		static bool Extends(FieldInfo f, FieldInfo g) => f.Name.StartsWith(Stem(g) + "_") || f.Name == Stem(g);
+
 		static string Stem(FieldInfo g) => g.Name.EndsWith("_Objs") ? g.Name[..^5] : g.Name.EndsWith("_Obj") ? g.Name[..^4] : g.Name;
 
 		static object Placeholder(Component owner, Type t, string name, int depth, bool single, string key = null, Func<int, Transform> under = null, int index = -1)
