@@ -1,7 +1,7 @@
 // Stand-in for Unity's media and devices: AudioClip (keeps its samples), AudioSource (play state only, no
-// sound), Microphone (no device), textures (blank pixels; PNG encode/decode of the size only),
-// WebCamTexture (no camera), Compass (no readings) and TouchScreenKeyboard (the host's `type` gives the open
-// one its text and ends it).
+// sound), Microphone (one device recording silence), textures (blank pixels; PNG encode/decode of the size
+// only), WebCamTexture (a back and a front camera playing blank frames), Compass (no readings) and
+// TouchScreenKeyboard (the host's `type` gives the open one its text and ends it).
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -52,13 +52,25 @@ namespace UnityEngine
 		public void Pause() { if (isPlaying) paused = true; }
 	}
 
+	// One device; a recording is silence, its position the samples of the frames run since Start (1/60 s each).
 	public static class Microphone
 	{
-		public static string[] devices => new string[0];
-		public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) => null;
-		public static void End(string deviceName) { }
-		public static bool IsRecording(string deviceName) => false;
-		public static int GetPosition(string deviceName) => 0;
+		static readonly string[] names = { "Microphone" };
+		static AudioClip clip;
+		static bool loop;
+		static int startFrame;
+		public static string[] devices => names;
+		public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
+		{
+			clip = AudioClip.Create(deviceName, lengthSec * frequency, 1, frequency, false);
+			Microphone.loop = loop;
+			startFrame = Time.frameCount;
+			return clip;
+		}
+		public static void End(string deviceName) { clip = null; }
+		static long Recorded => clip == null ? 0 : (long)(Time.frameCount - startFrame) * clip.frequency / 60;
+		public static bool IsRecording(string deviceName) => clip != null && (loop || Recorded < clip.samples);
+		public static int GetPosition(string deviceName) => clip == null ? 0 : (int)(loop ? Recorded % clip.samples : Math.Min(Recorded, clip.samples));
 	}
 
 	public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7 }
@@ -152,12 +164,13 @@ namespace UnityEngine
 
 	public sealed class WebCamTexture : Texture
 	{
-		public static WebCamDevice[] devices => new WebCamDevice[0];
+		static readonly WebCamDevice[] cameras = { new WebCamDevice { name = "Camera 0" }, new WebCamDevice { name = "Camera 1", isFrontFacing = true } };
+		public static WebCamDevice[] devices => cameras;
 		public string deviceName;
 		public bool isPlaying { get; private set; }
 		public WebCamTexture(string deviceName, int requestedWidth, int requestedHeight) { this.deviceName = deviceName; w = requestedWidth; h = requestedHeight; }
-		// No camera: playing shows nothing.
-		public void Play() { isPlaying = false; }
+		// Plays blank frames until stopped.
+		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
 	}
 
