@@ -8,7 +8,7 @@ using Xunit;
 public class MultiplayerTests
 {
 	[Fact]
-	public void Quick_Create_Hosts_A_Room_That_The_Room_List_Shows_And_Joins()
+	public void Quick_Create_Hosts_A_Room_That_Closes_When_The_Host_Leaves()
 	{
 		// The cloud as a new process finds it: no room an earlier test made.
 		PhotonNetwork.Reset();
@@ -26,31 +26,23 @@ public class MultiplayerTests
 		Assert.Equal(_State.gameplay.active, mag.main.state);
 		string success = mag.network.single.multiplayer.world.create.configure._setting._text.create_Success;
 		Assert.Contains(mag.ui.gameplay.message.text_Labels, l => l.text == success);
-		string room = Global.multiplayer.world.play.room_Name;
-		Assert.Equal(Global.multiplayer.world.create.room.name, room);
+		Assert.Equal(Global.multiplayer.world.create.room.name, Global.multiplayer.world.play.room_Name);
 
-		// The host leaves through its menu's disconnect; the room stays listed.
+		// The host, its last player, leaves through its menu's disconnect: Photon closes the room.
 		mag.multi.server.Menu(1);
 		mag.multi.Disconnect__Confirm();
 		mag.multi.Disconnect__Confirm__Yes();
 		Assert.True(Game.RunUntil(() => mag.multi.Term_Single_Mode() && mag.main.state == _State.gameplay.active, 120), "disconnect did not end");
 
-		// Multiplayer, Join, Quick Join: once the lobby is joined the list shows the room with its world size.
+		// Multiplayer, Join, Quick Join: once the lobby is joined the list says there is no room.
 		var join = mag.network.single.multiplayer.world.join;
 		mag.network.single.Menu();
 		mag.network.single.Multiplayer();
 		join.Process();
 		join.Process__Input__Quick_Join();
 		var list = join.select_Room;
-		int slot = -1;
-		Assert.True(Game.RunUntil(() => (slot = Array.FindIndex(list.cls.column_Objs, c => c.activeSelf)) >= 0, 60), "no room listed");
-		Assert.Equal(room, list.cls.column_Room_Name_Labels[slot].text);
-		Assert.Equal(mag.tile.world_Size.width + "*" + mag.tile.world_Size.height, list.cls.column_World_Size_Labels[slot].text);
-
-		// Its join button: the room is joined and the game waits for the host's answer.
-		list.Input_Join(slot);
-		Assert.Equal(_State.network.single._multiplayer.world.join.invite, mag.main.state);
-		Assert.True(Game.RunUntil(() => PhotonNetwork.connectionStateDetailed == ClientState.Joined, 60), "the room was not joined");
+		Assert.True(Game.RunUntil(() => Array.Exists(list.cls.message_Text_Labels, l => l.text == list._text.no_Room), 60), "the list did not end its search");
+		Assert.DoesNotContain(list.cls.column_Objs, c => c.activeSelf);
 		Assert.Equal(logged, Host.Exceptions);
 	}
 

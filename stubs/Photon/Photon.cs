@@ -2,8 +2,9 @@
 // Connecting succeeds; the callbacks (OnConnectedToMaster, OnJoinedLobby, OnReceivedRoomListUpdate,
 // OnCreatedRoom, OnJoinedRoom and the failure ones) reach the game's components by name on later
 // frames; rooms this process creates (or a test adds as another peer's) are listed (with their lobby
-// properties and player count) and can be joined; an RPC to MasterClient reaches this process's view
-// while it is master, and one to Others reaches nobody, as no other peer is connected.
+// properties and player count) and can be joined until their last player leaves; an RPC to MasterClient
+// reaches this process's view while it is master, and one to Others reaches nobody, as no other peer is
+// connected.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -97,8 +98,8 @@ public static class PhotonNetwork
 	public static ServerSettings PhotonServerSettings = new ServerSettings();
 	public static ClientState connectionStateDetailed { get; private set; }
 
-	// The cloud: every room this process has created, kept (and listed, with its player count) while the
-	// process runs; creating one under the name of an empty room replaces it.
+	// The cloud: every room with a player in it, listed with its player count; Photon closes a room when
+	// its last player leaves.
 	private static readonly List<RoomInfo> rooms = new List<RoomInfo>();
 	private static RoomInfo room;
 	public static bool isMasterClient { get; private set; }
@@ -139,9 +140,7 @@ public static class PhotonNetwork
 		if (!Term__On_Master()) { return false; }
 		Later(() =>
 		{
-			RoomInfo existing = rooms.Find(r => r.Name == roomName);
-			if (existing != null && existing.PlayerCount > 0) { Callback("OnPhotonCreateRoomFailed"); return; }
-			rooms.Remove(existing);
+			if (rooms.Exists(r => r.Name == roomName)) { Callback("OnPhotonCreateRoomFailed"); return; }
 			RoomInfo created = new RoomInfo { Name = roomName, customProperties = new ExitGames.Client.Photon.Hashtable() };
 			if (roomOptions != null && roomOptions.customRoomProperties != null && roomOptions.customRoomPropertiesForLobby != null)
 			{
@@ -223,7 +222,7 @@ public static class PhotonNetwork
 
 	private static void Leave()
 	{
-		if (room != null) { room.PlayerCount--; }
+		if (room != null && --room.PlayerCount == 0) { rooms.Remove(room); }
 		room = null;
 		isMasterClient = false;
 	}

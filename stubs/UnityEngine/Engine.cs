@@ -917,7 +917,8 @@ namespace UnityEngine
 
 		// Where a field's placeholders hang, as the scene had them (by element index for arrays): under the object
 		// field whose name, less _Obj/_Objs, the field's name is or extends, the longest such: the part the code
-		// hides it by (x_Sprites[i] under x_Objs[i], x_Sprite under x_Sprite_Obj, button_Yes_Text_Objs under
+		// hides it by (x_Sprites[i] under x_Objs[i], x_Labels[i] under x_Label_Objs[i] (less _Obj),
+		// x_Sprite under x_Sprite_Obj, button_Yes_Text_Objs under
 		// button_Yes, button_1_Button_Icon_Objs[i] under button_1_Button_Objs[i]; not the x_Root groups, which
 		// the code hides on their own); else under the component's `root`, the object the game shows and hides its
 		// screen by; else on the component's object (a component of the game made for the field: on its own object
@@ -941,7 +942,7 @@ namespace UnityEngine
 			};
 		}
 
-		static bool Extends(FieldInfo f, FieldInfo g) => f.Name.StartsWith(Stem(g) + "_") || f.Name == Stem(g);
+		static bool Extends(FieldInfo f, FieldInfo g) => f.Name.StartsWith(Stem(g) + "_") || f.Name == Stem(g) || f.Name == Stem(g) + "s" && g.Name.EndsWith("_Objs");
 
 		static string Stem(FieldInfo g) => g.Name.EndsWith("_Objs") ? g.Name[..^5] : g.Name.EndsWith("_Obj") ? g.Name[..^4] : g.Name;
 
