@@ -1,6 +1,6 @@
 // The start: tells the engine stand-in which root component each scene holds, loads Init, and runs the game
 // on typed commands from standard input, one a line (see README.md):
-//   wait N | tap X Y | tap PATH | hold X Y N | hold PATH N | drag X1 Y1 X2 Y2 N | drag PATH X2 Y2 N | type TEXT | key NAME | look | quit
+//   wait N | tap X Y | tap PATH | tap PATH X Y | press PATH | release PATH | hold X Y N | hold PATH N | drag X1 Y1 X2 Y2 N | drag PATH X2 Y2 N | type TEXT | key NAME | look | quit
 // Each command is answered on standard output (`ok`, or `error: ...`); `look` first prints, by object path,
 // each active UILabel's text and UISprite's sprite name that shows something. The end of input quits the
 // game as the app would.
@@ -47,7 +47,16 @@ public static class Program
 				return "ok";
 			case "tap":
 				if (w.Length == 3 && Number(w[1], out x) && Number(w[2], out y)) { Host.Touch(x, y, 0); return "ok"; }
+				if (w.Length >= 4 && Number(w[w.Length - 2], out x) && Number(w[w.Length - 1], out y))
+				{
+					string path = string.Join(" ", w, 1, w.Length - 3);
+					return Host.Touch(path, x, y, 0) ? "ok" : "error: no active object with a collider at " + path;
+				}
 				return Host.Touch(rest, 0) ? "ok" : "error: no active object with a collider at " + rest;
+			case "press":
+				return Host.Press(rest) ? "ok" : "error: no active object with a collider at " + rest + ", or it is pressed already";
+			case "release":
+				return Host.Release(rest) ? "ok" : "error: " + rest + " is not pressed";
 			case "hold":
 				if (w.Length == 4 && Number(w[1], out x) && Number(w[2], out y) && Number(w[3], out n)) { Host.Touch(x, y, (int)n); return "ok"; }
 				if (w.Length >= 3 && Number(w[w.Length - 1], out n))

@@ -9,6 +9,10 @@
 //                                data would have it, hit by taps by path only); false when no such active
 //                                object or its collider is off. It touches the screen where the first camera
 //                                shows the collider, so the game reads the object's position back.
+//   Host.Touch(path, x, y, held) a touch at a screen point whose raycasts hit the collider of the object at path
+//   Host.Press(path)             a finger put down on an object (as Touch(path)) and kept there, frame after frame,
+//                                until Host.Release(path) lifts it (1 frame each); while it is down the other
+//                                touches come after it, each a finger of its own (the game's touch index)
 //   Host.Drag(x1, y1, x2, y2, n) a touch that begins at x1,y1, moves in n frames (Moved) to x2,y2 and ends there
 //   Host.Drag(path, x2, y2, n)   the same from an object (as Touch(path)), its collider hit by every raycast
 //   Host.Type(text)              the open keyboard gets that text and is done, as by its Done key (1 frame);
@@ -47,11 +51,31 @@ namespace UnityEngine
 			for (int i = 0; i < n && !Application.isQuitting; i++) Frame();
 		}
 
+		// The fingers kept down by Press, by path, in the order they were put down.
+		static readonly List<KeyValuePair<string, Touch>> pressed = new List<KeyValuePair<string, Touch>>();
+
+		// A frame with the kept fingers first, then the command's own touch (if any); a kept finger that began
+		// or moved is stationary after it, one that ended is gone.
 		static void Frame()
 		{
-			Engine.Frame();
-			Input.down.Clear();
-			Input.up.Clear();
+			for (int i = pressed.Count - 1; i >= 0; i--) Input.touches.Insert(0, pressed[i].Value);
+			try { Engine.Frame(); }
+			finally
+			{
+				Input.touches.Clear();
+				Input.down.Clear();
+				Input.up.Clear();
+				Physics.forcedHit = null;
+				pressed.RemoveAll(kv => kv.Value.phase == TouchPhase.Ended);
+				for (int i = 0; i < pressed.Count; i++) Phase(i, TouchPhase.Stationary);
+			}
+		}
+
+		static void Phase(int i, TouchPhase phase)
+		{
+			var t = pressed[i].Value;
+			t.phase = phase;
+			pressed[i] = new KeyValuePair<string, Touch>(pressed[i].Key, t);
 		}
 
 		public static void Touch(float x, float y, int held) => TouchAt(new Vector2(x, y), held, null);
@@ -60,6 +84,30 @@ namespace UnityEngine
 		{
 			if (!Target(path, out var box, out var p)) return false;
 			TouchAt(p, held, box);
+			return true;
+		}
+
+		public static bool Touch(string path, float x, float y, int held)
+		{
+			if (!Target(path, out var box, out _)) return false;
+			TouchAt(new Vector2(x, y), held, box);
+			return true;
+		}
+
+		public static bool Press(string path)
+		{
+			if (pressed.Exists(kv => kv.Key == path) || !Target(path, out var box, out var p)) return false;
+			pressed.Add(new KeyValuePair<string, Touch>(path, Finger(p, TouchPhase.Began, box)));
+			Frame();
+			return true;
+		}
+
+		public static bool Release(string path)
+		{
+			int i = pressed.FindIndex(kv => kv.Key == path);
+			if (i < 0) return false;
+			Phase(i, TouchPhase.Ended);
+			Frame();
 			return true;
 		}
 
@@ -84,28 +132,17 @@ namespace UnityEngine
 
 		static void TouchAt(Vector2 p, int held, Collider target)
 		{
-			Physics.forcedHit = target;
-			try
-			{
-				Input.mouse = new Vector3(p.x, p.y, 0);
-				SetTouch(p, TouchPhase.Began);
-				Frame();
-				for (int i = 0; i < held; i++) { SetTouch(p, TouchPhase.Stationary); Frame(); }
-				SetTouch(p, TouchPhase.Ended);
-				Frame();
-			}
-			finally
-			{
-				Input.touches.Clear();
-				Physics.forcedHit = null;
-			}
+			Input.mouse = new Vector3(p.x, p.y, 0);
+			SetTouch(p, TouchPhase.Began, target);
+			Frame();
+			for (int i = 0; i < held; i++) { SetTouch(p, TouchPhase.Stationary, target); Frame(); }
+			SetTouch(p, TouchPhase.Ended, target);
+			Frame();
 		}
 
-		static void SetTouch(Vector2 p, TouchPhase phase)
-		{
-			Input.touches.Clear();
-			Input.touches.Add(new Touch { position = p, phase = phase });
-		}
+		static Touch Finger(Vector2 p, TouchPhase phase, Collider target) => new Touch { position = p, phase = phase, target = target };
+
+		static void SetTouch(Vector2 p, TouchPhase phase, Collider target) => Input.touches.Add(Finger(p, phase, target));
 
 		public static void Drag(float x1, float y1, float x2, float y2, int n) => Drag(new Vector2(x1, y1), new Vector2(x2, y2), n, null);
 
@@ -119,16 +156,11 @@ namespace UnityEngine
 
 		static void Drag(Vector2 a, Vector2 b, int n, Collider target)
 		{
-			Physics.forcedHit = target;
-			try
-			{
-				SetTouch(a, TouchPhase.Began);
-				Frame();
-				for (int i = 1; i <= n; i++) { SetTouch(a + (b - a) * i / n, TouchPhase.Moved); Frame(); }
-				SetTouch(b, TouchPhase.Ended);
-				Frame();
-			}
-			finally { Input.touches.Clear(); Physics.forcedHit = null; }
+			SetTouch(a, TouchPhase.Began, target);
+			Frame();
+			for (int i = 1; i <= n; i++) { SetTouch(a + (b - a) * i / n, TouchPhase.Moved, target); Frame(); }
+			SetTouch(b, TouchPhase.Ended, target);
+			Frame();
 		}
 
 		public static bool Type(string text)
@@ -194,7 +226,7 @@ namespace UnityEngine
 			PlayerPrefs.Forget();
 			Application.isQuitting = false;
 			quit = false;
-			Input.touches.Clear(); Input.down.Clear(); Input.up.Clear();
+			Input.touches.Clear(); Input.down.Clear(); Input.up.Clear(); pressed.Clear(); Physics.forcedHit = null;
 			TouchScreenKeyboard.open = null;
 		}
 	}

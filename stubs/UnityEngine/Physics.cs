@@ -47,7 +47,7 @@ namespace UnityEngine
 	public static class Physics
 	{
 		public const int DefaultRaycastLayers = -5;
-		// A touch on an object path (the host's `tap PATH`): every raycast of that touch hits this collider.
+		// The touch last read is on an object path (the host's `tap PATH`): every raycast of it hits this collider.
 		internal static Collider forcedHit;
 
 		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) => RaycastAll(ray, maxDistance, DefaultRaycastLayers);

@@ -73,6 +73,8 @@ namespace UnityEngine
 	{
 		public Vector2 position { get; set; }
 		public TouchPhase phase { get; set; }
+		// set by the host for a touch on an object path: the raycasts that follow reading this touch hit it
+		internal Collider target;
 	}
 
 	public enum KeyCode
@@ -94,7 +96,8 @@ namespace UnityEngine
 
 		public static bool multiTouchEnabled = true;
 		public static int touchCount => touches.Count;
-		public static Touch GetTouch(int index) => touches[index];
+		// Each touch is read before its rays are cast: a touch by path aims them at its collider.
+		public static Touch GetTouch(int index) { Physics.forcedHit = touches[index].target; return touches[index]; }
 		public static Vector3 mousePosition => mouse;
 		public static bool GetKeyDown(KeyCode key) => down.Contains(key);
 		public static bool GetKeyUp(KeyCode key) => up.Contains(key);
