@@ -40,11 +40,8 @@ public class FingerTests
 		int ex = Host.Exceptions;
 		int id = _Tile.id.japanese._object.taiko.standard.red_Orange_Red;
 
-		// The drum put down where the player stands; Up seats the player at it and opens its panel. The
-		// code seats the player on the drum's second cell, which the table's one-cell drum lacks.
-		Vector2 cell = mag.player.phy.position.tile;
-		Game.Put(mag, id, cell);
-		if (_Tile.tiles[id].size.width < 2) Game.Put(mag, id, cell + new Vector2(1, 0));
+		// The drum put down where the player stands; Up seats the player at it and opens its panel.
+		Game.Put(mag, id, mag.player.phy.position.tile);
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Up_Objs[0]), 0));
 		UI__Gameplay__Taiko taiko = mag.ui.gameplay.taiko;
 		Assert.True(taiko.Term_Active(), "the taiko did not open");
