@@ -35,11 +35,7 @@ public class DeviceTests
 	{
 		PhotonNetwork.Reset();
 		Manager mag = Game.Play();
-		mag.network.single.Menu();
-		mag.network.single.Multiplayer();
-		mag.network.single.multiplayer.world.create.Process();
-		mag.network.single.multiplayer.world.create.Process__Input__Quick_Create();
-		Assert.True(Game.RunUntil(() => mag.multi.Term_Server_Mode() && mag.main.state == _State.gameplay.active, 60), "no room was hosted");
+		Game.HostRoom(mag);
 
 		// A second and a half held: the recording is sent and the chat lists it.
 		var chat = mag.multi.chat;

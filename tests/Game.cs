@@ -78,4 +78,14 @@ public static class Game
 		menu.Item__Input__Set(position - menu.item.slot_Number * (menu.item.page.select - 1));
 		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
 	}
+
+	// Hosting a room as the gameplay network button, Multiplayer, Create and Quick Create do.
+	public static void HostRoom(Manager mag)
+	{
+		mag.network.single.Menu();
+		mag.network.single.Multiplayer();
+		mag.network.single.multiplayer.world.create.Process();
+		mag.network.single.multiplayer.world.create.Process__Input__Quick_Create();
+		Assert.True(RunUntil(() => mag.multi.Term_Server_Mode() && mag.main.state == _State.gameplay.active, 60), "quick create did not end hosting");
+	}
 }

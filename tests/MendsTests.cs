@@ -85,11 +85,7 @@ public class MendsTests
 		Manager mag = Game.ToMain();
 
 		// Hosting by Quick Create, with a guest in the world.
-		mag.network.single.Menu();
-		mag.network.single.Multiplayer();
-		mag.network.single.multiplayer.world.create.Process();
-		mag.network.single.multiplayer.world.create.Process__Input__Quick_Create();
-		Assert.True(Game.RunUntil(() => mag.multi.Term_Server_Mode(), 60), "quick create did not end hosting");
+		Game.HostRoom(mag);
 		mag.guest.Add("guest", 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
 
 		var birthday = mag.multi.world.method.common.guest.profile.birthday;
