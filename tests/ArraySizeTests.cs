@@ -8,8 +8,7 @@ public class ArraySizeTests
 	[Fact]
 	public void Quit_Is_Reached_On_The_Main_Menus_Third_Page_And_Asks()
 	{
-		Manager mag = Game.ToMain();
-		mag.tutorial.Input__Skip__Confirm__Yes();
+		Manager mag = Game.Play();
 		int errors = Host.Exceptions;
 		UI__Menu menu = mag.ui.menu;
 
@@ -31,8 +30,7 @@ public class ArraySizeTests
 	[Fact]
 	public void Snow_And_Leaf_Weather_Show_Their_Layers()
 	{
-		Manager mag = Game.ToMain();
-		mag.tutorial.Input__Skip__Confirm__Yes();
+		Manager mag = Game.Play();
 		int errors = Host.Exceptions;
 		Background__Weather weather = mag.bg.weather;
 

@@ -10,8 +10,7 @@ public class DressTests
 	[Fact]
 	public void A_Hat_Picked_In_The_Dressing_Menu_Is_Worn_Saved_And_Loaded_Again()
 	{
-		Manager mag = Game.ToMain();
-		mag.tutorial.Input__Skip__Confirm__Yes();
+		Manager mag = Game.Play();
 		int errors = Host.Exceptions;
 		UI__Menu__Dressing menu = mag.ui.menu.dressing;
 		int hat = _Dressing._type.hat;

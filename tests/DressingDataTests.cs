@@ -39,8 +39,7 @@ public class DressingDataTests
 	[Fact]
 	public void A_Priced_Hat_Is_Locked_Refused_Without_Candies_Then_Bought_And_Worn()
 	{
-		Manager mag = Game.ToMain();
-		mag.tutorial.Input__Skip__Confirm__Yes();
+		Manager mag = Game.Play();
 		int errors = Host.Exceptions;
 		UI__Menu__Dressing menu = mag.ui.menu.dressing;
 		int hat = _Dressing._type.hat, red = _Dressing._id.hat.miner.red, blue = _Dressing._id.hat.miner.blue;

@@ -40,8 +40,7 @@ public class ToolsTests
 	[Fact]
 	public void The_Camera_Writes_A_Photo_And_Shows_It()
 	{
-		Manager mag = Game.ToMain();
-		mag.tutorial.Input__Skip__Confirm__Yes();
+		Manager mag = Game.Play();
 		int ex = Host.Exceptions;
 		UI__Gameplay__Photo photo = mag.ui.gameplay.photo;
 

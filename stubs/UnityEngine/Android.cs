@@ -1,6 +1,6 @@
 // Stand-in for Unity's Android bridge (AndroidJavaClass/Object/Runnable, UnityEngine.Android.Permission):
 // there is no Java here, so calls do nothing and return defaults; a permission is granted once requested (the
-// user answers Allow), for this run and data folder (a fresh PROGRAM_DATA is a fresh install).
+// user answers Allow).
 using System;
 using System.Collections.Generic;
 
@@ -33,8 +33,8 @@ namespace UnityEngine.Android
 	{
 		public const string Camera = "android.permission.CAMERA";
 		public const string Microphone = "android.permission.RECORD_AUDIO";
-		static readonly HashSet<string> granted = new HashSet<string>();
-		public static bool HasUserAuthorizedPermission(string permission) => granted.Contains(Application.persistentDataPath + "|" + permission);
-		public static void RequestUserPermission(string permission) { granted.Add(Application.persistentDataPath + "|" + permission); }
+		internal static readonly HashSet<string> granted = new HashSet<string>();
+		public static bool HasUserAuthorizedPermission(string permission) => granted.Contains(permission);
+		public static void RequestUserPermission(string permission) { granted.Add(permission); }
 	}
 }

@@ -228,6 +228,7 @@ namespace UnityEngine
 			quit = false;
 			Input.touches.Clear(); Input.down.Clear(); Input.up.Clear(); pressed.Clear(); Physics.forcedHit = null;
 			TouchScreenKeyboard.open = null;
+			Android.Permission.granted.Clear();
 		}
 	}
 }
