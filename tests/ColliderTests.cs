@@ -1,0 +1,44 @@
+using UnityEngine;
+using Xunit;
+
+// The tile table's collider columns from the start (Game: Init -> Title -> Main): a brick wall stops the
+// player walking into it; a wooden platform holds him when he comes down on it, and Down kept while Jump is
+// tapped drops him through it.
+public class ColliderTests
+{
+	[Fact]
+	public void A_Brick_Wall_Stops_The_Player_And_A_Platform_Holds_Him_Until_Down_And_Jump()
+	{
+		Manager mag = Game.Play();
+		int ex = Host.Exceptions;
+		var g = mag.ui.gameplay;
+		Vector2 cell = mag.player.phy.position.tile;
+
+		// A wall two cells high, two cells to his left (where the ground drops away): held Left brings him
+		// up to it, not past it.
+		Game.Put(mag, _Tile.id.village.brick.standard.grey.solid, cell + new Vector2(-2, 0));
+		Game.Put(mag, _Tile.id.village.brick.standard.grey.solid, cell + new Vector2(-2, 1));
+		Assert.True(Host.Touch(Host.Path(g.button_Left_Objs[0]), 120));
+		Assert.Equal(cell + new Vector2(-1, 0), mag.player.phy.position.tile);
+
+		// A platform three cells above him: he jumps, flies above it, lets go and lands on it.
+		cell = mag.player.phy.position.tile;
+		Game.Put(mag, _Tile.id.nature.element.wood.a.single.brown_B.platform, cell + new Vector2(0, 3));
+		Assert.True(Host.Touch(Host.Path(g.button_Jump), 0));
+		Host.Frames(10);
+		Assert.True(Host.Touch(Host.Path(g.button_Jump), 60));
+		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 300), "he did not land");
+		Assert.Equal(cell.y + 4, mag.player.phy.position.tile.y);
+		Assert.True(mag.player.phy.contact.platform);
+
+		// Down kept while Jump is tapped: he drops through it to the ground.
+		string down = Host.Path(g.button_Down_Objs[0]);
+		Assert.True(Host.Press(down));
+		Assert.True(Host.Touch(Host.Path(g.button_Jump), 0));
+		Host.Frames(100);
+		Assert.True(Host.Release(down));
+		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 300), "he did not land");
+		Assert.Equal(cell.y, mag.player.phy.position.tile.y);
+		Assert.Equal(ex, Host.Exceptions);
+	}
+}
