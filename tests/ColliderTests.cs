@@ -41,4 +41,19 @@ public class ColliderTests
 		Assert.Equal(cell.y, mag.player.phy.position.tile.y);
 		Assert.Equal(ex, Host.Exceptions);
 	}
+
+	[Fact]
+	public void A_Stair_Takes_The_Player_Up_And_Back_Down()
+	{
+		Manager mag = Game.Play();
+		var g = mag.ui.gameplay;
+		Vector2 cell = mag.player.phy.position.tile;
+		for (int i = 0; i < 3; i++) { Game.Put(mag, _Tile.id.nature.element.land.slope.grass.light.stair.left, cell + new Vector2(0, i)); }
+
+		Assert.True(Host.Touch(Host.Path(g.button_Up_Objs[0]), 160));
+		Assert.Equal(cell + new Vector2(0, 3), mag.player.phy.position.tile);
+		// Down takes him back only through the stair's pass-through top.
+		Assert.True(Host.Touch(Host.Path(g.button_Down_Objs[0]), 200));
+		Assert.Equal(cell, mag.player.phy.position.tile);
+	}
 }
