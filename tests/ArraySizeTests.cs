@@ -53,11 +53,11 @@ public class ArraySizeTests
 		Vector2 cell = mag.player.phy.position.tile;
 		Game.Put(mag, _Tile.id.shop.table_Game.crocodile_Dentist, cell);
 
-		// Up opens the game; a tap on the crocodile opens its jaws, then the last tooth is pressed.
+		// Up opens the game; its jaws open on their own (the ready timer: no other player answers), then the last
+		// tooth is pressed.
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Up_Objs[0]), 5));
 		UI__Gameplay__Crocodile_Dentist game = mag.ui.gameplay.crocodile_Dentist;
 		Assert.NotNull(game.cls);
-		Assert.True(Host.Touch(Host.Path(game.cls.crocodile__Root), 0));
 		Game.RunUntil(() => false, 90);
 		Assert.True(Host.Touch(Host.Path(game.cls.crocodile__Tooth__Roots[12]), 0));
 		Assert.True(game.tooths[12].pressed, "the last tooth was not pressed");

@@ -893,9 +893,9 @@ namespace UnityEngine
 		// owner: the component whose object gets the placeholder children; target: it or a nested serializable object.
 		static void Fill(Component owner, object target, int depth)
 		{
-			// a screen's `root` first, and an object before the parts that hang under it by name (see Under)
+			// a screen's `root` first, an object before the parts that hang under it by name (see Under), colliders last (see ColliderOn)
 			var objs = AllFields(target.GetType()).Where(g => g.FieldType == typeof(GameObject) || g.FieldType == typeof(GameObject[])).ToList();
-			foreach (var f in AllFields(target.GetType()).OrderBy(f => f.Name == "root" ? -1 : objs.Count(g => g != f && Extends(f, g))))
+			foreach (var f in AllFields(target.GetType()).OrderBy(f => f.Name == "root" ? -1 : f.FieldType == typeof(BoxCollider) || f.FieldType == typeof(BoxCollider[]) ? objs.Count : objs.Count(g => g != f && Extends(f, g))))
 			{
 				if (!SerializedField(f) || f.FieldType.IsValueType) continue;
 				object cur = f.GetValue(target);
@@ -906,14 +906,42 @@ namespace UnityEngine
 					if (depth < 7 && !(cur is Object) && !ct.IsArray && !ct.IsGenericType && ct != typeof(string) && ct != typeof(AnimationCurve) && IsGame(ct)) Fill(owner, cur, depth + 1);
 					continue;
 				}
-				var v = Placeholder(owner, f.FieldType, f.Name, depth, true, f.DeclaringType.FullName.Replace('+', '.') + "." + f.Name, Under(owner, target, f));
+				var v = ColliderOn(target, f) ?? Placeholder(owner, f.FieldType, f.Name, depth, true, f.DeclaringType.FullName.Replace('+', '.') + "." + f.Name, Under(owner, target, f));
 				if (v != null) f.SetValue(target, v);
 			}
 		}
 
+		// A collider is the one on the object field its name pairs with, as the scene had it, so the game's switching it
+		// off refuses taps by path: x_Collider on x, x_Root or x_Obj (the _Root where both are: the one the input
+		// compares, e.g. storage.button_Root, close__Root), x_Colliders[i] on x_Roots[i] or x_Objs[i]; hit by taps by
+		// path only (its size is not the scene's). Null where there is no such object: the field gets its own.
+		static object ColliderOn(object target, FieldInfo f)
+		{
+			bool one = f.FieldType == typeof(BoxCollider);
+			if (!one && f.FieldType != typeof(BoxCollider[]) || !f.Name.EndsWith(one ? "_Collider" : "_Colliders")) return null;
+			string x = f.Name[..^(one ? 9 : 10)];
+			foreach (var n in one ? new[] { x, x + "_Root", x + "_Obj" } : new[] { x + "_Roots", x + "_Objs" })
+			{
+				var v = target.GetType().GetField(n)?.GetValue(target);
+				if (v is GameObject g) return On(g);
+				if (v is GameObject[] a) return Array.ConvertAll(a, On);
+			}
+			return null;
+			static BoxCollider On(GameObject g)
+			{
+				if (g == null) return null;
+				var b = g.GetComponents<BoxCollider>().FirstOrDefault() ?? (BoxCollider)AddComponent(g, typeof(BoxCollider));
+				b.pathOnly = true;
+				return b;
+			}
+		}
+
 		// widgets paired with an object their names don't name: a menu slot's price shows and hides with its
-		// currency mark (UI__Menu__Tile/UI__Menu__Dressing hide only item_Slot_Currency_Objs once it is bought)
-		static readonly Dictionary<string, string> PairedBy = new Dictionary<string, string> { ["item_Slot_Price_Labels"] = "item_Slot_Currency_Objs" };
+		// currency mark (UI__Menu__Tile/UI__Menu__Dressing hide only item_Slot_Currency_Objs once it is bought); the
+		// crocodile's teeth (and their sprites) with their group (UI__Gameplay__Crocodile_Dentist.Refresh__Tooth hides only
+		// it while the jaw is shut, their colliders left on)
+		static readonly Dictionary<string, string> PairedBy = new Dictionary<string, string> { ["item_Slot_Price_Labels"] = "item_Slot_Currency_Objs",
+			["crocodile__Tooth__Roots"] = "crocodile__Tooth__Root", ["crocodile__Tooth__Sprites"] = "crocodile__Tooth__Roots" };
 
 		// Where a field's placeholders hang, as the scene had them (by element index for arrays): under the object
 		// field whose name, less _Obj/_Objs, the field's name is or extends, the longest such: the part the code
