@@ -26,8 +26,7 @@ public class DressingDataTests
 		Assert.True(Host.Touch(Host.Path(mag.ui.menu.close__Root), 0));
 		Assert.Equal(golden, mag.player.dressing_Id[handheld]);
 
-		// The action control, once faded in, raises the trumpet and opens its panel; the mouthpiece held blows a note.
-		Assert.True(Game.RunUntil(() => mag.ui.gameplay.button_Action_Collider.enabled, 120), "Action did not fade in");
+		// The action control raises the trumpet and opens its panel; the mouthpiece held blows a note.
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Action), 0));
 		Assert.Equal(mag.character.state._id.trumpet.idle, mag.player.state);
 		Assert.True(mag.ui.gameplay.trumpet.Term_Active(), "the trumpet panel did not open");

@@ -12,7 +12,6 @@ public class FingerTests
 		Manager mag = Game.Play();
 		int ex = Host.Exceptions;
 		var g = mag.ui.gameplay;
-		Assert.True(Game.RunUntil(() => g.button_Action_Collider.enabled, 120), "Action did not fade in");
 
 		// The flower the world may grow where the player stands is erased first (a flower is picked before
 		// an object), then a ball is put down there.

@@ -58,12 +58,12 @@ public static class Game
 		return Gameplay();
 	}
 
-	// Main with the welcome tutorial skipped and the player standing on the ground.
+	// Main with the welcome tutorial skipped, the player standing on the ground and the controls faded in.
 	public static Manager Play()
 	{
 		Manager mag = ToMain();
 		mag.tutorial.Input__Skip__Confirm__Yes();
-		Assert.True(RunUntil(() => mag.player.phy.contact.bottom, 600), "the player does not land on the ground");
+		Assert.True(RunUntil(() => mag.player.phy.contact.bottom && mag.ui.gameplay.button_Action_Collider.enabled, 600), "the player does not land, or the controls do not fade in");
 		return mag;
 	}
 
