@@ -320,7 +320,7 @@ namespace UnityEngine
 			["UI__Gameplay__Connect_Four__Prefab.light__Objs"] = 7, ["UI__Gameplay__Connect_Four__Prefab.pieces__Roots"] = 2, ["UI__Gameplay__Connect_Four__Prefab.pieces_1__Sprites"] = 3, ["UI__Gameplay__Connect_Four__Prefab.pieces_2__Sprites"] = 3,
 			// the crocodile's teeth by UI__Gameplay__Crocodile_Dentist._tooth.number (13; Refresh__Tooth indexes them by tooths' index),
 			// the penguin trap's ice rows: eleven Init__Ice_Cube__Set_Line rows, one a pivot
-			["UI__Gameplay__Crocodile_Dentist__Prefab.crocodile__Tooth__Roots"] = 13, ["UI__Gameplay__Crocodile_Dentist__Prefab.crocodile__Tooth__Colliders"] = 13,
+			["UI__Gameplay__Crocodile_Dentist__Prefab.crocodile__Tooth__Roots"] = 13,
 			["UI__Gameplay__Crocodile_Dentist__Prefab.crocodile__Tooth__Sprites"] = 13, ["UI__Gameplay__Penguin_Trap__Prefab.ice_Cube__Pivots"] = 11,
 			// the account input field's two rows: a screen's fields by their _id (login's and sign-up's password and repeat, change
 			// password's new password and repeat: _id.number 2); one-field screens hide row 1 (One(ref i))
@@ -364,7 +364,7 @@ namespace UnityEngine
 			["UI__Menu.choice_Slot_2_Text_Dynamic_Labels"] = 3,
 			// the account user list's rows: Network__Account__Message_List._layout.user.number (3; rows 0-2 placed at :133-140, closes
 			// = new bool[number]) and Network__Account__Friend_Verify's user.number (3); Friend_List and Blacklist page by user__Roots.Length
-			["Network__Account__User_List__Prefab.user__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Colliders"] = 3, ["Network__Account__User_List__Prefab.user__Left__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Right__Roots"] = 3,
+			["Network__Account__User_List__Prefab.user__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Left__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Right__Roots"] = 3,
 			["Network__Account__User_List__Prefab.user__Portrait__Pivots"] = 3, ["Network__Account__User_List__Prefab.user__Portrait__Prompt__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Portrait__Prompt__Labels"] = 3, ["Network__Account__User_List__Prefab.user__Portrait__Reject__Roots"] = 3,
 			["Network__Account__User_List__Prefab.user__Line_1__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Line_2__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Name__Roots"] = 3, ["Network__Account__User_List__Prefab.user__Name__Text__Bitmap__Objs"] = 3,
 			["Network__Account__User_List__Prefab.user__Name__Text__Bitmap__Labels"] = 3, ["Network__Account__User_List__Prefab.user__Name__Text__Dynamic__Objs"] = 3, ["Network__Account__User_List__Prefab.user__Name__Text__Dynamic__Labels"] = 3, ["Network__Account__User_List__Prefab.user__Time__Roots"] = 3,
