@@ -56,4 +56,19 @@ public class ColliderTests
 		Assert.True(Host.Touch(Host.Path(g.button_Down_Objs[0]), 200));
 		Assert.Equal(cell, mag.player.phy.position.tile);
 	}
+
+	[Fact]
+	public void A_Ladder_Climb_Ends_Standing_On_The_Platform_In_Its_Top_Cell()
+	{
+		Manager mag = Game.Play();
+		var g = mag.ui.gameplay;
+		Vector2 cell = mag.player.phy.position.tile;
+		for (int i = 0; i < 3; i++) { Game.Put(mag, _Tile.id.workshop.ladder.a.brown_B, cell + new Vector2(0, i)); }
+		Game.Put(mag, _Tile.id.nature.element.wood.a.single.brown_B.platform, cell + new Vector2(0, 2));
+
+		Assert.True(Host.Touch(Host.Path(g.button_Up_Objs[0]), 200));
+		Host.Frames(60);
+		Assert.Equal(cell + new Vector2(0, 3), mag.player.phy.position.tile);
+		Assert.True(mag.player.phy.contact.platform);
+	}
 }
