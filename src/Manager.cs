@@ -135,6 +135,7 @@ public class Manager : MyBehaviour
 	void Update__Network()
 	{
 		account.Connect__Timer__Update();
+		network.single.world_Cloud.share.Timer__Update();
 		account.Check__Message__Update();
 		account.Check__Friend_Verify__Update();
 		account.Last_Online__Update();

@@ -10,10 +10,11 @@ using Xunit;
 public class ServerTests : IDisposable
 {
 	readonly GameServer.Server server = new GameServer.Server();
+	readonly string data = Path.Combine(Path.GetTempPath(), "game-server-test-" + Guid.NewGuid().ToString("N"));
 
 	public ServerTests()
 	{
-		server.Start(Path.Combine(Path.GetTempPath(), "game-server-test-" + Guid.NewGuid().ToString("N")), 0);
+		server.Start(data, 0);
 		Environment.SetEnvironmentVariable("PROGRAM_SERVER", server.Url);
 	}
 
@@ -155,5 +156,39 @@ public class ServerTests : IDisposable
 		Assert.True(Wait(() => mag.main.state == _State.network.single.world_Cloud.download.data_Success), "the world was not downloaded");
 		Assert.True(world.Slot__Exist__Check(2));
 		Assert.Equal(File.ReadAllText(mag.data.File__Path__World_Size(1)), File.ReadAllText(mag.data.File__Path__World_Size(2)));
+	}
+
+	[Fact]
+	public void Second_Share_Is_Refused_During_The_Wait_And_Taken_After_It()
+	{
+		Manager mag = Game.ToMain();
+		UI__Menu__World world = mag.ui.menu.world;
+		Network__Single__World_Cloud cloud = mag.network.single.world_Cloud;
+		string records = Path.Combine(data, "worlds");
+		bool effect = true;
+		world.Save();
+		world.Input_Data_Slot(0);
+		world.Save_Ready(ref effect);
+		Assert.True(Wait(() => mag.main.state == _State.menu._world.save && world.Slot__Exist__Check__World_Cloud__Upload(1)), "the world was not saved");
+
+		Action<string> share = title =>
+		{
+			cloud.share.Select();
+			world.Input_Data_Slot(0);
+			cloud.share.Select__Input__Button();
+			cloud.Detail__World_Title__Set(title);
+			cloud.share.Detail__Input__Share();
+		};
+		share("First world");
+		Assert.True(Wait(() => cloud.share._timer.active), "the world was not shared");
+
+		// Within the 30 s the second share is refused; after them it is stored beside the first.
+		share("Second world");
+		Game.RunUntil(() => false, 600);
+		Assert.Single(Directory.GetFiles(records));
+		Assert.True(Game.RunUntil(() => !cloud.share._timer.active, 1260), "the wait did not end");
+		cloud.share.Detail__Input__Share();
+		Assert.True(Wait(() => Directory.GetFiles(records).Length == 2), "the second share was not taken");
+		Assert.Contains(Directory.GetFiles(records), f => File.ReadAllText(f).Contains("Second world"));
 	}
 }
