@@ -103,6 +103,7 @@ public class Manager : MyBehaviour
 		tile.explode._Update();
 
 		camera._Update();
+		camera.view_Mask._Update();
 		graphic.Refresh();
 		graphic.Tile_Disable_Update();
 
