@@ -95,6 +95,9 @@ public class Main__State : MyBehaviour
 		{
 			Update__Network();
 		}
+
+		// The buy prompt's item hops and shakes while it is open, in whichever state Buy gave it.
+		if (mag.ui.message.objs[mag.ui.message.states.unlock].activeInHierarchy) mag.ui.message.Animation_Update();
 	}
 
 	void Update__Gameplay()
@@ -232,6 +235,7 @@ public class Main__State : MyBehaviour
 		else if (Term__State (_State.network.multiplayer.common.disconnect))                       mag.multi.Disconnect__Update();
 		else if (Term__State (_State.network.multiplayer.common.menu.give_Candy.set_Value))        mag.multi.give_Candy.Keyboard_Update();
 		else if (Term__State (_State.network.multiplayer.common.menu.give_Candy.confirm))          mag.multi.give_Candy_Confirm._Update();
+		else if (Term__State (_State.network.multiplayer.common.menu.guest_Profile))               mag.multi.guest_Profile.Image__Update();
 		else if (Term__State (_State.network.multiplayer.server.invite_Verify.world_Data_Transfer)) mag.multi.world.server_Invite._Update();
 	}
 }
