@@ -1104,6 +1104,14 @@ public class Input__Began__Network : MyBehaviour {
 				}
 			}
 		}
+		//	Network.Account.Friend_Verify.Verify > Add Fail
+		else if (mag.main.Term__State (_State.network.account.friend_Verify.verify.fail)) {
+			//	OK
+			if (began.Term__UI_Message__Button_Ok (Hit_Object)) {
+				mag.account.friend_Verify.Verify__Add__Fail__Input__Ok();
+			    return true;
+			}
+		}
 		//	Network.Account.Friend_Verify.Decline Confirm
 		else if (mag.main.Term__State (_State.network.account.friend_Verify.decline_Confirm)) {
 			//	No

@@ -665,7 +665,7 @@ public class Network__Account__Add_Friend : MyBehaviour {
 
         if ( mag.ui.keyboard.done) {
 
-            string text = String_Special_Character_Remove( mag.ui.keyboard.text, true);
+            string text = String_Special_Character_Remove( mag.ui.keyboard.text);
 
             Submit__Input_Field__Length_Limit( ref text);
 

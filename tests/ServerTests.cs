@@ -123,6 +123,37 @@ public class ServerTests : IDisposable
 	}
 
 	[Fact]
+	public void Typed_Request_Keeps_Its_Spaces_And_A_Failed_Accept_Returns_To_The_Request()
+	{
+		Manager mag = Game.ToMain();
+		Network__Account__Manager account = mag.account;
+		Sign_Up(mag, "alice01", "secret1");
+		account.main.Logout__Confirm__Yes();
+		Sign_Up(mag, "bobby01", "secret1");
+		account.add_Friend.Search(account.add_Friend._search._from.menu);
+		Call(account.add_Friend, "Search__Input_Field__Set", "alice01");
+		account.add_Friend.Search__Input__Search();
+		Assert.True(Wait(() => account.add_Friend._search.is_User), "the search did not find the user");
+		account.add_Friend.Search__Input__Add_Friend();
+		Assert.True(Host.Touch(Host.Path(account.add_Friend.submit_Cls.input_Field__Root), 0));
+		Assert.True(Host.Type("Hi Alice, it is Bob"));
+		account.add_Friend.Submit__Input__Submit();
+		Assert.True(Wait(() => account.add_Friend._submit.submitted), "the request was not sent");
+		account.main.Logout__Confirm__Yes();
+
+		// Alice reads the request as typed; the server is gone when she accepts, and OK takes her back to it.
+		Assert.True(Login(mag, "alice01", "secret1"));
+		account.friend_Verify.List(account.friend_Verify._list._from.main);
+		account.friend_Verify.List__Input__User(0);
+		Assert.Equal("Hi Alice, it is Bob", account.friend_Verify.verify_Cls.content__Text__Labels[MyBehaviour.@dynamic].text);
+		server.Stop();
+		account.friend_Verify.Verify__Input__Add();
+		Assert.True(Wait(() => mag.main.state == _State.network.account.friend_Verify.verify.fail), "the accept did not fail");
+		Assert.True(Host.Touch(Host.Path(mag.ui.message.button_Ok), 0));
+		Assert.Equal(_State.network.account.friend_Verify.verify.main, mag.main.state);
+	}
+
+	[Fact]
 	public void Shared_World_Is_Found_And_Downloaded_Into_Another_Slot()
 	{
 		Manager mag = Game.ToMain();
