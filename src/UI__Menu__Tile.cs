@@ -648,6 +648,8 @@ public class UI__Menu__Tile : MyBehaviour
 					Set (ref item.keyboard_Id, _tile_Id);
 			
 					mag.ui.Keyboard__Open (_State.menu._tile.keyboard, TouchScreenKeyboardType.Default, string.Empty);
+					// Keyboard__Update polls this menu's own keyboard.
+					keyboard = mag.ui.keyboard;
 				}
 			}
 		}

@@ -80,4 +80,23 @@ public class ScreensTests
 		Assert.Equal(id, mag.tile.tiles[x, y, depth].id);
 		Assert.False(mag.tile.tiles[(int)up.x, (int)up.y, depth].exist);
 	}
+
+	[Fact]
+	public void A_Letter_Tile_Picked_In_The_Tile_Menu_Takes_The_Typed_Letter()
+	{
+		Manager mag = Game.ToMain();
+		var menu = mag.ui.menu.tile;
+		// The letter category's first tile, tapped on its page of the main list, opens the keyboard.
+		int id = _Tile.slot_Types[_Tile.slot_Type.text._string].slot.id[0];
+		menu.item.select_Id = id;
+		menu._Start(0);
+		menu.Item__Input__Set(0);
+		Assert.Equal(_State.menu._tile.keyboard, mag.main.state);
+
+		Assert.True(Host.Type("Abc"));
+		Host.Frames(2);
+		Assert.NotEqual(_State.menu._tile.keyboard, mag.main.state);
+		Assert.Equal(id, mag.ui.gameplay.toolbar.slots[0].tile_id);
+		Assert.Equal("A", mag.ui.gameplay.toolbar.slots[0]._string);
+	}
 }
