@@ -71,4 +71,15 @@ public class ColliderTests
 		Assert.Equal(cell + new Vector2(0, 3), mag.player.phy.position.tile);
 		Assert.True(mag.player.phy.contact.platform);
 	}
+
+	[Fact]
+	public void A_Left_Conveyor_Under_The_Player_Carries_Him_Left()
+	{
+		Manager mag = Game.Play();
+		Vector2 cell = mag.player.phy.position.tile;
+		// The belt takes the ground's cell; he stands on its top and it runs from the start.
+		Game.Put(mag, _Tile.id.factory.conveyor.a.left, cell + new Vector2(0, -1));
+		Assert.True(Game.RunUntil(() => mag.player.phy.position.tile.x == cell.x - 1, 120), "the belt did not carry him");
+		Assert.Equal(cell.y, mag.player.phy.position.tile.y);
+	}
 }
