@@ -51,4 +51,27 @@ public class PlayTests
 		Assert.Equal(id, loaded.tile.tiles[x, y, depth].id);
 		Assert.True(loaded.tile.tiles[x, y, depth].exist);
 	}
+	[Fact]
+	public void The_Hiding_Armoire_Closes_Its_Door_On_The_Hidden_Player()
+	{
+		Manager mag = Game.Play();
+		// The armoire (2 cells wide) is put where the player stands, on the side he faces (a flower there removed).
+		Vector2 cell = mag.player.phy.position.tile, left = cell + new Vector2(-1, 0);
+		int id = _Tile.id.home.furniture.b.armoire.hide.brown_B, depth = _Tile.tiles[id].depth;
+		mag.tile.change.Remove(cell, depth);
+		mag.tile.change.Remove(left, depth);
+		Game.Put(mag, id, left);
+		Tile__Manager.Tile armoire = mag.tile.tiles[(int)left.x, (int)left.y, depth];
+		Assert.Equal(id, armoire.id);
+
+		// Action opens its door, Up climbs in; once hidden, the door is shut behind him.
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Action), 3));
+		Host.Frames(30);
+		Assert.Equal(MyBehaviour.on, armoire.toggle.state);
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Up_Objs[0]), 3));
+		Assert.True(Game.RunUntil(() => mag.player.state == mag.character.state._id.hide.hidden, 120), "the player did not hide");
+		Host.Frames(10);
+		Assert.Equal(MyBehaviour.off, armoire.toggle.state);
+		Assert.Equal(mag.character.state._id.hide.hidden, mag.player.state);
+	}
 }
