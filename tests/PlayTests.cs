@@ -74,4 +74,22 @@ public class PlayTests
 		Assert.Equal(MyBehaviour.off, armoire.toggle.state);
 		Assert.Equal(mag.character.state._id.hide.hidden, mag.player.state);
 	}
+
+	[Fact]
+	public void Down_Kept_While_Action_Is_Tapped_Picks_The_Flower_Out_Of_A_Pot()
+	{
+		Manager mag = Game.Play();
+		var g = mag.ui.gameplay;
+		// The pot with a flower from the tile menu, where the player stands; the converter hands the flower
+		// over and leaves the empty pot.
+		Vector2 cell = mag.player.phy.position.tile;
+		Game.Put(mag, _Tile.id.home.garden.potting._orange_A.flower.single.yellow, cell);
+		string down = Host.Path(g.button_Down_Objs[0]);
+		Assert.True(Host.Press(down));
+		Host.Frames(5);
+		Assert.True(Host.Touch(Host.Path(g.button_Action), 0));
+		Assert.True(Host.Release(down));
+		Assert.False(mag.player.Term__Handheld__Empty());
+		Assert.Equal(_Tile.id.home.garden.potting.orange_A, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
+	}
 }
