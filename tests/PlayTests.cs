@@ -92,4 +92,20 @@ public class PlayTests
 		Assert.False(mag.player.Term__Handheld__Empty());
 		Assert.Equal(_Tile.id.home.garden.potting.orange_A, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
 	}
+
+	[Fact]
+	public void Up_At_A_Mailbox_Put_Facing_Left_Opens_The_Message_List()
+	{
+		Manager mag = Game.Play();
+		Global.account.is_Logined = true;	// as a sign-up leaves it
+		// The player starts facing left, so the converter puts the mailbox's left-facing (hide) id.
+		Vector2 cell = mag.player.phy.position.tile;
+		int id = _Tile.id.home.garden.mailbox.right.brown_B.red;
+		mag.tile.change.Remove(cell, _Tile.tiles[id].depth);
+		Game.Put(mag, id, cell);
+		Assert.Equal(_Tile.id.home.garden.hide.mailbox.left.brown_B.red, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.middle].id);
+		Host.Frames(5);
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Up_Objs[0]), 3));
+		Assert.True(Game.RunUntil(() => mag.main.state == _State.network.account.message.list, 60), "the message list did not open");
+	}
 }
