@@ -51,6 +51,7 @@ public class PlayTests
 		Assert.Equal(id, loaded.tile.tiles[x, y, depth].id);
 		Assert.True(loaded.tile.tiles[x, y, depth].exist);
 	}
+
 	[Fact]
 	public void The_Hiding_Armoire_Closes_Its_Door_On_The_Hidden_Player()
 	{

@@ -79,24 +79,31 @@ public class ServerTests : IDisposable
 		Assert.Equal("tester01", Global.account.elvito_Id);
 	}
 
-	[Fact]
-	public void Friend_Request_Verified_Then_A_Message_Reaches_The_Friend()
+	// Alice and Bob sign up; Bob finds Alice and asks to be her friend with a typed message, then logs out.
+	void Friend_Request(Manager mag, string message)
 	{
-		Manager mag = Game.ToMain();
 		Network__Account__Manager account = mag.account;
 		Sign_Up(mag, "alice01", "secret1");
 		account.main.Logout__Confirm__Yes();
-
-		// Bob finds Alice and asks to be her friend.
 		Sign_Up(mag, "bobby01", "secret1");
 		account.add_Friend.Search(account.add_Friend._search._from.menu);
 		Call(account.add_Friend, "Search__Input_Field__Set", "alice01");
 		account.add_Friend.Search__Input__Search();
 		Assert.True(Wait(() => account.add_Friend._search.is_User), "the search did not find the user");
 		account.add_Friend.Search__Input__Add_Friend();
+		Assert.True(Host.Touch(Host.Path(account.add_Friend.submit_Cls.input_Field__Root), 0));
+		Assert.True(Host.Type(message));
 		account.add_Friend.Submit__Input__Submit();
 		Assert.True(Wait(() => account.add_Friend._submit.submitted), "the request was not sent");
 		account.main.Logout__Confirm__Yes();
+	}
+
+	[Fact]
+	public void Friend_Request_Verified_Then_A_Message_Reaches_The_Friend()
+	{
+		Manager mag = Game.ToMain();
+		Network__Account__Manager account = mag.account;
+		Friend_Request(mag, "Hello");
 
 		// Alice gets the request at login and adds Bob.
 		Assert.True(Login(mag, "alice01", "secret1"));
@@ -127,19 +134,7 @@ public class ServerTests : IDisposable
 	{
 		Manager mag = Game.ToMain();
 		Network__Account__Manager account = mag.account;
-		Sign_Up(mag, "alice01", "secret1");
-		account.main.Logout__Confirm__Yes();
-		Sign_Up(mag, "bobby01", "secret1");
-		account.add_Friend.Search(account.add_Friend._search._from.menu);
-		Call(account.add_Friend, "Search__Input_Field__Set", "alice01");
-		account.add_Friend.Search__Input__Search();
-		Assert.True(Wait(() => account.add_Friend._search.is_User), "the search did not find the user");
-		account.add_Friend.Search__Input__Add_Friend();
-		Assert.True(Host.Touch(Host.Path(account.add_Friend.submit_Cls.input_Field__Root), 0));
-		Assert.True(Host.Type("Hi Alice, it is Bob"));
-		account.add_Friend.Submit__Input__Submit();
-		Assert.True(Wait(() => account.add_Friend._submit.submitted), "the request was not sent");
-		account.main.Logout__Confirm__Yes();
+		Friend_Request(mag, "Hi Alice, it is Bob");
 
 		// Alice reads the request as typed; the server is gone when she accepts, and OK takes her back to it.
 		Assert.True(Login(mag, "alice01", "secret1"));
