@@ -146,6 +146,13 @@ public class Manager : MyBehaviour
 			multi.passage._Update();
 			multi.Update__State();
 			multi.Idle__Update();
+
+			if (guest.Term_Have_Guest())
+			{
+				_Task._multiplayer.timer += Time.deltaTime;
+				if (_Task._multiplayer.timer >= _Task._multiplayer.target)
+					_Task.Completed__Check(_Task._id.multiplayer, Global._data_Name.task.completed.multiplayer);
+			}
 		}
 	}
 }

@@ -47,6 +47,32 @@ public class MultiplayerTests
 	}
 
 	[Fact]
+	public void Hosting_Five_Minutes_With_A_Guest_Completes_The_Multiplayer_Task()
+	{
+		PhotonNetwork.Reset();
+		Manager mag = Game.ToMain();
+		var task = _Task.tasks[_Task._id.multiplayer];
+
+		// Five minutes of frames hosting alone count nothing.
+		Game.HostRoom(mag);
+		Host.Frames(18060);
+		Assert.False(task.completed);
+
+		// With a guest in the room they complete it, saved, and its reward gives 30 candies.
+		mag.guest.Add("guest", 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+		Host.Frames(18060);
+		Assert.True(task.completed);
+		Assert.Equal(MyBehaviour.true_int, PlayerPrefs.GetInt(Global._data_Name.task.completed.multiplayer));
+		UI__Menu__Task menu = mag.ui.menu.task;
+		menu._Start();
+		int slots = menu.cls.objs.Length;
+		menu.Input_Page(_Task._id.multiplayer / slots);
+		int candy = Global.currency.candy;
+		menu.Input_Reward(_Task._id.multiplayer % slots);
+		Assert.Equal(candy + 30, Global.currency.candy);
+	}
+
+	[Fact]
 	public void Candy_Packs_Are_Given_Only_For_A_Purchase_Billing_Reports()
 	{
 		// Billing as a new process finds it, with one pack (the second) paid by this test's own call.
