@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 // The player as the start brings it into the gameplay scene (the character's classes, its images from the image
-// tables), then a motorcycle tile put down from the toolbar and ridden through the motorcycle states.
+// tables), then a motorcycle tile put down from the toolbar and ridden through the motorcycle states, and a horse ridden.
 public class CharacterTests
 {
 	[Fact]
@@ -39,6 +39,31 @@ public class CharacterTests
 		Assert.True(ply.phy.position.world.x > x, "the motorcycle did not drive right");
 		Assert.Equal(ply.phy.position.world.x, mag.objects.kinds[kind].objects[0].phy.position.world.x);
 		Assert.True(mag.character.state.term.special.Motorcycle__Side(ply.state));
+		Assert.Equal(logged, Host.Exceptions);
+	}
+
+	[Fact]
+	public void A_Horse_Put_Down_Is_Ridden_With_Up_And_Left_With_Down()
+	{
+		Manager mag = Game.Play();
+		Player__Manager ply = mag.player;
+		int logged = Host.Exceptions;
+		var g = mag.ui.gameplay;
+
+		// The flower the world may grow where the player stands is erased, then the horse put down there.
+		Vector2 cell = ply.phy.position.tile;
+		g.toolbar.Eraser();
+		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
+		int kind = _Objects.id.animal.horse.brown_A_2__Brown_A_5__Brown_A_1__Brown_A_2__Brown_A_2__Brown_A_2;
+		Game.Put(mag, _Tile.id.nature.animal.horse.brown_A_2__Brown_A_5__Brown_A_1__Brown_A_2__Brown_A_2__Brown_A_2, cell);
+		Assert.Single(mag.objects.kinds[kind].objects);
+
+		// Up gets on (the objects table's ride.up); once up, Down climbs off.
+		Assert.True(Host.Touch(Host.Path(g.button_Up_Objs[0]), 10));
+		Assert.True(mag.character.state.term.special.Horse(ply.state), "Up did not mount the horse");
+		Assert.True(Game.RunUntil(() => mag.character.state.term.special.Horse__Input(ply.state), 120), "the climb up did not end");
+		Assert.True(Host.Touch(Host.Path(g.button_Down_Objs[0]), 5));
+		Assert.True(Game.RunUntil(() => !mag.character.state.term.special.Horse(ply.state), 120), "Down did not dismount");
 		Assert.Equal(logged, Host.Exceptions);
 	}
 }

@@ -2,7 +2,8 @@ using UnityEngine;
 using Xunit;
 
 // The core play from the start (Game: Init -> Title -> Main): the player walks on the move control, and a tile
-// chosen in the tile menu is put into the world and read back from the auto save when the world loads again.
+// chosen in the tile menu is put into the world and read back from the auto save when the world loads again;
+// Action beside a car switches its light.
 public class PlayTests
 {
 	[Fact]
@@ -108,5 +109,23 @@ public class PlayTests
 		Host.Frames(5);
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Up_Objs[0]), 3));
 		Assert.True(Game.RunUntil(() => mag.main.state == _State.network.account.message.list, 60), "the message list did not open");
+	}
+
+	[Fact]
+	public void Action_Beside_A_Car_Switches_Its_Light()
+	{
+		Manager mag = Game.Play();
+		int ex = Host.Exceptions;
+		// The player starts facing left: the car put down on the cell before him is under his hand.
+		Vector2 cell = mag.player.phy.position.tile - new Vector2(1, 0);
+		mag.ui.gameplay.toolbar.Eraser();
+		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
+		Game.Put(mag, _Tile.id.vehicle.car.red, cell);
+		Objects__Main car = Assert.Single(mag.objects.kinds[_Objects.id._object.car.red].objects);
+		int step = car.car._light.step;
+		Host.Frames(10);
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Action), 0));
+		Assert.True(Game.RunUntil(() => car.car._light.step != step, 30), "the car's light did not switch");
+		Assert.Equal(ex, Host.Exceptions);
 	}
 }
