@@ -846,7 +846,7 @@ public class UI__Gameplay__Calculator : MyBehaviour {
     private bool Term_Value_Int(double Value) {
         string value = Value.ToString();
         string value_Replace = value;
-        value_Replace.Replace(".", string.Empty);
+        value_Replace = value_Replace.Replace(".", string.Empty);
 
         if (value.Length == value_Replace.Length) {
             return true;

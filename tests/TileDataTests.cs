@@ -65,6 +65,22 @@ public class TileDataTests
 	}
 
 	[Fact]
+	public void The_Calculator_Keeps_A_Decimal_After_Clear()
+	{
+		Manager mag = Game.Play();
+		Vector2 cell = mag.player.phy.position.tile;
+		Game.Put(mag, _Tile.id.office.calculator.grey, cell);
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Up_Objs[0]), 5));
+		UI__Gameplay__Calculator calculator = mag.ui.gameplay.calculator;
+		var key = calculator._key;
+
+		// 1.5, clear (the first number stays), then 2 goes on after the decimal: 1.52, not 17.
+		foreach (int k in new[] { key._number._1, key._number.dot, key._number._5, key.clear, key._number._2 })
+			Assert.True(Host.Touch(Host.Path(calculator.cls.key_Objs[k]), 0));
+		Assert.Equal(1.52, calculator._operate.value.amount, 6);
+	}
+
+	[Fact]
 	public void A_Door_Toggles_In_Toggle_Mode()
 	{
 		Manager mag = Game.Play();
