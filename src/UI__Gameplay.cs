@@ -951,6 +951,7 @@ public class UI__Gameplay : MyBehaviour
             // Time
             Set(ref _clock.hour, DateTime.Now.Hour);
             Set(ref _clock.minute, DateTime.Now.Minute);
+            Set(ref Global.calendar.day, DateTime.Now.Day);
             // Refresh
             Clock__Refresh();
             // Marks graphics for refresh once per minute along with the clock text.

@@ -81,6 +81,25 @@ public class TileDataTests
 	}
 
 	[Fact]
+	public void A_Day_Calendar_Shows_Today()
+	{
+		Manager mag = Game.Play();
+		Game.Put(mag, _Tile.id.home._object.calendar.day.chinese_Red, mag.player.phy.position.tile);
+		Host.Frames(2);
+
+		// The tile's two number sprites: today's two digits, or the bare number and the one digit.
+		string number = "Tile_Calendar_Day_Number", day = System.DateTime.Now.Day.ToString();
+		var expected = new System.Collections.Generic.List<string>();
+		if (day.Length == 1) expected.Add(number);
+		foreach (char d in day) expected.Add(number + "_" + d);
+		var shown = new System.Collections.Generic.List<string>();
+		foreach (var kv in Host.Active())
+			if (kv.Key.StartsWith("Tile__Manager/") && kv.Value.GetComponent<UISprite>() is UISprite s && (s.spriteName ?? "").StartsWith(number)) shown.Add(s.spriteName);
+		shown.Sort(); expected.Sort();
+		Assert.Equal(expected, shown);
+	}
+
+	[Fact]
 	public void A_Door_Toggles_In_Toggle_Mode()
 	{
 		Manager mag = Game.Play();
