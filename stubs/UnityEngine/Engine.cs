@@ -76,6 +76,9 @@ namespace UnityEngine
 			["prefab_Bullet/Objects__Main.sprites"] = 1, ["prefab_Bullet/Objects__Main.objs"] = 1,
 			// the calculator's keys, indexed by the 19 ids UI__Gameplay__Calculator._key numbers
 			["UI__Gameplay__Calculator__Prefab.key_Objs"] = 19, ["UI__Gameplay__Calculator__Prefab.key_Pivots"] = 19,
+			// its display's digit slots: 11, the digits of its max 99999999999 (min's ten and the minus sign)
+			["UI__Gameplay__Calculator__Prefab.display_Number_Objs"] = 11, ["UI__Gameplay__Calculator__Prefab.display_Number_Sprites"] = 11,
+			["UI__Gameplay__Calculator__Prefab.display_Dot_Sprites"] = 11, ["UI__Gameplay__Calculator__Prefab.display_Apostrophe_Sprites"] = 11,
 			// the main menu's buttons: 6 a page (Input__Began__Menu handles ids 0-5 on page 1, 6-11 on page 2, quit on page 3)
 			["UI__Menu.button_1_Button_Objs"] = 6, ["UI__Menu.button_1_Button_Icon_Objs"] = 6, ["UI__Menu.button_1_Button_Icon_Sprites"] = 6,
 			["UI__Menu.button_1_Button_Text_Roots"] = 6, ["UI__Menu.button_1_Button_Bg_Sprite_Objs"] = 6,
