@@ -3,7 +3,7 @@ using Xunit;
 
 // The core play from the start (Game: Init -> Title -> Main): the player walks on the move control, and a tile
 // chosen in the tile menu is put into the world and read back from the auto save when the world loads again;
-// Action beside a car switches its light.
+// Action beside a car switches its light; an animal put down and erased stays gone when the world loads again.
 public class PlayTests
 {
 	[Fact]
@@ -127,5 +127,27 @@ public class PlayTests
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Action), 0));
 		Assert.True(Game.RunUntil(() => car.car._light.step != step, 30), "the car's light did not switch");
 		Assert.Equal(ex, Host.Exceptions);
+	}
+
+	[Fact]
+	public void A_Hen_Put_Down_And_Erased_Stays_Gone_When_The_World_Loads_Again()
+	{
+		Manager mag = Game.Play();
+		// Two hens from the tile menu, four cells apart; the eraser takes the first, the second moves down to its index.
+		int kind = _Objects.id.animal.hen.white;
+		Vector2 cell = mag.player.phy.position.tile, other = cell + new Vector2(4, 0);
+		Game.Put(mag, _Tile.id.nature.animal.hen.white, cell);
+		Game.Put(mag, _Tile.id.nature.animal.hen.white, other);
+		var hens = mag.objects.kinds[kind].objects;
+		Assert.Equal(2, hens.Count);
+		mag.ui.gameplay.toolbar.Eraser();
+		mag.tile.change.Change(hens[0].phy.position.world + new Vector2(0, MyExtension.TPS(0.5f)), cell, Vector2.zero);
+		Assert.Equal(0, Assert.Single(hens).object_Id);
+
+		// The frame's writer takes the removal into the auto save; the scene loaded again has only the second.
+		Host.Frames(2);
+		Host.Load("Main");
+		Manager loaded = Game.Gameplay();
+		Assert.Equal(other, Assert.Single(loaded.objects.kinds[kind].objects).phy.position.tile);
 	}
 }
