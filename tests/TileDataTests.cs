@@ -122,6 +122,26 @@ public class TileDataTests
 	}
 
 	[Fact]
+	public void A_Bed_Lamp_Switched_On_In_Toggle_Mode_Is_Still_On_When_The_World_Loads_Again()
+	{
+		Manager mag = Game.Play();
+		int id = _Tile.id.home._object.bed_Lamp.yellow.brown_B;
+		Vector2 cell = CellOnScreen(mag);
+		Game.Put(mag, id, cell);
+		int depth = _Tile.tiles[id].depth;
+
+		ToggleMode(mag);
+		Vector2 point = ScreenOf(mag, cell);
+		Host.Touch(point.x, point.y, 0);
+		Assert.Equal(1, mag.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
+
+		Host.Frames(2);
+		Host.Load("Main");
+		Manager loaded = Game.Gameplay();
+		Assert.Equal(1, loaded.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
+	}
+
+	[Fact]
 	public void The_Tnt_Trigger_Sets_Off_An_Explosive_On_Its_Wire()
 	{
 		Manager mag = Game.Play();
