@@ -850,8 +850,8 @@ public class Network__Multiplayer__World__Server__Invite : MyBehaviour
         int p = 0;
         string[] array = String_Resolve(_client.position, chr_Comma);
 
-        int _guest__x = String__To__Int(array[p]); p++;
-        int _guest__y = String__To__Int(array[p]); p++;
+        int _guest__x = String__To__Int(array[p]).TPS(); p++;
+        int _guest__y = String__To__Int(array[p]).TPS(); p++;
 
 
 

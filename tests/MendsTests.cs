@@ -6,8 +6,7 @@ using UnityEngine;
 using Xunit;
 
 // Mends found from the start: a joiner handed its host's world becomes the host's client, a guest's birthday
-// year, and a save with no slot picked. The host's messages are handed to the game's [PunRPC] Receive as the
-// Photon stand-in delivers an RPC.
+// year, a joiner let in placed where it starts, and a save with no slot picked. The host's messages are handed to the game's [PunRPC] Receive as the Photon stand-in delivers an RPC.
 public class MendsTests
 {
 	static void Deliver(Manager mag, int Method, string Data, string Sender = "host")
@@ -94,6 +93,32 @@ public class MendsTests
 		Deliver(mag, birthday.year, "2004", "guest");
 		var guest = mag.guest.guests.Single(g => g.name == "guest").account.birthday;
 		Assert.Equal(new[] { 21, 7, 2004 }, new[] { guest.day, guest.month, guest.year });
+	}
+
+	[Fact]
+	public void A_Joiner_Let_In_Appears_On_The_Hosts_Screen_Where_It_Starts()
+	{
+		PhotonNetwork.Reset();
+		Manager mag = Game.ToMain();
+		Game.HostRoom(mag);
+
+		// A joiner asks in; the host menu's Invite Verify and Yes let it in; its requests come one by one.
+		var single = mag.multi.world.method.single;
+		Deliver(mag, single.invite_Verify, "Bob", "joiner");
+		mag.multi.server.Menu(1);
+		mag.multi.server.Menu__Input__Invite_Verify();
+		mag.multi.server.Invite_Verify__Input__Confirm__Yes();
+		Deliver(mag, single.data_Account_Send, "0¦¦¦¦¦Bob¦1¦2¦3¦2000", "joiner");
+		Deliver(mag, single.data_Position_Request, string.Empty, "joiner");
+		Deliver(mag, single.data_Dressing_Send, _Dressing.Id_To_String(mag.player.dressing_Id), "joiner");
+		Deliver(mag, single.data_World_Start, string.Empty, "joiner");
+		Host.Frames(30);
+		Deliver(mag, single.init_Complete, string.Empty, "joiner");
+
+		// The joiner starts on the sent tile's centre column (Player__Manager.Init__Second); its guest is there.
+		string[] tile = File.ReadAllText(mag.data.File__Path__Player_Position(mag.data._key.id.auto_Save)).Split(',');
+		float x = MyExtension.TPS(int.Parse(tile[0])) + mag.character.position.start_Up_Offset.x;
+		Assert.Equal(x, mag.guest.guests.Single(g => g.name == "joiner").phy.position.world.x);
 	}
 
 	[Fact]
