@@ -235,10 +235,10 @@ public class Network__Multiplayer__World__Server__Transfer : MyBehaviour
     }
     public void Explosion__Camera_Shake__Send(Vector2 Position)
     {
-        world.transfer.Send_Server(world.method.server.client.explosion.camera_Shake, common.Explosion__Camera_Shake__Send(Position));
+        world.transfer.Send(world.method.server.client.explosion.camera_Shake, common.Explosion__Camera_Shake__Send(Position));
     }
     public void Explosion__Player__Send(Vector2 Position, int Step)
     {
-        world.transfer.Send_Server(world.method.server.client.explosion.player, common.Explosion__Player__Send(Position, Step));
+        world.transfer.Send(world.method.server.client.explosion.player, common.Explosion__Player__Send(Position, Step));
     }
 }

@@ -6,7 +6,8 @@ using UnityEngine;
 using Xunit;
 
 // Mends found from the start: a joiner handed its host's world becomes the host's client, a guest's birthday
-// year, a joiner let in placed where it starts, and a save with no slot picked. The host's messages are handed to the game's [PunRPC] Receive as the Photon stand-in delivers an RPC.
+// year, a joiner let in placed where it starts, an explosion sent on to the guests, and a save with no slot
+// picked. The host's messages are handed to the game's [PunRPC] Receive as the Photon stand-in delivers an RPC.
 public class MendsTests
 {
 	static void Deliver(Manager mag, int Method, string Data, string Sender = "host")
@@ -119,6 +120,23 @@ public class MendsTests
 		string[] tile = File.ReadAllText(mag.data.File__Path__Player_Position(mag.data._key.id.auto_Save)).Split(',');
 		float x = MyExtension.TPS(int.Parse(tile[0])) + mag.character.position.start_Up_Offset.x;
 		Assert.Equal(x, mag.guest.guests.Single(g => g.name == "joiner").phy.position.world.x);
+	}
+
+	[Fact]
+	public void An_Explosion_The_Host_Applies_Tumbles_And_Shakes_The_Guests()
+	{
+		PhotonNetwork.Reset();
+		Manager mag = Game.ToMain();
+		Game.HostRoom(mag);
+		mag.guest.Add("guest", 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+
+		// A guest's explosion, as its request arrives: the host blows it up and sends it on to the others.
+		Vector2 cell = mag.player.phy.position.tile + new Vector2(0, 2);
+		Deliver(mag, mag.multi.world.method.client.explosion.range.request, cell.x + "¦" + cell.y + "¦0", "guest");
+		Host.Frames(3);
+		var explosion = mag.multi.world.method.server.client.explosion;
+		Assert.Contains(PhotonNetwork.sentToOthers, p => (int)p[0] == explosion.player);
+		Assert.Contains(PhotonNetwork.sentToOthers, p => (int)p[0] == explosion.camera_Shake);
 	}
 
 	[Fact]
