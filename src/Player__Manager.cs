@@ -129,6 +129,7 @@ public class Player__Manager : MyBehaviour
         // While paused, gameplay stops entirely, but image export below still runs every frame.
         if (!debug.pause)
         {
+            Prev__Set();         // last frame's values, before this frame changes them
             input    ._Update(); // Player__Input    : _Update 함수 호출
             // Must stay before _state._Update. Speed_Add_X and Speed_Add_Y accumulate into add, so
             // moving this line after state would wipe what state just added.
@@ -142,6 +143,21 @@ public class Player__Manager : MyBehaviour
         image_Export._Update(); // Player__Image__Export : _Update 함수 호출
     }
     
+    /// <summary>
+    /// prev keeps last frame's values: the state and physics code and the multiplayer sends compare them with
+    /// this frame's.
+    /// </summary>
+    void Prev__Set()
+    {
+        Set(ref prev.state, state);
+        Set(ref prev.direction, phy.direction);
+        Set(ref prev.position.world, phy.position.world);
+        Set(ref prev.speed.x, phy.speed.x);
+        Set(ref prev.speed.y, phy.speed.y);
+        Set(ref prev.root.position_Y, phy.root.position_Y);
+        Set(ref prev.root.angle, phy.root.angle);
+    }
+
     // 디버그 =======================================================================================================
     void Update__Debug()
     {

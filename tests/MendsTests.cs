@@ -6,8 +6,9 @@ using UnityEngine;
 using Xunit;
 
 // Mends found from the start: a joiner handed its host's world becomes the host's client, a guest's birthday
-// year, a joiner let in placed where it starts, an explosion sent on to the guests, and a save with no slot
-// picked. The host's messages are handed to the game's [PunRPC] Receive as the Photon stand-in delivers an RPC.
+// year, a joiner let in placed where it starts, an explosion sent on to the guests, a host's moves sent
+// only when they change, and a save with no slot picked. The host's messages are handed to the game's [PunRPC]
+// Receive as the Photon stand-in delivers an RPC.
 public class MendsTests
 {
 	static void Deliver(Manager mag, int Method, string Data, string Sender = "host")
@@ -137,6 +138,23 @@ public class MendsTests
 		var explosion = mag.multi.world.method.server.client.explosion;
 		Assert.Contains(PhotonNetwork.sentToOthers, p => (int)p[0] == explosion.player);
 		Assert.Contains(PhotonNetwork.sentToOthers, p => (int)p[0] == explosion.camera_Shake);
+	}
+
+	[Fact]
+	public void A_Host_Standing_Still_Sends_No_Moves_And_Walking_Sends_Them()
+	{
+		PhotonNetwork.Reset();
+		Manager mag = Game.Play();
+		Game.HostRoom(mag);
+		mag.guest.Add("guest", 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+		Host.Frames(120);
+
+		// The moves are sent when they differ from the last frame's (Player__Manager.prev).
+		PhotonNetwork.sentToOthers.Clear();
+		Host.Frames(60);
+		Assert.Empty(PhotonNetwork.sentToOthers);
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Right_Objs[0]), 30));
+		Assert.NotEmpty(PhotonNetwork.sentToOthers);
 	}
 
 	[Fact]
