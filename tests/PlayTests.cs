@@ -3,7 +3,8 @@ using Xunit;
 
 // The core play from the start (Game: Init -> Title -> Main): the player walks on the move control, and a tile
 // chosen in the tile menu is put into the world and read back from the auto save when the world loads again;
-// Action beside a car switches its light; an animal put down and erased stays gone when the world loads again.
+// a flower in hand goes into an empty pot; Action beside a car switches its light; an animal put down and erased
+// stays gone when the world loads again.
 public class PlayTests
 {
 	[Fact]
@@ -93,6 +94,23 @@ public class PlayTests
 		Assert.True(Host.Release(down));
 		Assert.False(mag.player.Term__Handheld__Empty());
 		Assert.Equal(_Tile.id.home.garden.potting.orange_A, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
+	}
+
+	[Fact]
+	public void Down_Kept_While_Action_Is_Tapped_Puts_The_Flower_In_Hand_Into_An_Empty_Pot()
+	{
+		Manager mag = Game.Play();
+		var g = mag.ui.gameplay;
+		Vector2 cell = mag.player.phy.position.tile;
+		Game.Put(mag, _Tile.id.home.garden.potting.orange_A, cell);
+		mag.player.Handheld__Change(_Dressing._id.handheld.flower.single.yellow);
+		string down = Host.Path(g.button_Down_Objs[0]);
+		Assert.True(Host.Press(down));
+		Host.Frames(5);
+		Assert.True(Host.Touch(Host.Path(g.button_Action), 0));
+		Assert.True(Host.Release(down));
+		Assert.True(mag.player.Term__Handheld__Empty());
+		Assert.Equal(_Tile.id.home.garden.potting._orange_A.flower.single.yellow, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
 	}
 
 	[Fact]
