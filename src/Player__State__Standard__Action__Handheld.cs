@@ -497,6 +497,8 @@ public class Player__State__Standard__Action__Handheld : MyBehaviour {	// Any St
 
 		mag.data.Save__Dressing ();
 
+		mag.ui.gameplay.toolbar.Refresh__Handheld ();
+
 	}
 
 		#endregion

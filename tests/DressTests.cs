@@ -4,7 +4,7 @@ using Xunit;
 
 // Dressing from the start (Game: Init -> Title -> Main): the dressing button opens the menu, a free hat
 // is picked on the hat page, the close button puts it on the player and saves it, and the scene loaded
-// again reads it back from the save.
+// again reads it back from the save; an umbrella opened with Up and Action shows open on the handheld button.
 public class DressTests
 {
 	[Fact]
@@ -42,5 +42,23 @@ public class DressTests
 		Manager loaded = Game.Gameplay();
 		Assert.Equal(id, loaded.player.dressing_Id[hat]);
 		Assert.Equal(errors, Host.Exceptions);
+	}
+
+	[Fact]
+	public void The_Umbrella_Opened_With_Up_And_Action_Shows_Open_On_The_Handheld_Button()
+	{
+		Manager mag = Game.Play();
+		var g = mag.ui.gameplay;
+		mag.player.Handheld__Change(_Dressing._id.handheld.umberlla.close.red);
+		Assert.Equal("Dressing_Slot_Umberlla_Close_Back", g.toolbar.button__Handheld__Cls.handheld.sprites[0].spriteName);
+
+		string up = Host.Path(g.button_Up_Objs[0]);
+		Assert.True(Host.Press(up));
+		Host.Frames(5);
+		Assert.True(Host.Touch(Host.Path(g.button_Action), 0));
+		Host.Frames(60);
+		Assert.True(Host.Release(up));
+		Assert.Equal(_Dressing._id.handheld.umberlla.open.red, mag.player.dressing_Id[_Dressing._type.handheld]);
+		Assert.Equal("Dressing_Slot_Umberlla_Open_Back", g.toolbar.button__Handheld__Cls.handheld.sprites[0].spriteName);
 	}
 }
