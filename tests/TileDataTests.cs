@@ -3,7 +3,8 @@ using UnityEngine;
 using Xunit;
 
 // The tile table's filled words from the start (Game: Init -> Title -> Main): a tool's panel reached from its
-// tile, a door in toggle mode, the TNT trigger's explosion, a hen put down as an object, a priced tile bought.
+// tile, a door in toggle mode, a washer's states kept, the TNT trigger's explosion, a hen put down as an object,
+// a priced tile bought.
 public class TileDataTests
 {
 	// The cell a touch at a screen point reaches, as the game takes it: the touch's local point
@@ -139,6 +140,32 @@ public class TileDataTests
 		Host.Load("Main");
 		Manager loaded = Game.Gameplay();
 		Assert.Equal(1, loaded.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
+	}
+
+	// The washer's four states (off, running, stopped, door open) come round with the taps and the last is kept.
+	[Fact]
+	public void A_Washer_Tapped_To_Its_Open_Door_In_Toggle_Mode_Shows_It_Open_When_The_World_Loads_Again()
+	{
+		Manager mag = Game.Play();
+		int id = _Tile.id.home.toilet.washer.white;
+		Vector2 cell = CellOnScreen(mag);
+		Game.Put(mag, id, cell);
+		int depth = _Tile.tiles[id].depth;
+
+		ToggleMode(mag);
+		Vector2 point = ScreenOf(mag, cell);
+		for (int i = 0; i < 3; i++) Host.Touch(point.x, point.y, 0);
+		Assert.Equal(3, mag.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
+
+		Host.Frames(2);
+		Host.Load("Main");
+		Manager loaded = Game.Gameplay();
+		Assert.Equal(3, loaded.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
+		Host.Frames(2);
+		bool open = false;
+		foreach (var kv in Host.Active())
+			if (kv.Key.StartsWith("Tile__Manager/") && kv.Value.GetComponent<UISprite>() is UISprite s && s.spriteName == "Tile_Washer_White_Front_Open") open = true;
+		Assert.True(open, "the washer's door is not drawn open");
 	}
 
 	[Fact]
