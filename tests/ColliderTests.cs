@@ -82,4 +82,19 @@ public class ColliderTests
 		Assert.True(Game.RunUntil(() => mag.player.phy.position.tile.x == cell.x - 1, 120), "the belt did not carry him");
 		Assert.Equal(cell.y, mag.player.phy.position.tile.y);
 	}
+
+	[Fact]
+	public void A_Slide_Land_Tile_Holds_The_Player_When_He_Comes_Down_On_It()
+	{
+		Manager mag = Game.Play();
+		var g = mag.ui.gameplay;
+		Vector2 cell = mag.player.phy.position.tile;
+		// Its row names slide._1.outside.bottom.left, so that collider is on: its top holds him.
+		Game.Put(mag, _Tile.id.nature.element.land.slide.grass.light._1.outside.bottom.left, cell + new Vector2(0, 3));
+		Assert.True(Host.Touch(Host.Path(g.button_Jump), 0));
+		Host.Frames(10);
+		Assert.True(Host.Touch(Host.Path(g.button_Jump), 60));
+		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 300), "he did not land");
+		Assert.Equal(cell.y + 4, mag.player.phy.position.tile.y);
+	}
 }
