@@ -88,4 +88,10 @@ public static class Game
 		mag.network.single.multiplayer.world.create.Process__Input__Quick_Create();
 		Assert.True(RunUntil(() => mag.multi.Term_Server_Mode() && mag.main.state == _State.gameplay.active, 60), "quick create did not end hosting");
 	}
+
+	// A guest in the room, as a join adds one, dressed as the player.
+	public static void AddGuest(Manager mag)
+	{
+		mag.guest.Add("guest", 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+	}
 }

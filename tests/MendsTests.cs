@@ -87,7 +87,7 @@ public class MendsTests
 
 		// Hosting by Quick Create, with a guest in the world.
 		Game.HostRoom(mag);
-		mag.guest.Add("guest", 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+		Game.AddGuest(mag);
 
 		var birthday = mag.multi.world.method.common.guest.profile.birthday;
 		Deliver(mag, birthday.day, "21", "guest");
@@ -129,7 +129,7 @@ public class MendsTests
 		PhotonNetwork.Reset();
 		Manager mag = Game.ToMain();
 		Game.HostRoom(mag);
-		mag.guest.Add("guest", 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+		Game.AddGuest(mag);
 
 		// A guest's explosion, as its request arrives: the host blows it up and sends it on to the others.
 		Vector2 cell = mag.player.phy.position.tile + new Vector2(0, 2);
@@ -146,7 +146,7 @@ public class MendsTests
 		PhotonNetwork.Reset();
 		Manager mag = Game.Play();
 		Game.HostRoom(mag);
-		mag.guest.Add("guest", 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+		Game.AddGuest(mag);
 		Host.Frames(120);
 
 		// The moves are sent when they differ from the last frame's (Player__Manager.prev).

@@ -59,7 +59,7 @@ public class MultiplayerTests
 		Assert.False(task.completed);
 
 		// With a guest in the room they complete it, saved, and its reward gives 30 candies.
-		mag.guest.Add("guest", 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+		Game.AddGuest(mag);
 		Host.Frames(18060);
 		Assert.True(task.completed);
 		Assert.Equal(MyBehaviour.true_int, PlayerPrefs.GetInt(Global._data_Name.task.completed.multiplayer));

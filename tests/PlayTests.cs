@@ -87,11 +87,7 @@ public class PlayTests
 		// over and leaves the empty pot.
 		Vector2 cell = mag.player.phy.position.tile;
 		Game.Put(mag, _Tile.id.home.garden.potting._orange_A.flower.single.yellow, cell);
-		string down = Host.Path(g.button_Down_Objs[0]);
-		Assert.True(Host.Press(down));
-		Host.Frames(5);
-		Assert.True(Host.Touch(Host.Path(g.button_Action), 0));
-		Assert.True(Host.Release(down));
+		Down_Kept_While_Action_Is_Tapped(g);
 		Assert.False(mag.player.Term__Handheld__Empty());
 		Assert.Equal(_Tile.id.home.garden.potting.orange_A, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
 	}
@@ -104,11 +100,7 @@ public class PlayTests
 		Vector2 cell = mag.player.phy.position.tile;
 		Game.Put(mag, _Tile.id.home.garden.potting.orange_A, cell);
 		mag.player.Handheld__Change(_Dressing._id.handheld.flower.single.yellow);
-		string down = Host.Path(g.button_Down_Objs[0]);
-		Assert.True(Host.Press(down));
-		Host.Frames(5);
-		Assert.True(Host.Touch(Host.Path(g.button_Action), 0));
-		Assert.True(Host.Release(down));
+		Down_Kept_While_Action_Is_Tapped(g);
 		Assert.True(mag.player.Term__Handheld__Empty());
 		Assert.Equal(_Tile.id.home.garden.potting._orange_A.flower.single.yellow, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
 	}
@@ -167,5 +159,15 @@ public class PlayTests
 		Host.Load("Main");
 		Manager loaded = Game.Gameplay();
 		Assert.Equal(other, Assert.Single(loaded.objects.kinds[kind].objects).phy.position.tile);
+	}
+
+	// One finger kept on Down while another taps Action.
+	static void Down_Kept_While_Action_Is_Tapped(UI__Gameplay g)
+	{
+		string down = Host.Path(g.button_Down_Objs[0]);
+		Assert.True(Host.Press(down));
+		Host.Frames(5);
+		Assert.True(Host.Touch(Host.Path(g.button_Action), 0));
+		Assert.True(Host.Release(down));
 	}
 }
