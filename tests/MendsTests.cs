@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -132,6 +133,7 @@ public class MendsTests
 		Game.AddGuest(mag);
 
 		// A guest's explosion, as its request arrives: the host blows it up and sends it on to the others.
+		PhotonNetwork.sentToOthers = new List<object[]>();
 		Vector2 cell = mag.player.phy.position.tile + new Vector2(0, 2);
 		Deliver(mag, mag.multi.world.method.client.explosion.range.request, cell.x + "¦" + cell.y + "¦0", "guest");
 		Host.Frames(3);
@@ -150,7 +152,7 @@ public class MendsTests
 		Host.Frames(120);
 
 		// The moves are sent when they differ from the last frame's (Player__Manager.prev).
-		PhotonNetwork.sentToOthers.Clear();
+		PhotonNetwork.sentToOthers = new List<object[]>();
 		Host.Frames(60);
 		Assert.Empty(PhotonNetwork.sentToOthers);
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Right_Objs[0]), 30));

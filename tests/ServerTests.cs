@@ -79,7 +79,8 @@ public class ServerTests : IDisposable
 		Assert.Equal("tester01", Global.account.elvito_Id);
 	}
 
-	// Alice and Bob sign up; Bob finds Alice and asks to be her friend with a typed message, then logs out.
+	// Alice and Bob sign up; Bob finds Alice and asks to be her friend with a typed message, then logs out; Alice
+	// logs in and opens the request.
 	void Friend_Request(Manager mag, string message)
 	{
 		Network__Account__Manager account = mag.account;
@@ -96,6 +97,10 @@ public class ServerTests : IDisposable
 		account.add_Friend.Submit__Input__Submit();
 		Assert.True(Wait(() => account.add_Friend._submit.submitted), "the request was not sent");
 		account.main.Logout__Confirm__Yes();
+
+		Assert.True(Login(mag, "alice01", "secret1"));
+		account.friend_Verify.List(account.friend_Verify._list._from.main);
+		account.friend_Verify.List__Input__User(0);
 	}
 
 	[Fact]
@@ -105,10 +110,7 @@ public class ServerTests : IDisposable
 		Network__Account__Manager account = mag.account;
 		Friend_Request(mag, "Hello");
 
-		// Alice gets the request at login and adds Bob.
-		Assert.True(Login(mag, "alice01", "secret1"));
-		account.friend_Verify.List(account.friend_Verify._list._from.main);
-		account.friend_Verify.List__Input__User(0);
+		// Alice, who got the request at login, adds Bob.
 		account.friend_Verify.Verify__Input__Add();
 		Assert.True(Wait(() => mag.main.state == _State.network.account.friend_Verify.success), "the friend was not verified");
 		account.main.Logout__Confirm__Yes();
@@ -137,9 +139,6 @@ public class ServerTests : IDisposable
 		Friend_Request(mag, "Hi Alice, it is Bob");
 
 		// Alice reads the request as typed; the server is gone when she accepts, and OK takes her back to it.
-		Assert.True(Login(mag, "alice01", "secret1"));
-		account.friend_Verify.List(account.friend_Verify._list._from.main);
-		account.friend_Verify.List__Input__User(0);
 		Assert.Equal("Hi Alice, it is Bob", account.friend_Verify.verify_Cls.content__Text__Labels[MyBehaviour.@dynamic].text);
 		server.Stop();
 		account.friend_Verify.Verify__Input__Add();

@@ -4,7 +4,7 @@
 // frames; rooms this process creates (or a test adds as another peer's) are listed (with their lobby
 // properties and player count) and can be joined until their last player leaves; an RPC to MasterClient
 // reaches this process's view while it is master, and one to Others reaches nobody, as no other peer is
-// connected (its parameters are kept for tests).
+// connected (a test may keep their parameters).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -70,7 +70,7 @@ public class PhotonView : MonoBehaviour
 	/// here is this process.</summary>
 	public void RPC(string methodName, PhotonTargets target, params object[] parameters)
 	{
-		if (target == PhotonTargets.Others) { PhotonNetwork.sentToOthers.Add(parameters); }
+		if (target == PhotonTargets.Others) { PhotonNetwork.sentToOthers?.Add(parameters); }
 		if (target != PhotonTargets.MasterClient || !PhotonNetwork.isMasterClient) { return; }
 		for (Transform t = transform; t != null; t = t.parent)
 		{
@@ -106,8 +106,9 @@ public static class PhotonNetwork
 	public static bool isMasterClient { get; private set; }
 	public static int countOfPlayers { get { return connectionStateDetailed == ClientState.PeerCreated ? 0 : 1; } }
 
-	/// <summary>For tests only: the parameters of each RPC sent to Others, as the other peers would get them.</summary>
-	public static readonly List<object[]> sentToOthers = new List<object[]>();
+	/// <summary>Set only by a test's own call: then it keeps the parameters of each RPC sent to Others, as the
+	/// other peers would get them.</summary>
+	public static List<object[]> sentToOthers;
 
 	// Callbacks waiting for the next frame, with the connection they belong to (a disconnect drops them).
 	private static readonly Queue<KeyValuePair<int, Action>> pending = new Queue<KeyValuePair<int, Action>>();
@@ -203,7 +204,7 @@ public static class PhotonNetwork
 		Disconnect();
 		rooms.Clear();
 		pending.Clear();
-		sentToOthers.Clear();
+		sentToOthers = null;
 	}
 
 	private static bool Term__On_Master()
