@@ -158,12 +158,11 @@ public class Character__Image__Standard__Ground : MyBehaviour
 	}
 	
 	/// <summary>
-	/// Carry-pocket writes its right arm into the plain pocket idle pose and its left arm into the
-	/// carry pocket pose, so the carry pocket pose gets no right-arm depths here.
+	/// Carry-pocket writes both its right arm and its left arm into the carry pocket pose.
 	/// </summary>
 	void Idle__Carry__Pocket()
 	{
-		Idle__Pocket__Arm_Right(_Image.state.idle.standard.pocket);
+		Idle__Pocket__Arm_Right(_Image.state.idle.carry.pocket);
 		Idle__Carry__Arm_Left(_Image.state.idle.carry.pocket);
 	}
 	void Idle__Carry__Slim()
