@@ -272,7 +272,7 @@ public class Background__Camera : MyBehaviour
       Set(ref _camera.step, _camera._step.off);
 
       // Closing when nothing plays still resets step and restores tile alpha to fully opaque.
-      if (webcam_Texture.isPlaying)
+      if (webcam_Texture != null && webcam_Texture.isPlaying)
       {
         webcam_Texture.Stop();
         False(texture_Obj);
