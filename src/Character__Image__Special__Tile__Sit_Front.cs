@@ -53,8 +53,7 @@ public class Character__Image__Special__Tile__Sit_Front : MyBehaviour
 		Idle                       (_Image.state.sit.front.umberlla);
 
 		Idle                       (_Image.state.sit.front.blow_Bubble.ready );
-		// Blow_Bubble__Action writes only the right arm and the legs. The left arm of this state
-		// keeps whatever was set before or by default.
+		// Blow_Bubble__Action writes both arms with the default layout and the legs.
 		Blow_Bubble__Action        (_Image.state.sit.front.blow_Bubble.action);
 
 		Whistle                    ();
@@ -334,6 +333,7 @@ public class Character__Image__Special__Tile__Sit_Front : MyBehaviour
 	void Blow_Bubble__Action(int Image_State)
 	{
 		Arm_Right(Image_State);
+		Arm_Left (Image_State);
 		Leg      (Image_State);
 	}
 	#endregion
