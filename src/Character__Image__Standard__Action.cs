@@ -699,8 +699,8 @@ public class Character__Image__Standard__Action : MyBehaviour
     /// </summary>
     void Hand_In_Hand__Front__Fly__Pocket()
     {
-        Hand_In_Hand__Front__Arm_Right(_Image.state.hand_In_Hand.front.fly.standard);
-        standard.air.Fly__Leg(_Image.state.hand_In_Hand.front.fly.standard);
+        Hand_In_Hand__Front__Arm_Right(_Image.state.hand_In_Hand.front.fly.pocket);
+        standard.air.Fly__Leg(_Image.state.hand_In_Hand.front.fly.pocket);
     }
 
     void Hand_In_Hand__Front__Action__Standard(int[] Image_States)
