@@ -53,7 +53,7 @@ public class Character__Image__Standard__Interact : MyBehaviour
     }//Func.
     public void Walk__Back__1__Arm_Left(int Image_State)
     {
-        image.Init__State__Arm_Left(Image_State, image._arm.depth.backs, 4, 2, 3, 1, 5, 4);
+        image.Init__State__Arm_Left(Image_State, image._arm.depth.backs, 4, 2, 3, 1, 5, 0);
     }//Func.
     public void Walk__Back__1__Leg(int Image_State)
     {
