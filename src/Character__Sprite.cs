@@ -526,9 +526,7 @@ public class Character__Sprite : MyBehaviour
         AngleSet(Image.hand_Right_Plus_Root, _Image.plus_Sprites[d, Image_State].hand.right.pivot.angle);
         if (Set__Image_Sprite(ref Image._hand.right.plus, _Image.plus_Sprites[d, Image_State].hand.right.sprite, str_Plus))
         {
-            // In menu mode the hand plus depth still comes from the play-mode player_Images row,
-            // using Depth_Id as its index.
-            Set__Plus__Hand__Depth(ref Image._hand.right.plus.sprite, _Image.plus_Sprites[d, Image_State].hand.right.depth, Depth_Id);
+            Set__Plus__Hand__Depth(ref Image._hand.right.plus.sprite, _Image.plus_Sprites[d, Image_State].hand.right.depth, Is_Menu, Depth_Id);
 
             Sprite_Color(ref Image._hand.right.plus.sprite, _Image.plus_Sprites[d, Image_State].hand.right._color);
         }
@@ -536,7 +534,7 @@ public class Character__Sprite : MyBehaviour
         AngleSet(Image.hand_Left_Plus_Root, _Image.plus_Sprites[d, Image_State].hand.left.pivot.angle);
         if (Set__Image_Sprite(ref Image._hand.left.plus, _Image.plus_Sprites[d, Image_State].hand.left.sprite, str_Plus))
         {
-            Set__Plus__Hand__Depth(ref Image._hand.left.plus.sprite, _Image.plus_Sprites[d, Image_State].hand.left.depth, Depth_Id);
+            Set__Plus__Hand__Depth(ref Image._hand.left.plus.sprite, _Image.plus_Sprites[d, Image_State].hand.left.depth, Is_Menu, Depth_Id);
 
             Sprite_Color(ref Image._hand.left.plus.sprite, _Image.plus_Sprites[d, Image_State].hand.left._color);
         }
@@ -1330,15 +1328,29 @@ public class Character__Sprite : MyBehaviour
     /// <summary>
     /// A hand plus sprite whose depth is neither back nor front keeps its previous depth.
     /// </summary>
-    private void Set__Plus__Hand__Depth(ref UISprite Sprite, int Image_Depth, int Depth_Id)
+    private void Set__Plus__Hand__Depth(ref UISprite Sprite, int Image_Depth, bool Is_Menu, int Depth_Id)
     {
-        if (Image_Depth == _Image._depth.back)
+        if (Is_Menu == false)
         {
-            Sprite_Depth(ref Sprite, _Sprite.depth.player_Images[Depth_Id].plus_Back);
+            if (Image_Depth == _Image._depth.back)
+            {
+                Sprite_Depth(ref Sprite, _Sprite.depth.player_Images[Depth_Id].plus_Back);
+            }
+            else if (Image_Depth == _Image._depth.front)
+            {
+                Sprite_Depth(ref Sprite, _Sprite.depth.player_Images[Depth_Id].plus_Front);
+            }
         }
-        else if (Image_Depth == _Image._depth.front)
+        else
         {
-            Sprite_Depth(ref Sprite, _Sprite.depth.player_Images[Depth_Id].plus_Front);
+            if (Image_Depth == _Image._depth.back)
+            {
+                Sprite_Depth(ref Sprite, (Depth_Id + _Sprite.depth.menu.player_Images.plus_Back));
+            }
+            else if (Image_Depth == _Image._depth.front)
+            {
+                Sprite_Depth(ref Sprite, (Depth_Id + _Sprite.depth.menu.player_Images.plus_Front));
+            }
         }
     }
 
@@ -1690,8 +1702,8 @@ public class Character__Sprite : MyBehaviour
     {
         if (_Dressing.hats[Hat_Id].hair.common)
         {
-            // This checks the standard upper flag even when the base name came from the cover set.
-            if (_Dressing.heads[Head_Id].sprite.hair.standard.upper.enable)
+            // This checks the upper flag of whichever set, standard or cover, is in use.
+            if (Term__Set__Hair__Standard(Head_Id, Hat_Id) ? _Dressing.heads[Head_Id].sprite.hair.standard.upper.enable : _Dressing.heads[Head_Id].sprite.hair.cover.upper.enable)
             {
                 // Name layout: prefix, hair, underscore, base, Upper, then Back or Front twice for
                 // the slot, then the pose suffix.
@@ -1706,7 +1718,7 @@ public class Character__Sprite : MyBehaviour
                 Sets(ref Image_Head.sprite_Name.hair.upper_Fronts, string.Empty);
             }
 
-            if (_Dressing.heads[Head_Id].sprite.hair.standard.lower.enable)
+            if (Term__Set__Hair__Standard(Head_Id, Hat_Id) ? _Dressing.heads[Head_Id].sprite.hair.standard.lower.enable : _Dressing.heads[Head_Id].sprite.hair.cover.lower.enable)
             {
                 Set(ref Image_Head.sprite_Name.hair.lower_Backs[_Image._depth.back], (str_Player + str_Hair + str_Underline + Lower_Standard + str_Lower + str_Back + str_Back + Lower_Add));
                 Set(ref Image_Head.sprite_Name.hair.lower_Backs[_Image._depth.front], (str_Player + str_Hair + str_Underline + Lower_Standard + str_Lower + str_Back + str_Front + Lower_Add));
