@@ -193,7 +193,7 @@ public class Converter : MyBehaviour
             MyExtension.PosY(mag.player.root)
         );
 
-        Position_World -= MyExtension.PosXY(mag.camera.position_Obj);
+        Position_World += MyExtension.PosXY(mag.camera.position_Obj);
     }
 
     /// <summary>
