@@ -1457,14 +1457,14 @@ public class Converter__Dressing : MyBehaviour {
 				// Facing items go through the direction helper. If Direction is neither right nor
 				// left, Tile_Id is left unchanged and nothing is placed.
 				Pick_Down__Handheld_To_Tile__Direction(ref Tile_Id, Direction, 
-					_Tile.id.drink.hide.cup.mug.white.left, 
-					  _Tile.id.drink.cup.mug.white.right);
+					  _Tile.id.drink.cup.mug.white.right, 
+					_Tile.id.drink.hide.cup.mug.white.left);
 			}
 			// - Tea
 			else if (Handheld_Id == _Dressing._id.handheld.cup.tea.white) {
 				Pick_Down__Handheld_To_Tile__Direction(ref Tile_Id, Direction, 
-					_Tile.id.drink.hide.cup.tea.white.left, 
-					  _Tile.id.drink.cup.tea.white.right);
+					  _Tile.id.drink.cup.tea.white.right, 
+					_Tile.id.drink.hide.cup.tea.white.left);
 			}
 			// - Eastern
 			else if (Handheld_Id == _Dressing._id.handheld.cup.eastern) {
@@ -1501,8 +1501,8 @@ public class Converter__Dressing : MyBehaviour {
 			// - Beer
 			else if (Handheld_Id == _Dressing._id.handheld.cup.beer) {
 				Pick_Down__Handheld_To_Tile__Direction(ref Tile_Id, Direction, 
-					_Tile.id.drink.hide.cup.beer.left, 
-					  _Tile.id.drink.cup.beer.right);
+					  _Tile.id.drink.cup.beer.right, 
+					_Tile.id.drink.hide.cup.beer.left);
 			}
 			// - Glass : Wine
 			else if (mag.dressing.handheld.term.Cup_Glass__Wine(Handheld_Id)) {
@@ -1548,13 +1548,13 @@ public class Converter__Dressing : MyBehaviour {
 				// Each call lists its two ids in a fixed argument order. Check that order against
 				// the helper's Tile_Id_Right / Tile_Id_Left parameters when adding items.
 				Pick_Down__Handheld_To_Tile__Direction(ref Tile_Id, Direction, 
-					  _Tile.id.drink.carton.rectangle.milk.left, 
-					_Tile.id.drink.hide.carton.rectangle.milk.right);
+					_Tile.id.drink.hide.carton.rectangle.milk.right, 
+					  _Tile.id.drink.carton.rectangle.milk.left);
 			}
 			else if (Handheld_Id == _Dressing._id.handheld.carton.rectangle.lemon_Tea) {
 				Pick_Down__Handheld_To_Tile__Direction(ref Tile_Id, Direction, 
-					  _Tile.id.drink.carton.rectangle.lemon_Tea.left, 
-					_Tile.id.drink.hide.carton.rectangle.lemon_Tea.right);
+					_Tile.id.drink.hide.carton.rectangle.lemon_Tea.right, 
+					  _Tile.id.drink.carton.rectangle.lemon_Tea.left);
 			}
 			// - Bottle : Wine
 			else if (Handheld_Id == _Dressing._id.handheld.bottle.wine.green_B_White) {
