@@ -107,6 +107,12 @@ public class Data__Delete : MyBehaviour {
     // three frames.
     int Skip_Limit = data.progress + data._progress.per_Frame.delete;
     for (int i = data.progress; i < Skip_Limit; i++) {
+      if (i >= data.progress_Length) {
+        step++;
+        Directory_Delete(data._key.directory.path);
+        data.files       = null;
+        break;
+      }
       var  File__Path = data._key.directory.path + str_Symbol_Slash + data.files[i].Name;
       File_Delete(File__Path);
       // Stops once the last file is done so the loop never reads past data.files, even when
@@ -117,8 +123,7 @@ public class Data__Delete : MyBehaviour {
   }
   /// <summary>
   /// Counts one deleted file; after the last it moves to directory_Exist, removes the directory and
-  /// drops the list. An empty directory still passes through here only if File_ runs at least once,
-  /// which reads data.files[0].
+  /// drops the list. An empty directory does not pass through here; File_ moves it on directly.
   /// </summary>
   private bool Term__File__End() {
     data.progress++;
