@@ -573,7 +573,8 @@ public class Data__New : MyBehaviour {
       Generate__Data__Insert__Tile(_Tile.id.nature._object.flower._double.yellow);
       if (_progress.y >= (mag.tile.world_Size.horizon + _terrain.mountain.height.max + 1)) {
         Generate__Data__Write__Tile(_Tile.id.nature._object.flower._double.yellow);
-        Generate__Data__Next(mag.tile.world_Size.horizon, _data.states.scan);
+        // The seagrass save that follows starts at the lake floor row, horizon - (bottom - 1).
+        Generate__Data__Next((mag.tile.world_Size.horizon - (_terrain.lake.bottom - 1)), _data.states.scan);
       }
     }else if (data.step == _steps.generate.data_Save.flower._double.red) {
       Generate__Data__Insert__Tile(_Tile.id.nature._object.flower._double.red);
@@ -583,9 +584,10 @@ public class Data__New : MyBehaviour {
       }
     }else if (data.step == _steps.generate.data_Save.sea.seagrass) {
       Generate__Data__Insert__Tile(_id.seagrass);
-      // Seagrass is only placed from the lake floor up to horizon - seagrass bottom (5). With a
-      // horizon of 100 and a lake bottom of 20, the rows scanned are 81 to 95.
-      if (_progress.y > (mag.tile.world_Size.horizon - _sea.bottom.seagrass)) {
+      // Seagrass stands from the lake floor up to horizon - seagrass bottom (5), and its stalk grows
+      // up to height.max (3) rows. With a horizon of 100 and a lake bottom of 20, the rows scanned
+      // are 81 to 97.
+      if (_progress.y > (mag.tile.world_Size.horizon - _sea.bottom.seagrass + _sea.seagrass.height.max - 1)) {
         Generate__Data__Write__Tile(_id.seagrass);
         // The coral save starts at the lake floor row, horizon - (bottom - 1), because coral only
         // exists below the seagrass limit.
