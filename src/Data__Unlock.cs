@@ -2260,7 +2260,7 @@ public class Data__Unlock : MyBehaviour
                     Tile(_Tile.id.drink.cup.eastern.hot, false);
                 }
                 //  ==========   glass_Long   ==========
-                else if (mag.tile_Sprite._drink.Term_Cup_Glass_Long(Id))
+                else if (mag.dressing.handheld.term.Cup_Glass__Long(Id))
                 {
                     //  ====   blue_A    ====
                     if (Id == _Dressing._id.handheld.cup.glass_Long.blue_A)
@@ -2312,7 +2312,7 @@ public class Data__Unlock : MyBehaviour
                     Tile(_Tile.id.drink.cup.beer.right, false);
                 }
                 //  ==========   glass_Wine   ==========
-                else if (mag.tile_Sprite._drink.Term_Cup_Glass_Wine(Id))
+                else if (mag.dressing.handheld.term.Cup_Glass__Wine(Id))
                 {
                     //  ====   red_Dark    ====
                     if (Id == _Dressing._id.handheld.cup.glass_Wine.red_Dark)
@@ -2346,7 +2346,7 @@ public class Data__Unlock : MyBehaviour
                     }
                 }
                 //  ==========   glass_Juice   ==========
-                else if (mag.tile_Sprite._drink.Term_Cup_Glass_Juice(Id))
+                else if (mag.dressing.handheld.term.Cup_Glass__Juice(Id))
                 {
                     //  ====   red    ====
                     if (Id == _Dressing._id.handheld.cup.glass_Juice.red)
