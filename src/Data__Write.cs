@@ -267,6 +267,7 @@ public class Data__Write : MyBehaviour {
                 // Only blocks on row Y can be widened, because a merged cell always produces a
                 // block of height 1.
                 if (MyExtension.Inside_Equal(Y, g_Y, g_Y + g_Height - 1)) {
+                    if (MyExtension.Inside_Equal(X, g_X, g_X + g_Width - 1)) return;
                     // The block covers g_X..g_X+g_Width-1, so X touches it on the right. For
                     // example, a block at x=2 with w=3 covers 2..4, and X=5 touches it.
                     if (X == g_X + g_Width) {
@@ -371,8 +372,13 @@ public class Data__Write : MyBehaviour {
                     if (__x == 0 && __w == mag.tile.world_Size.width) True(ref merge_range);
 
                     if (merge_range) {
-                        // The first full-width row opens a group. Following full-width rows only
-                        // move its End record forward.
+                        if (t_Back && __y != t_Merge[End][m_Y] + t_Merge[End][m_H]) {
+                            False(ref t_Back);
+                            if (t_Merge[Start][Group] != t_Merge[End][Group]) Write__Tile__Add__Merge(ref New_List, t_Merge, Start, End, m_X, m_Y, m_W, m_H);
+                            else Write__Tile__Edit_(ref New_List, _copy, t_Merge[Start][Group]);
+                        }
+                        // The first full-width row opens a group. Following full-width rows that
+                        // lie directly below only move its End record forward.
                         if (!t_Back) {
                             True(ref t_Back);
 
@@ -451,7 +457,7 @@ public class Data__Write : MyBehaviour {
     ///<summary> [타일 - 삭제] </summary>
     void Write__Tile__Remove(ref List<__Tile> List, int X, int Y) {
         if (List.Count > 0) {
-            int Index = 0;
+            int Index = -1;
             bool Back = false;
             bool Front = false;
             bool Tx_Back = false;
@@ -487,6 +493,8 @@ public class Data__Write : MyBehaviour {
                     break;
                 }
             }
+
+            if (Index == -1) return;
 
             // 파일 지우기
             if (Term__Write__Tile__Remove__File_Delete(List.Count, Ty_Back, Ty_Front, Tx_Back, Tx_Front)) List.Clear();
