@@ -215,13 +215,13 @@ public class Effect__Type__Background : MyBehaviour {
 		eff.Set__Position__Add(Id, _Position, true);
 
 		//消滅管理
-		if (Term__Disappear(Id, mag.bg.weather._id.rain, eff.effects[Id]._sprite.alpha_Speed))
+		if (eff.effects[Id].type == _rain.type.rain && Term__Disappear(Id, mag.bg.weather._id.rain, eff.effects[Id]._sprite.alpha_Speed))
 		{
 			eff.End(Id);
 			return;
 		}
 		//雷雨消滅管理
-		if(Term__Disappear(Id, mag.bg.weather._id.thunderstorm, eff.effects[Id]._sprite.alpha_Speed))
+		if(eff.effects[Id].type == _rain.type.thunderstorm && Term__Disappear(Id, mag.bg.weather._id.thunderstorm, eff.effects[Id]._sprite.alpha_Speed))
 		{
 			eff.End(Id);
 			return;
