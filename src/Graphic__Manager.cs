@@ -499,7 +499,16 @@ public class Graphic__Manager : MyBehaviour
                 }
                 else if (depth == _Tile.depth.text)
                 {
-                    int id = mag.tile.tiles[X, Y, depth].id;
+                    int id = _Tile.id.empty;
+                    int index = 0;
+                    if (mag.tile.Inside__World__Y(Y))
+                    {
+                        id = mag.tile.tiles[X, Y, depth].id;
+                    }
+                    else if (mag.tile_Sprite.cant_Add.Check_Same(ref index, X, Y, depth))
+                    {
+                        id = mag.tile_Sprite.cant_Add.tiles[index].id;
+                    }
                     int type = _Tile.tiles[id].type;
                     
                     if (type == _Tile.type.tile)
