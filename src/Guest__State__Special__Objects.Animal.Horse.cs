@@ -323,6 +323,7 @@ public class Guest__State__Special__Objects__Animal__Horse
 	}
 
 	void State__Roar__Start__Update() {
+		Term_Timer_Step_Max(ref guest._sprite.step,guest._sprite.step_Max,ref guest._sprite.timer,guest._sprite.time);
 		sprite.Image__Set(_Image.state.horse.roar,guest._sprite.step-1);
 
 		if (guest._sprite.step==2) {
