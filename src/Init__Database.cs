@@ -766,7 +766,7 @@ public partial class Init__Database : MyBehaviour
 
     /// <summary>
     /// Leaves Price unchanged when the cell is the underline marker or does not parse as a float.
-    /// The parse uses the current culture's number format.
+    /// The parse uses the invariant culture's number format.
     /// </summary>
     public void Price_Set(string Database, ref int Price)
     {
@@ -774,7 +774,7 @@ public partial class Init__Database : MyBehaviour
 
         if (Database != str_Underline)
         {
-            if (float.TryParse(Database, out tester))
+            if (float.TryParse(Database, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out tester))
             {
                 // Example: a cell of "1.5" with _Currency.price_Value at 100 would give 150. The
                 // product is truncated toward zero when cast to int.
@@ -1925,8 +1925,8 @@ public partial class Init__Database : MyBehaviour
 
     public void Vector2_Set(ref Vector2 Vector, int Line, int Column_X, int Column_Y)
     {
-        float.TryParse(db[Line][Column_X], out Vector.x);
-        float.TryParse(db[Line][Column_Y], out Vector.y);
+        float.TryParse(db[Line][Column_X], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out Vector.x);
+        float.TryParse(db[Line][Column_Y], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out Vector.y);
     }
 
 
