@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Builds the head catalogue from the head CSV table. Rows are processed a batch per frame through
@@ -203,17 +204,17 @@ private void Progress_ ( int Id )
 	db.Price_Set ( db.db [ Id ] [ _column.price ] , ref _Dressing._commons [ _Dressing._type.head ] [ Id ].price ) ;
 	// A blank or unparsable cell leaves the pivot at 0, because TryParse writes the default on
 	// failure. An empty cell therefore means no offset rather than an error.
-	float.TryParse ( db.db [ Id ] [ _column.pivot.upper.y ] , out _Dressing.heads[Id].pivot.upper.y ) ;
-	float.TryParse ( db.db [ Id ] [ _column.pivot.hair.y ] , out _Dressing.heads[Id].pivot.hair.y ) ;
-	float.TryParse ( db.db [ Id ] [ _column.pivot.hat.y ] , out _Dressing.heads[Id].pivot.hat.y ) ;
-	float.TryParse ( db.db [ Id ] [ _column.pivot.face.x.standard ] , out _Dressing.heads[Id].pivot.face.x.standard ) ;
-	float.TryParse ( db.db [ Id ] [ _column.pivot.face.x.side ] , out _Dressing.heads[Id].pivot.face.x.side ) ;
-	float.TryParse ( db.db [ Id ] [ _column.pivot.face.x.front ] , out _Dressing.heads[Id].pivot.face.x.front ) ;
-	float.TryParse ( db.db [ Id ] [ _column.pivot.eyes.x.standard_Interval ] , out _Dressing.heads[Id].pivot.eyes.x.standard_Interval ) ;
-	float.TryParse ( db.db [ Id ] [ _column.pivot.eyes.x.side ] , out _Dressing.heads[Id].pivot.eyes.x.side ) ;
-	float.TryParse ( db.db [ Id ] [ _column.pivot.eyes.y ] , out _Dressing.heads[Id].pivot.eyes.y ) ;
-	float.TryParse ( db.db [ Id ] [ _column.pivot.nose.y ] , out _Dressing.heads[Id].pivot.nose.y ) ;
-	float.TryParse ( db.db [ Id ] [ _column.pivot.lower.y ] , out _Dressing.heads[Id].pivot.lower.y ) ;
+	float.TryParse ( db.db [ Id ] [ _column.pivot.upper.y ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].pivot.upper.y ) ;
+	float.TryParse ( db.db [ Id ] [ _column.pivot.hair.y ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].pivot.hair.y ) ;
+	float.TryParse ( db.db [ Id ] [ _column.pivot.hat.y ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].pivot.hat.y ) ;
+	float.TryParse ( db.db [ Id ] [ _column.pivot.face.x.standard ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].pivot.face.x.standard ) ;
+	float.TryParse ( db.db [ Id ] [ _column.pivot.face.x.side ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].pivot.face.x.side ) ;
+	float.TryParse ( db.db [ Id ] [ _column.pivot.face.x.front ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].pivot.face.x.front ) ;
+	float.TryParse ( db.db [ Id ] [ _column.pivot.eyes.x.standard_Interval ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].pivot.eyes.x.standard_Interval ) ;
+	float.TryParse ( db.db [ Id ] [ _column.pivot.eyes.x.side ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].pivot.eyes.x.side ) ;
+	float.TryParse ( db.db [ Id ] [ _column.pivot.eyes.y ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].pivot.eyes.y ) ;
+	float.TryParse ( db.db [ Id ] [ _column.pivot.nose.y ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].pivot.nose.y ) ;
+	float.TryParse ( db.db [ Id ] [ _column.pivot.lower.y ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].pivot.lower.y ) ;
 	db.String_Set ( ref _Dressing.heads[Id].sprite.head.sprite_Name , db.db [ Id ] [ _column.sprite.head.sprite_Name ] ) ;
 	// A fresh flag array is made for each head, one flag per name column mapped in Column_.
 	_Dressing.heads[Id].sprite.head.names = new bool [ _Dressing._head.name.number ] ; for ( int _Name = 0 ; _Name < _Dressing.heads[Id].sprite.head.names.Length ; _Name ++ ) { db.Bool_Set ( ref _Dressing.heads[Id].sprite.head.names[_Name] , db.db [ Id ] [ _column.sprite.head.names[_Name] ] ) ; }
@@ -246,8 +247,8 @@ private void Progress_ ( int Id )
 	db.Enable_String_Set ( ref _Dressing.heads[Id].sprite.hair.back.enable , ref _Dressing.heads[Id].sprite.hair.back.sprite_Name , Id , _column.sprite.hair.back.sprite_Name ) ;
 	_Dressing.heads[Id].sprite.hair.back.names = new bool [ _Dressing._hair.name.back.number ] ; for ( int _Name = 0 ; _Name < _Dressing.heads[Id].sprite.hair.back.names.Length ; _Name ++ ) { db.Bool_Set ( ref _Dressing.heads[Id].sprite.hair.back.names[_Name] , db.db [ Id ] [ _column.sprite.hair.back.names[_Name] ] ) ; }
 	// Like the pivots, a failed parse leaves this value at 0.
-	float.TryParse ( db.db [ Id ] [ _column.slot.head.y ] , out _Dressing.heads[Id].slot.head.y ) ;
-	float.TryParse ( db.db [ Id ] [ _column.portrait.sprite_Height ] , out _Dressing.heads[Id].portrait.sprite_Height ) ;
+	float.TryParse ( db.db [ Id ] [ _column.slot.head.y ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].slot.head.y ) ;
+	float.TryParse ( db.db [ Id ] [ _column.portrait.sprite_Height ] , NumberStyles.Float | NumberStyles.AllowThousands , CultureInfo.InvariantCulture , out _Dressing.heads[Id].portrait.sprite_Height ) ;
 }
 /// <summary>
 /// The last argument, 0, is passed on unchanged to Expand__Check__Start.
