@@ -124,8 +124,8 @@ public void Init__Text () {
 		}
 	}
 	void Menu__Setup (bool Page_Reset) {
-		Set(ref account._check__Message.       time, account._check__Friend_Verify._time.logined);
-		Set(ref account._check__Friend_Verify. time, account._check__Message.      _time.logined);
+		Set(ref account._check__Message.       time, account._check__Message.      _time.logined);
+		Set(ref account._check__Friend_Verify. time, account._check__Friend_Verify._time.logined);
 		if (Page_Reset) {
 			One(ref _menu.page);
 		}
