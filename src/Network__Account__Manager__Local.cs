@@ -1062,7 +1062,7 @@ public class Network__Account__Manager__Local : MyBehaviour {
 				if(datass[i][_message_List._id.elvito_Id] == Datas[_message_List._id.elvito_Id]){
 					int prompt = account.Message__Prompt__String_To_Int
 					(datass[i][_message_List._id.prompt]);
-					prompt += prompt;
+					prompt += account.Message__Prompt__String_To_Int(Datas[_message_List._id.prompt]);
 					Set(ref Datas[_message_List._id.prompt], prompt.ToString());
 
 					if(datass.Length > 1)
