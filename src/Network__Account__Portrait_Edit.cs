@@ -545,7 +545,7 @@ public class Network__Account__Portrait_Edit : MyBehaviour
             }
         }
         else {
-            Set(ref _Slot_Id, portrait_Id[type.main]);
+            Item__Slot_Id__Portrait(ref _Slot_Id);
         }
 
         Item__Refresh__Cursor_(_Slot_Id, _Start, _End);
