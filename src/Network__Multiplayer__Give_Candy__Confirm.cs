@@ -166,7 +166,7 @@ public class Network__Multiplayer__Give_Candy__Confirm : MyBehaviour
 		mag.character.sprite.handheld.Depth (ref cls.images[value], handheld, mag.character.state._id.idle.standard, true);
 		mag.character.state.standard.ground.Idle__Standard__Animation__Setup (cls.images[value], mag.player.dressing_Id, ref _animations[value].type, ref _animations[value].timer, ref _animations[value].arm.right.root.angle, ref _animations[value].arm.right.lower.angle, ref _animations[value].arm.left.root.angle, ref _animations[value].arm.left.lower.angle);
 
-		if (0 < mag.guest.guests.Count) {
+		if (mag.guest.guests.Count > multi.guest_Profile.select) {
 			value = 1;
 			int guest_Body 		= mag.guest.guests[multi.guest_Profile.select].dressing_Id[_Dressing._type.body];
 			int guest_Handheld 	= mag.guest.guests[multi.guest_Profile.select].dressing_Id[_Dressing._type.handheld];
@@ -191,10 +191,10 @@ public class Network__Multiplayer__Give_Candy__Confirm : MyBehaviour
 			_animations[value].arm.right.root.angle, _animations[value].arm.right.lower.angle, _animations[value].arm.left.root.angle, _animations[value].arm.left.lower.angle);
 		mag.character.sprite.handheld.Animation_Update (ref cls.images[value], mag.player.dressing_Id);
 
-		if (0 < mag.guest.guests.Count) {
+		if (mag.guest.guests.Count > multi.guest_Profile.select) {
 			value = 1;
 			if (temp != mag.ui.menu.image.blink.step)
-				mag.character.state.common.Blink_Set (ref cls.images[value].head, mag.player.dressing_Id, mag.ui.menu.image.face.direction, mag.ui.menu.image.face.sprite_Name.eyes, mag.ui.menu.image.blink.step);
+				mag.character.state.common.Blink_Set (ref cls.images[value].head, multi.guest_Profile.dressing_Id, mag.ui.menu.image.face.direction, mag.ui.menu.image.face.sprite_Name.eyes, mag.ui.menu.image.blink.step);
 			mag.character.state.standard.ground.Idle__Standard__Animation__Run (cls.images[value], _animations[value].type, ref _animations[value].timer,
 				_animations[value].arm.right.root.angle, _animations[value].arm.right.lower.angle, _animations[value].arm.left.root.angle, _animations[value].arm.left.lower.angle);
 			mag.character.sprite.handheld.Animation_Update (ref cls.images[value], multi.guest_Profile.dressing_Id);
