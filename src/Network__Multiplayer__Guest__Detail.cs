@@ -74,7 +74,7 @@ public class Network__Multiplayer__Guest__Detail : MyBehaviour
 		int select = mag.multi.guest_Profile.select;
 		// A guest who is not logged in has only two pages, so page 3 (introduction) is never
 		// reachable for them.
-		if (mag.guest.guests[select].account.is_Logined)
+		if (mag.guest.guests.Count > select && mag.guest.guests[select].account.is_Logined)
 		{
 			Set(ref page_Max, mag.account._user_Detail.page_Max);
 		}
