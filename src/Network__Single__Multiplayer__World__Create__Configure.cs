@@ -204,11 +204,13 @@ public class Network__Single__Multiplayer__World__Create__Configure : MyBehaviou
 		Language_Set(type_Cls.content_Text_Objs, ref type_Cls.content_Text_Labels, _Content);
 	}
 	public void Type__Input__Button_Lock() {
-		// The test reads the saved Global type, not the working _room.type. So whether the number
-		// pad opens depends on the last confirmed choice.
-		if(Global.multiplayer.world.create.room.type == Global.multiplayer.world.create.room._type._public) {
+		// The test reads the working _room.type. A public room opens the number pad; a private
+		// room is switched back to public, its password cleared.
+		if(_room.type == Global.multiplayer.world.create.room._type._public) {
 			mag.ui.Keyboard__Open(_State.network.single._multiplayer.world.create.type.keyboard, TouchScreenKeyboardType.NumberPad, string.Empty);
 		} else {
+			Set(ref _room.type, Global.multiplayer.world.create.room._type._public);
+			Set(ref _room.password, string.Empty);
 			Type__Refresh__Content();
 		}
 		mag.sound.Tap();
