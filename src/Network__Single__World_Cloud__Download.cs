@@ -473,6 +473,10 @@ public class Network__Single__World_Cloud__Download : MyBehaviour {
 				m_Post.Dispose();
 			}
 		}
+		if (_select.search.step == _select.search._step.searching && _select.search.id == m_Search_Id && mag.main.Term__State(_State.network.single.world_Cloud.download.select)) {
+			Set( ref _select.search.step, _select.search._step.timeout);
+			Select__Refresh__Message();
+		}
 		cloud.Transfer_Timer__End();
 	}
 	void Select__Search__Success (string[] Data) {
@@ -700,6 +704,8 @@ public class Network__Single__World_Cloud__Download : MyBehaviour {
 		int print_screen_index = _select.screenshot.preload.number + (_select.page - 1) * _select.screenshots.Length;
 		if (_select.world_Datas.Count > print_screen_index) {
 			Set( ref _select.screenshot.preload.max, print_screen_index);
+		} else {
+			Set( ref _select.screenshot.preload.max, _select.world_Datas.Count);
 		}
 		Select__Screenshot__Preload__Check();
 	}
@@ -954,6 +960,8 @@ public class Network__Single__World_Cloud__Download : MyBehaviour {
 			File_Write_Bytes(m_Path, www.bytes);
 			ZipUtil.Unzip(m_Path, mag.data._key.directory.path);
 			Download__Success__Confirm();
+		} else {
+			mag.ui.message.OK(_State.network.single.world_Cloud.download.timeout, _data._text.fail, string.Empty, mag.ui.message.common.texts.ok);
 		}
 		www.Dispose();
 		cloud.Transfer_Timer__End();
