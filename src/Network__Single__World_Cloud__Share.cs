@@ -273,6 +273,10 @@ public class Network__Single__World_Cloud__Share : MyBehaviour {
 	        }
 		}
 		
+		if (post.error != null) {
+			Upload__Fail();
+		}
+
 		post.Dispose();
 		cloud.Transfer_Timer__End();
 	}
@@ -400,9 +404,17 @@ public class Network__Single__World_Cloud__Share : MyBehaviour {
         if (post.error == null) {
         	Detail__Share__Success();
         }
+        else {
+        	Upload__Fail();
+        }
 
         post.Dispose();
         cloud.Transfer_Timer__End();
+	}
+
+	private void Upload__Fail() {
+		mag.ui.message.Disable(_State.network.single.world_Cloud.share.detail);
+		mag.ui.Note(_upload._text.fail, mag.ui._note.times.standard);
 	}
 
 	private void Detail__Share__Success() {
