@@ -635,7 +635,7 @@ public class Objects__Manager : MyBehaviour {
 				// removed. At most one per kind is removed per call, and only by the side that
 				// owns removals.
 				if (kinds[i].objects.Count > number_Limit) {
-					Remove(i, 0);
+					Remove_Mode(i, 0);
 				}
 			}
 		}
