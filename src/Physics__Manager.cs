@@ -362,6 +362,7 @@ public class Physics__Manager : MyBehaviour
         //--초기화 및 저장
 
         Set(ref Phy.collider.pivot, Pivot);
+        Set(ref Phy.collider.pivot_Type, Pivot_Type);
         // The four edges set below are offsets from the pivot in local space. They become world
         // coordinates only when Margin adds the character position.
         Set(ref Phy.collider.size, new Vector2(Width, Height));
@@ -380,9 +381,8 @@ public class Physics__Manager : MyBehaviour
 
         if (Phy.collider.pivot_Type == _collider.pivot_Type.bottom)
         {
-            // This branch tests the collider's stored pivot_Type, not the Pivot_Type parameter.
-            // That field has to be set beforehand, otherwise the default of 0 selects the bottom
-            // pivot.
+            // This branch tests the collider's stored pivot_Type, which is copied from the
+            // Pivot_Type parameter above.
             Set(ref Phy.collider.top, Pivot.y + Phy.collider._size.height);
             Set(ref Phy.collider.middle, new Vector2(Pivot.x, Pivot.y + Half(Phy.collider._size.height)));
             Set(ref Phy.collider.bottom, Pivot.y);
