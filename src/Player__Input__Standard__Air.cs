@@ -516,10 +516,10 @@ public class Player__Input__Standard__Air : MyBehaviour
         {
             int face = input.Touch__Direction__Face(Touch_Position_World);
             input.Touch__Direction__Negative(face);
-            // In jump carry the touch starts a throw charge, but in fly carry it drops to a carry
-            // jump instead.
+            // In jump carry the touch starts a throw charge, and in fly carry it starts a fly
+            // throw charge.
             if (ply.state == mag.character.state._id.jump.carry) { state.standard.air.Jump__Throw_Charge(ply.__state._jump.from.other, true); }
-            else if (ply.state == mag.character.state._id.fly.carry) { state.standard.air.Jump__Carry(ply.__state._jump.from.fly); }
+            else if (ply.state == mag.character.state._id.fly.carry) { state.standard.air.Fly__Throw_Charge(true); }
             return true;
         }
         return false;
