@@ -672,7 +672,7 @@ public class Player__Physics : MyBehaviour
 
             // The forced jump state is sent to the network, so the guest's owner sees it leave the
             // ground.
-            mag.multi.passage.State__To(User, State);
+            mag.multi.passage.State__To(User, mag.guest.guests[Guest_Id].state);
         }
     }
     private void Guest__Movement__Hand_In_Hand__Speed_Y__Jump(ref float Speed_Add_Y, int Guest_Id, int State)
