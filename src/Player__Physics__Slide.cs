@@ -695,8 +695,8 @@ public class Player__Physics__Slide : MyBehaviour
 		}
 		else if( Term__Check__Border__Inside__Bottom__Right__3( tile_x , tile_y ) )
 		{
-			float border_x = TPS( tile_x );
-			float border_y = border_x - ply.phy.collider.left;
+			float border_x = TPS( tile_x + 1 );
+			float border_y = border_x - ply.phy.collider.right;
 			float border_z = TPS( tile_y + 1 );
 			float border_a = border_z;
 
@@ -2094,7 +2094,6 @@ public class Player__Physics__Slide : MyBehaviour
 						{
 							return;
 						}
-					}
 
 					// The same column one row up carries the face on.
 					Set( ref tile_x_1 , tile_x );
@@ -2118,6 +2117,7 @@ public class Player__Physics__Slide : MyBehaviour
 					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._2.outside.bottom.left._1.enable ) )
 					{
 						return;
+					}
 					}
 				}
 				else
@@ -2149,7 +2149,6 @@ public class Player__Physics__Slide : MyBehaviour
 						{
 							return;
 						}
-					}
 
 					Set( ref tile_x_1 , tile_x );
 
@@ -2172,6 +2171,7 @@ public class Player__Physics__Slide : MyBehaviour
 					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._2.outside.top.left._1.enable ) )
 					{
 						return;
+					}
 					}
 				}
 			}
