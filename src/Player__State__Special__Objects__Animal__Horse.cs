@@ -708,7 +708,7 @@ public class Player__State__Special__Objects__Animal__Horse : MyBehaviour
             return true;
 
 
-        return true;
+        return false;
     }
 
 
