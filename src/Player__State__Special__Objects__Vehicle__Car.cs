@@ -1257,7 +1257,7 @@ public class Player__State__Special__Objects__Vehicle__Car : MyBehaviour
 	/// </summary>
 	void Side__Operate__Backward__Turbo()
 	{
-		state._Set(mag.character.state._id.car.side.operate.forward.turbo);
+		state._Set(mag.character.state._id.car.side.operate.backward.turbo);
 	}
 
 	void Standard__Operate__Normal()
