@@ -307,8 +307,8 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
 	private void Action__Up__Check__Pick_Handheld (Vector2 Position)
 	{
 		// With empty hands, the player picks up the first pickable tile found while scanning
-		// collider depths from 0 upward. Otherwise the player first tries to pick something up,
-		// and only then tries to put the held item down.
+		// collider depths from 0 upward. Otherwise the player tries to put the held item down
+		// when the border check allows it.
 		if (ply.Term__Handheld__Empty() == true)
 		{
 			for (int i = 0; i < _Tile.depth.collider; i++)
@@ -325,10 +325,9 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
 		}
 		else
 		{
-			// Term__Action__Up__Pick_Handheld_Up already carries out the pick-up and plays the
-			// sound when it returns true, so the put-down that follows works on the item just
-			// taken.
-			if (Term__Action__Up__Pick_Handheld_Up(Position) == true)
+			// The put-down is tried only when the held item supports border placement and the
+			// tile below has an enabled top border.
+			if (Term__Action__Up__Pick_Handheld_Down(Position) == true)
 			{
 				Vector2 __position = new Vector2(0f, 0f);
 				int __tile_Id = 0;
@@ -1016,7 +1015,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour
 
 		// Only the first sprite step moves forward here, to a single follow-up frame; after that
 		// the image stays until the state changes.
-		if (ply._sprite.step == 1)
+		if (ply._sprite.step == 0)
 		{
 			if
 			(
