@@ -2683,11 +2683,11 @@ public class Sound__Manager : MyBehaviour
 
 
 	/// <summary>
-	/// Range from tap to take_Photo inclusive, so the System branch depends on the ID order.
+	/// Range from tap to take_Photo inclusive, plus notification, so the System branch depends on the ID order.
 	/// </summary>
 	bool Term__System (int Id)
 	{
-		if (MyExtension.Inside_Equal (Id, _Sound._id.se.tap, _Sound._id.se.take_Photo))
+		if (MyExtension.Inside_Equal (Id, _Sound._id.se.tap, _Sound._id.se.take_Photo) || Id == _Sound._id.se.notification)
 		{
 			return true;
 		}
