@@ -510,7 +510,7 @@ public partial class Tile_Sprite__Home__Object : MyBehaviour
   }
   /// <summary>
   /// Sprite layout here: 0 body, 1 pendulum, 2 hour hand, 3 minute hand, unlike the standard clock,
-  /// yet angles below give index 2 the minute angle.
+  /// so the angles below give index 2 the hour angle.
   /// </summary>
   void Clock__Old__Set(int Id, int Step = 1)
   {
@@ -562,8 +562,8 @@ public partial class Tile_Sprite__Home__Object : MyBehaviour
       // Offsets from index 2 onward, moving only the two hands to the clock face.
       PosAdds(ts.tp.objs, _clock.hand_Position.old.hang, 2);
 
-      AngleSet(ts.tp.objs[2], (_clock.minute * 360f).Opposite());
-      AngleSet(ts.tp.objs[3], (_clock.hour * 360f + _clock.minute * 30f).Opposite());
+      AngleSet(ts.tp.objs[2], (_clock.hour * 360f + _clock.minute * 30f).Opposite());
+      AngleSet(ts.tp.objs[3], (_clock.minute * 360f).Opposite());
 
       ts._Sprites_Color(_Palette.white, 0, 1);
       ts._Sprites_Color(_Palette._grey._95, 2);
@@ -620,8 +620,8 @@ public partial class Tile_Sprite__Home__Object : MyBehaviour
 
       PosAdds(ts.tp.objs, _clock.hand_Position.old.upright, 2);
 
-      AngleSet(ts.tp.objs[2], (_clock.minute * 360f).Opposite());
-      AngleSet(ts.tp.objs[3], (_clock.hour * 360f + _clock.minute * 30f).Opposite());
+      AngleSet(ts.tp.objs[2], (_clock.hour * 360f + _clock.minute * 30f).Opposite());
+      AngleSet(ts.tp.objs[3], (_clock.minute * 360f).Opposite());
 
       ts._Sprites_Color(_Palette.white, 0, 1);
       ts._Sprites_Color(_Palette._grey._95, 2);
