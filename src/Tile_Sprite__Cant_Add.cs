@@ -42,7 +42,9 @@ public class Tile_Sprite__Cant_Add : MyBehaviour {
 				Tile_Display_X_Loop(ref I);
 
 				//스프라이트 정하기;
-				Sprite_Set(i, tiles[i].depth, I, J);
+				if (I >= 0 && I < mag.tile.objs.GetLength(0) && J >= 0 && J < mag.tile.objs.GetLength(1)) {
+					Sprite_Set(i, tiles[i].depth, I, J);
+				}
 
 				//스탭 세팅;
 				if (tiles[i].step == 0) {
