@@ -241,6 +241,9 @@ public class Tile_Sprite__Digital : MyBehaviour
                     break;
                 // 2
                 case 2:
+                    // Set
+                    Set (ref ts.tp.step, 2);
+
                     // AngleSet
                     AngleSet (ts.tp.objs[0], 90);
                     // Step 2 turns the disc a quarter turn, so the frame looks like it is
