@@ -282,12 +282,13 @@ public class Tile_Sprite__Factory : MyBehaviour
    {
       ts._Set_Sprite_Name(_bulb.sprite_Name);
 
-      // Ids that are neither bottom nor top fall through to the left sprite, including
-      // right-facing bulbs, since Term_Bulb_Right is not checked here.
+      // Ids that are neither bottom, top nor right fall through to the left sprite.
       if (Term_Bulb_Bottom(Id))
          ts._String_Add(str_Bottom);
       else if (Term_Bulb_Top(Id))
          ts._String_Add(str_Top);
+      else if (Term_Bulb_Right(Id))
+         ts._String_Add(str_Right);
       else
          ts._String_Add(str_Left);
       
