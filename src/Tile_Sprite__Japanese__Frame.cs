@@ -1329,9 +1329,8 @@ public class Tile_Sprite__Japanese__Frame : MyBehaviour
         if (mag.tile.Inside__World__Y(loop_Y))
         {
             int index = _Tile.tiles[Id_Plane].depth;
-            // This reads the neighbour at Depth, not at the plane's depth as the left-slope mirror
-            // does. A plane on another layer is missed here.
-            int id_Extract = Tiles[ts.tp.loop.x_Left._1, Y, Depth].id;
+            // This reads the neighbour at the plane's depth, as the left-slope mirror does.
+            int id_Extract = Tiles[ts.tp.loop.x_Left._1, Y, index].id;
             if (id_Extract == Id_Plane)
             {
                 id_Extract = Tiles[ts.tp.loop.x_Left._1, loop_Y, index].id;
