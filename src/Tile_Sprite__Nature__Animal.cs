@@ -552,8 +552,8 @@ public class Tile_Sprite__Nature__Animal : MyBehaviour
 		ts._String_Add (str_Body, 0);
 
 		if (Term__Turtle__Color__Body__Green_A (Id)) {
-			// The green_A body group maps to the green-and-B sprite suffix.
-			ts._String_Add (str_Green + str_B, 0);
+			// The green_A body group maps to the green-and-A sprite suffix.
+			ts._String_Add (str_Green + str_A, 0);
 
 		} else if (Term__Turtle__Color__Body__Brown_A (Id)) {
 			ts._String_Add (str_Brown + str_A, 0);
