@@ -150,10 +150,10 @@ public class Tile_Sprite__State : MyBehaviour
             Set(ref step, mag.character.state.special.tile._swing.step_Max);
         }
 
-        if (Tiles[x, y, depth].state.step != step)
+        // The tile stores the step zero based, one less than the computed step, so the sprite is
+        // redrawn only when the step changes.
+        if (Tiles[x, y, depth].state.step != step - 1)
         {
-            // The stored step is one less than the computed step, so the comparison above sees a
-            // change on every frame and the sprite is redrawn each frame.
             Set(ref Tiles[x, y, depth].state.step, step - 1);
             ts._Set(Tiles, depth, x, y, i, j, Is_Animation: true);
 
