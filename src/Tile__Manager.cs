@@ -435,10 +435,11 @@ public partial class Tile__Manager : MyBehaviour {
 			Zero(ref _init.container.progress);
 			_init.container.step++;
 		} else if (_init.container.step == 1) {
-			// The bound is computed again each pass, but progress also grows each pass. So each
-			// call still handles per_Frame columns, and it stops early through the return below.
+			// The bound is taken once before the loop, so each call handles per_Frame columns,
+			// and the last call stops early through the return below.
 			// Example: width 400 and per_Frame 100 takes four calls.
-			for (int i = _init.container.progress; i < _init.container.progress + _init.container.per_Frame; i++) {
+			int end = _init.container.progress + _init.container.per_Frame;
+			for (int i = _init.container.progress; i < end; i++) {
 				_init.container.progress++;
 				for (int j = 0; j < tiles.GetLength(1); j++) {
 					// Every per-cell array is sized from _collider.number, so Init__Collider must
