@@ -680,7 +680,9 @@ public class UI__Gameplay__Calculator : MyBehaviour {
                         _operate.value.amount = _operate.value.amount * _operate.value.offset;
                     }
                     else if (_operate.function.state == _operate.function._state.divide) {
-                        _operate.value.amount = _operate.value.amount / _operate.value.offset;
+                        if (_operate.value.offset != 0) {
+                            _operate.value.amount = _operate.value.amount / _operate.value.offset;
+                        }
                     }
 
                     False(ref _operate.value.is_First);
