@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using static MyExtension;
 
@@ -1130,6 +1131,12 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour
             {
                 float power = _ice_Cube.input.timer / _ice_Cube.input.time;
                 Ice_Cube__Hit(_ice_Cube.input.lock_Id,power);
+
+                if (!ice_Cubes[Id].exist)
+                {
+                    Ice_Cube__Input__Clear();
+                    return;
+                }
             }
 
             True(ref _ice_Cube.input.active);
@@ -1564,9 +1571,9 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour
             K += 1;
             Set(ref ice_Cubes[I].exist, String__To__Bool(coron__Cut[I][K]));
             K += 1;
-            Set(ref ice_Cubes[I].hp, String__To__Float(coron__Cut[I][K]));
+            float.TryParse(coron__Cut[I][K], NumberStyles.Float, CultureInfo.InvariantCulture, out ice_Cubes[I].hp);
             K += 1;
-            Set(ref ice_Cubes[I].angle, String__To__Float(coron__Cut[I][K]));
+            float.TryParse(coron__Cut[I][K], NumberStyles.Float, CultureInfo.InvariantCulture, out ice_Cubes[I].angle);
             K += 1;
         }
     }
@@ -1635,9 +1642,9 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour
             K += 1;
             Set(ref slots[I][K], Bool__To__String(ice_Cubes[I].exist));
             K += 1;
-            Set(ref slots[I][K], ice_Cubes[I].hp.ToString());
+            Set(ref slots[I][K], ice_Cubes[I].hp.ToString(CultureInfo.InvariantCulture));
             K += 1;
-            Set(ref slots[I][K], ice_Cubes[I].angle.ToString());
+            Set(ref slots[I][K], ice_Cubes[I].angle.ToString(CultureInfo.InvariantCulture));
             K += 1;
         }
         string[] rows = new string[ice_Cubes.Length];
