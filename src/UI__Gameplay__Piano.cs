@@ -63,6 +63,10 @@ public class UI__Gameplay__Piano : MyBehaviour
             /// Indexed as [timing slot][chromatic id]. True means the key is held in that slot.
             /// </summary>
             public bool[][] keys;
+            /// <summary>
+            /// Indexed by chromatic id. Holds the note last started for that key.
+            /// </summary>
+            public int[] sounds;
         }
     }
 
@@ -96,6 +100,7 @@ public class UI__Gameplay__Piano : MyBehaviour
         // After the chromatic ids are assigned, num is incremented to become the row length. Every
         // chromatic id must stay below it.
         num++;
+        _keyboard.input.sounds = new int[num];
         for (int i = 0; i < _keyboard.input.keys.Length; i++)
         {
             _keyboard.input.keys[i] = new bool[num];
@@ -588,6 +593,7 @@ public class UI__Gameplay__Piano : MyBehaviour
         }
         // The note plays locally under its self id and is sent to other players under the matching
         // other id, together with the player's world position.
+        _keyboard.input.sounds[Id] = sound;
         mag.sound.Piano(sound);
         int other = Id_Self_To_Other(sound);
         mag.multi.passage.Sound(other, mag.player.phy.position.world, instrument._sound.offset);
@@ -668,8 +674,8 @@ public class UI__Gameplay__Piano : MyBehaviour
         }
     }
     /// <summary>
-    /// Picks the note to stop from the tone step that is current at release, using the same table
-    /// as Input_Key_Down.
+    /// Stops the note that Input_Key_Down recorded for this key when it started, whatever the tone
+    /// step is at release.
     /// </summary>
     void Input_Key_End(int Id)
     {
@@ -841,6 +847,7 @@ public class UI__Gameplay__Piano : MyBehaviour
         }
         // The stop is sent both locally and to other players, using the same self-to-other mapping
         // used when the note started.
+        Set(ref sound, _keyboard.input.sounds[Id]);
         mag.sound.Stop(sound);
         int other = Id_Self_To_Other(sound);
         mag.multi.passage.Sound__Stop(other);
