@@ -348,7 +348,7 @@ public class UI__Item_Slot__Handheld : MyBehaviour
         else if (Id == _Dressing._id.handheld.flower.step_2.white) _Sprite_Color(ref Cls, _Palette.white, num);
     }
     /// <summary>
-    /// Same layout as Flower__Step_2, white back and tinted front, and it tests against the step_2
+    /// Same layout as Flower__Step_2, white back and tinted front, and it tests against the step_1
     /// Id set.
     /// </summary>
     void Flower__Step_1(ref UI__Dressing_Slot__Handheld Cls, int Id)
@@ -358,11 +358,11 @@ public class UI__Item_Slot__Handheld : MyBehaviour
 
         int num = 1;
 
-        if (Id == _Dressing._id.handheld.flower.step_2.yellow) _Sprite_Color(ref Cls, _Palette.yellow, num);
-        else if (Id == _Dressing._id.handheld.flower.step_2.red) _Sprite_Color(ref Cls, _Palette.red, num);
-        else if (Id == _Dressing._id.handheld.flower.step_2.green) _Sprite_Color(ref Cls, _Palette._green.b._3, num);
-        else if (Id == _Dressing._id.handheld.flower.step_2.blue) _Sprite_Color(ref Cls, _Palette._blue.a._3, num);
-        else if (Id == _Dressing._id.handheld.flower.step_2.white) _Sprite_Color(ref Cls, _Palette.white, num);
+        if (Id == _Dressing._id.handheld.flower.step_1.yellow) _Sprite_Color(ref Cls, _Palette.yellow, num);
+        else if (Id == _Dressing._id.handheld.flower.step_1.red) _Sprite_Color(ref Cls, _Palette.red, num);
+        else if (Id == _Dressing._id.handheld.flower.step_1.green) _Sprite_Color(ref Cls, _Palette._green.b._3, num);
+        else if (Id == _Dressing._id.handheld.flower.step_1.blue) _Sprite_Color(ref Cls, _Palette._blue.a._3, num);
+        else if (Id == _Dressing._id.handheld.flower.step_1.white) _Sprite_Color(ref Cls, _Palette.white, num);
     }
 
     /// <summary>
