@@ -1026,6 +1026,7 @@ public class UI__Menu : MyBehaviour
 		Init_Button_1();
 		Init_Button_2();
 		Init_Button_3();
+		Init_Button_4();
 
 		Init_Toggle_1();
 		Init_Toggle_2();
