@@ -49,9 +49,10 @@ public class UI__Menu__Contact__Prefab : MyBehaviour {
         // Button
         float _left = Opposite(Half(button_Objs.Length - 1) * _layout.position_X.button_Interval) * _direction;
         // With three buttons the left end is -24 and the values are -24, 0, 24, reversed when
-        // direction is negative. Each value is worked out here but not applied to a button.
+        // direction is negative. Each value is applied to the matching button's local X.
         for(int i = 0; i < button_Objs.Length; i++) {
             float _value = _left + _layout.position_X.button_Interval * i * _direction;
+            PosSetX(button_Objs[i], _value);
         }
     }
 }
