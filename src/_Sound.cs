@@ -1337,9 +1337,9 @@ public class _Sound : MyBehaviour
 			{
 				for(int i = 0; i < _audio[_recover.id].audios.Count; i++)
 				{
-					// Looping players restarted by the timer are also active while sounding; a
-					// player between timer restarts whose clip has ended can be removed here.
-					if(!_audio[_recover.id].audios[i].play.is_Active)
+					// Looping players restarted by the timer are kept even between restarts, after
+					// their clip has ended; only players neither active nor looping are removed.
+					if(!_audio[_recover.id].audios[i].play.is_Active && !_audio[_recover.id].audios[i].loop.is_Loop)
 					{
 						Destroy(_audio[_recover.id].audios[i].obj);
 						_audio[_recover.id].audios.RemoveAt(i);
@@ -1770,7 +1770,7 @@ public class _Sound : MyBehaviour
 		}
 
 		/// <summary>
-		/// Clears pause on every player and calls Play on each source.
+		/// Clears pause on every player and calls Play on each active source.
 		/// </summary>
 		public static void Resume_Sound()
 		{
@@ -1781,7 +1781,10 @@ public class _Sound : MyBehaviour
 					for(int audio = 0; audio < _audio[sound].audios.Count; audio++)
 					{
 						False(ref _audio[sound].audios[audio].is_Pause);
-						_audio[sound].audios[audio].audio_Source.Play();
+						if(_audio[sound].audios[audio].play.is_Active)
+						{
+							_audio[sound].audios[audio].audio_Source.Play();
+						}
 					}
 				}
 			}
