@@ -430,21 +430,19 @@ public class Character__Sprite__Handheld : MyBehaviour {
         Sprite__Init (ref Image, Id, MyDefault.i_2, _flower.sprite_Name.step_1, true);
         _Sprite_Color (ref Image, _Palette.white);
         int I = MyDefault.i_1;
-        // This compares against the step_2 ids even though this is the step_1 branch. Changing the
-        // id set here changes which step_1 ids get tinted.
-        if (Id == _Dressing._id.handheld.flower.step_2.yellow) {
+        if (Id == _Dressing._id.handheld.flower.step_1.yellow) {
             _Sprite_Color (ref Image, _Palette.yellow, I);
         }
-        else if (Id == _Dressing._id.handheld.flower.step_2.red) {
+        else if (Id == _Dressing._id.handheld.flower.step_1.red) {
             _Sprite_Color (ref Image, _Palette.red, I);
         }
-        else if (Id == _Dressing._id.handheld.flower.step_2.green) {
+        else if (Id == _Dressing._id.handheld.flower.step_1.green) {
             _Sprite_Color (ref Image, _Palette._green.b._3, I);
         }
-        else if (Id == _Dressing._id.handheld.flower.step_2.blue) {
+        else if (Id == _Dressing._id.handheld.flower.step_1.blue) {
             _Sprite_Color (ref Image, _Palette._blue.a._3, I);
         }
-        else if (Id == _Dressing._id.handheld.flower.step_2.white) {
+        else if (Id == _Dressing._id.handheld.flower.step_1.white) {
             _Sprite_Color (ref Image, _Palette.white, I);
         }
     }
