@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Loads the face table and turns each row into _Dressing.faces data. Init runs once, then Progress
@@ -651,7 +652,7 @@ public class Init__Db__Dressing__Face : MyBehaviour
             // float.TryParse writes 0 to the offset when the cell is empty or not a number, and
             // the failure is not reported.
             float.TryParse(db.db[Id][_column.eyes_Parts.position_Offset.y],
-                out _Dressing.faces[Id].eyes_Parts.position_Offset.y);
+                NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.faces[Id].eyes_Parts.position_Offset.y);
         }
     }
 
