@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// 眉毛のデータベース。
@@ -97,9 +98,9 @@ public class Init__Db__Dressing__Face__Brow : MyBehaviour {
                 db.Vector2_Set(ref _Dressing.face_Brows[Id].sprites[s].scale, Id, _column.sprites[s].scale.x, _column.sprites[s].scale.y);
                 // A value that fails to parse leaves the position at 0, because TryParse writes 0
                 // on failure.
-                float.TryParse(db.db[Id][_column.sprites[s].position.x], out _Dressing.face_Brows[Id].sprites[s].position.x);
-                float.TryParse(db.db[Id][_column.sprites[s].position.y.standard], out _Dressing.face_Brows[Id].sprites[s].position.y.standard);
-                float.TryParse(db.db[Id][_column.sprites[s].position.y.blink_Offset], out _Dressing.face_Brows[Id].sprites[s].position.y.blink_Offset);
+                float.TryParse(db.db[Id][_column.sprites[s].position.x], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.face_Brows[Id].sprites[s].position.x);
+                float.TryParse(db.db[Id][_column.sprites[s].position.y.standard], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.face_Brows[Id].sprites[s].position.y.standard);
+                float.TryParse(db.db[Id][_column.sprites[s].position.y.blink_Offset], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.face_Brows[Id].sprites[s].position.y.blink_Offset);
             }
         }
         // Color is read only when its cell isn't an underscore. Otherwise the lock stays off and
