@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// 目のデータベースにおける初期化時の処理を扱います。
@@ -193,12 +194,12 @@ public class Init__Db__Dressing__Face__Eyes : MyBehaviour
                         // the side x. For example, cells 2, 5 and 1 give standard (2,1) and side
                         // (5,1). A cell that fails to parse becomes 0.
                         float standard_x = 0, side_x = 0, y = 0;
-                        float.TryParse(db.db[Id][_column.states[s, d, t].position.x.standard], out standard_x);
-                        float.TryParse(db.db[Id][_column.states[s, d, t].position.x.side], out side_x);
-                        float.TryParse(db.db[Id][_column.states[s, d, t].position.y], out y);
+                        float.TryParse(db.db[Id][_column.states[s, d, t].position.x.standard], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out standard_x);
+                        float.TryParse(db.db[Id][_column.states[s, d, t].position.x.side], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out side_x);
+                        float.TryParse(db.db[Id][_column.states[s, d, t].position.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out y);
                         Set(ref _Dressing.face_Eyess[Id].states[s, d, t].position.standard, new Vector2(standard_x, y));
                         Set(ref _Dressing.face_Eyess[Id].states[s, d, t].position.side, new Vector2(side_x, y));
-                        float.TryParse(db.db[Id][_column.states[s, d, t].angle], out _Dressing.face_Eyess[Id].states[s, d, t].angle);
+                        float.TryParse(db.db[Id][_column.states[s, d, t].angle], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.face_Eyess[Id].states[s, d, t].angle);
                     }
                 }
         // Sized from the column grid, so it matches the two-by-type layout built in Column_.
