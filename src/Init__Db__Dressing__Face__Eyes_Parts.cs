@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// 目パーツのデータベース。
@@ -98,10 +99,10 @@ public class Init__Db__Dressing__Face__Eyes_Parts : MyBehaviour {
         }
         // Position is read whether or not any sprite is enabled. An x or y that fails to parse
         // becomes 0.
-        float.TryParse(db.db[Id][_column.position.x[_Dressing._face.direction.standard]], out _Dressing.face_Eyes_Partss[Id].position.x[_Dressing._face.direction.standard]);
-        float.TryParse(db.db[Id][_column.position.x[_Dressing._face.direction.side]], out _Dressing.face_Eyes_Partss[Id].position.x[_Dressing._face.direction.side]);
-        float.TryParse(db.db[Id][_column.position.x[_Dressing._face.direction.front]], out _Dressing.face_Eyes_Partss[Id].position.x[_Dressing._face.direction.front]);
-        float.TryParse(db.db[Id][_column.position.y], out _Dressing.face_Eyes_Partss[Id].position.y);
+        float.TryParse(db.db[Id][_column.position.x[_Dressing._face.direction.standard]], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.face_Eyes_Partss[Id].position.x[_Dressing._face.direction.standard]);
+        float.TryParse(db.db[Id][_column.position.x[_Dressing._face.direction.side]], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.face_Eyes_Partss[Id].position.x[_Dressing._face.direction.side]);
+        float.TryParse(db.db[Id][_column.position.x[_Dressing._face.direction.front]], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.face_Eyes_Partss[Id].position.x[_Dressing._face.direction.front]);
+        float.TryParse(db.db[Id][_column.position.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.face_Eyes_Partss[Id].position.y);
     }
 
     private class _Column {
