@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 public class Init__Db__Dressing__Handheld : MyBehaviour {
 
@@ -581,7 +582,7 @@ public class Init__Db__Dressing__Handheld : MyBehaviour {
         // int.TryParse leaves 0 in size when the cell is not a number, and float.TryParse below
         // does the same for angle. A malformed cell therefore yields 0, not an error.
         int.TryParse(db.db[Id][_column.slot.size], out _Dressing.handhelds[Id].slot.size);
-        float.TryParse(db.db[Id][_column.slot.angle], out _Dressing.handhelds[Id].slot.angle);
+        float.TryParse(db.db[Id][_column.slot.angle], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.handhelds[Id].slot.angle);
         db.Vector2_Set(ref _Dressing.handhelds[Id].slot.scale, Id, _column.slot.scale.x, _column.slot.scale.y);
 
 
@@ -648,8 +649,8 @@ public class Init__Db__Dressing__Handheld : MyBehaviour {
             Set(ref _Dressing.handhelds[Id].states[i].position, new Vector2(x, y));
             // A non-numeric angle or scale cell yields 0 through TryParse. A scale of 0 is stored
             // as is.
-            float.TryParse(db.db[Id][_column.states[i].angle], out _Dressing.handhelds[Id].states[i].angle);
-            float.TryParse(db.db[Id][_column.states[i].scale], out _Dressing.handhelds[Id].states[i].scale);
+            float.TryParse(db.db[Id][_column.states[i].angle], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.handhelds[Id].states[i].angle);
+            float.TryParse(db.db[Id][_column.states[i].scale], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.handhelds[Id].states[i].scale);
         }
     }
 
