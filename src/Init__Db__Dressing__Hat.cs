@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Fills one hat catalogue entry per table row, a few rows per frame. Call Init once before
@@ -497,17 +498,17 @@ public class Init__Db__Dressing__Hat : MyBehaviour
             // through TryParse.
             if (_Dressing.hats[Id].pivot._lock)
             {
-                float.TryParse(db.db[Id][_column.pivot.upper.y], out _Dressing.hats[Id].pivot.upper.y);
-                float.TryParse(db.db[Id][_column.pivot.hair.y], out _Dressing.hats[Id].pivot.hair.y);
-                float.TryParse(db.db[Id][_column.pivot.hat.y], out _Dressing.hats[Id].pivot.hat.y);
-                float.TryParse(db.db[Id][_column.pivot.face.x.standard], out _Dressing.hats[Id].pivot.face.x.standard);
-                float.TryParse(db.db[Id][_column.pivot.face.x.side], out _Dressing.hats[Id].pivot.face.x.side);
-                float.TryParse(db.db[Id][_column.pivot.face.x.front], out _Dressing.hats[Id].pivot.face.x.front);
-                float.TryParse(db.db[Id][_column.pivot.eyes.x.standard_Interval], out _Dressing.hats[Id].pivot.eyes.x.standard_Interval);
-                float.TryParse(db.db[Id][_column.pivot.eyes.x.side], out _Dressing.hats[Id].pivot.eyes.x.side);
-                float.TryParse(db.db[Id][_column.pivot.eyes.y], out _Dressing.hats[Id].pivot.eyes.y);
-                float.TryParse(db.db[Id][_column.pivot.nose.y], out _Dressing.hats[Id].pivot.nose.y);
-                float.TryParse(db.db[Id][_column.pivot.lower.y], out _Dressing.hats[Id].pivot.lower.y);
+                float.TryParse(db.db[Id][_column.pivot.upper.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.upper.y);
+                float.TryParse(db.db[Id][_column.pivot.hair.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.hair.y);
+                float.TryParse(db.db[Id][_column.pivot.hat.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.hat.y);
+                float.TryParse(db.db[Id][_column.pivot.face.x.standard], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.face.x.standard);
+                float.TryParse(db.db[Id][_column.pivot.face.x.side], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.face.x.side);
+                float.TryParse(db.db[Id][_column.pivot.face.x.front], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.face.x.front);
+                float.TryParse(db.db[Id][_column.pivot.eyes.x.standard_Interval], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.eyes.x.standard_Interval);
+                float.TryParse(db.db[Id][_column.pivot.eyes.x.side], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.eyes.x.side);
+                float.TryParse(db.db[Id][_column.pivot.eyes.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.eyes.y);
+                float.TryParse(db.db[Id][_column.pivot.nose.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.nose.y);
+                float.TryParse(db.db[Id][_column.pivot.lower.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.lower.y);
             }
             // Nose offsets are reset to zero before each read, so a variant whose cells are not
             // applied keeps no value from a previous run.
@@ -547,11 +548,11 @@ public class Init__Db__Dressing__Hat : MyBehaviour
 
             // These slot and portrait values are read with no lock. An empty or malformed cell
             // gives 0 through TryParse.
-            float.TryParse(db.db[Id][_column.slot.position.x], out _Dressing.hats[Id].slot.position.x);
-            float.TryParse(db.db[Id][_column.slot.position.y], out _Dressing.hats[Id].slot.position.y);
-            float.TryParse(db.db[Id][_column.slot.pivot.upper.y], out _Dressing.hats[Id].slot.pivot.upper.y);
-            float.TryParse(db.db[Id][_column.slot.pivot.hair.y], out _Dressing.hats[Id].slot.pivot.hair.y);
-            float.TryParse(db.db[Id][_column.slot.pivot.hat.y], out _Dressing.hats[Id].slot.pivot.hat.y);
+            float.TryParse(db.db[Id][_column.slot.position.x], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].slot.position.x);
+            float.TryParse(db.db[Id][_column.slot.position.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].slot.position.y);
+            float.TryParse(db.db[Id][_column.slot.pivot.upper.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].slot.pivot.upper.y);
+            float.TryParse(db.db[Id][_column.slot.pivot.hair.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].slot.pivot.hair.y);
+            float.TryParse(db.db[Id][_column.slot.pivot.hat.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].slot.pivot.hat.y);
             // This is copied raw, unlike the hat sprite names, so no str_Underline check applies
             // here.
             _Dressing.hats[Id].slot.sprite.head.sprite_Name = db.db[Id][_column.slot.sprite.head.sprite_Name];
@@ -581,8 +582,8 @@ public class Init__Db__Dressing__Hat : MyBehaviour
                 Id, _column.slot.sprite.hair.back
             );
 
-            float.TryParse(db.db[Id][_column.portrait.sprite_Height], out _Dressing.hats[Id].portrait.sprite_Height);
-            float.TryParse(db.db[Id][_column.portrait.position_Offset_X], out _Dressing.hats[Id].portrait.position_Offset_X);
+            float.TryParse(db.db[Id][_column.portrait.sprite_Height], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].portrait.sprite_Height);
+            float.TryParse(db.db[Id][_column.portrait.position_Offset_X], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].portrait.position_Offset_X);
         }
     }
 
