@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using System.Globalization;
 
 public class Init__Db__Image : MyBehaviour {
   public Init__Database db;
@@ -203,7 +204,7 @@ public class Init__Db__Image : MyBehaviour {
       // A failed parse leaves angle at zero, as TryParse does; the row is not rejected.
       float.TryParse (
         db.db[Line][Column[_column_Sprite.angle]],
-        out Sprite.angle);
+        NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Sprite.angle);
     }
   }
   /// <summary>
