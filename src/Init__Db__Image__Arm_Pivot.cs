@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 /// <summary>
 /// Loads the arm-pivot table into _Image.arm_Pivots indexed by variant and row.
 /// </summary>
@@ -112,7 +113,7 @@ public class Init__Db__Image__Arm_Pivot : MyBehaviour {
 	}
 	private void Progress_Set_Arm (_Image._Arm_Pivot Arm, int Line, _Arm_Pivot Column) {
 		float.TryParse (db.db[Line][Column.upper.angle],
-			out Arm.upper.pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Arm.upper.pivot.angle);
 		db.Vector2_Set (
 			ref Arm.upper.offset, Line,
 			Column.upper.offset.x, Column.upper.offset.y);
@@ -120,7 +121,7 @@ public class Init__Db__Image__Arm_Pivot : MyBehaviour {
 			ref Arm.lower.pivot.position, Line,
 			Column.lower.position.x, Column.lower.position.y);
 		float.TryParse (db.db[Line][Column.lower.angle],
-			out Arm.lower.pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Arm.lower.pivot.angle);
 		db.Vector2_Set (
 			ref Arm.sleeve.pivot.position, Line,
 			Column.sleeve.position.x, Column.sleeve.position.y);
