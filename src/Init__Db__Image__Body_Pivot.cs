@@ -1,3 +1,5 @@
+using System.Globalization;
+
 /// <summary>
 /// Loads the body pivot table into the shared store, spreading row parsing over frames. Each row
 /// holds pivot positions, angles and offsets for the upper, middle and lower body, plus pivot
@@ -225,6 +227,8 @@ public class Init__Db__Image__Body_Pivot : MyBehaviour
 		float.TryParse
 		(
 			db.db[Line][_column.body.upper.pivot.angle],
+			NumberStyles.Float | NumberStyles.AllowThousands,
+			CultureInfo.InvariantCulture,
 			out _Image.body_Pivots[image.id, Line].body.upper.pivot.angle
 		);
 		db.Vector2_Set
@@ -245,6 +249,8 @@ public class Init__Db__Image__Body_Pivot : MyBehaviour
 		float.TryParse
 		(
 			db.db[Line][_column.body.middle.pivot.angle],
+			NumberStyles.Float | NumberStyles.AllowThousands,
+			CultureInfo.InvariantCulture,
 			out _Image.body_Pivots[image.id, Line].body.middle.pivot.angle
 		);
 		db.Vector2_Set
@@ -265,6 +271,8 @@ public class Init__Db__Image__Body_Pivot : MyBehaviour
 		float.TryParse
 		(
 			db.db[Line][_column.body.lower.pivot.angle],
+			NumberStyles.Float | NumberStyles.AllowThousands,
+			CultureInfo.InvariantCulture,
 			out _Image.body_Pivots[image.id, Line].body.lower.pivot.angle
 		);
 		db.Vector2_Set
