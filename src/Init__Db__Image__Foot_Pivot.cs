@@ -1,3 +1,5 @@
+using System.Globalization;
+
 /// <summary>
 /// Loads the foot pivot table. Each row holds the lower and upper pivot angles for the right and
 /// left foot in one state.
@@ -121,22 +123,30 @@ public class Init__Db__Image__Foot_Pivot : MyBehaviour
 		float.TryParse
 		(
 			db.db[Line][_column.right.lower.pivot.angle],
+			NumberStyles.Float | NumberStyles.AllowThousands,
+			CultureInfo.InvariantCulture,
 			out _Image.foot_Pivots[image.id, Line].right.lower.pivot.angle
 		);
 		float.TryParse
 		(
 			db.db[Line][_column.right.upper.pivot.angle],
+			NumberStyles.Float | NumberStyles.AllowThousands,
+			CultureInfo.InvariantCulture,
 			out _Image.foot_Pivots[image.id, Line].right.upper.pivot.angle
 		);
 
 		float.TryParse
 		(
 			db.db[Line][_column.left.lower.pivot.angle],
+			NumberStyles.Float | NumberStyles.AllowThousands,
+			CultureInfo.InvariantCulture,
 			out _Image.foot_Pivots[image.id, Line].left.lower.pivot.angle
 		);
 		float.TryParse
 		(
 			db.db[Line][_column.left.upper.pivot.angle],
+			NumberStyles.Float | NumberStyles.AllowThousands,
+			CultureInfo.InvariantCulture,
 			out _Image.foot_Pivots[image.id, Line].left.upper.pivot.angle
 		);
 	}
