@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 /// <summary>
 /// Loads the hand-sprite tables, one per variant (standard, cover, kimono), into
 /// _Image.hand_Sprites indexed by variant id and row.
@@ -161,12 +162,12 @@ public class Init__Db__Image__Hand_Sprite : MyBehaviour {
 	private void Progress_Set (int Line) {
 		// right
 		float.TryParse (db.db[Line][_column.right.hand.pivot.angle],
-			out _Image.hand_Sprites[image.id, Line].right.hand.pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.hand_Sprites[image.id, Line].right.hand.pivot.angle);
 		db.Vector2_Set (
 			ref _Image.hand_Sprites[image.id, Line].right.hand.offset, Line,
 			_column.right.hand.offset.x, _column.right.hand.offset.y);
 		float.TryParse (db.db[Line][_column.right.hand.angle],
-			out _Image.hand_Sprites[image.id, Line].right.hand.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.hand_Sprites[image.id, Line].right.hand.angle);
 		image.Sprite_Sets (
 			ref _Image.hand_Sprites[image.id, Line].right.hand.sprites, Line,
 			_column.right.hand.sprites);
@@ -179,12 +180,12 @@ public class Init__Db__Image__Hand_Sprite : MyBehaviour {
 			_column.right.plus.pivot.position.x, _column.right.plus.pivot.position.y);
 		// left
 		float.TryParse (db.db[Line][_column.left.hand.pivot.angle],
-			out _Image.hand_Sprites[image.id, Line].left.hand.pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.hand_Sprites[image.id, Line].left.hand.pivot.angle);
 		db.Vector2_Set (
 			ref _Image.hand_Sprites[image.id, Line].left.hand.offset, Line,
 			_column.left.hand.offset.x, _column.left.hand.offset.y);
 		float.TryParse (db.db[Line][_column.left.hand.angle],
-			out _Image.hand_Sprites[image.id, Line].left.hand.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.hand_Sprites[image.id, Line].left.hand.angle);
 		image.Sprite_Sets (
 			ref _Image.hand_Sprites[image.id, Line].left.hand.sprites, Line,
 			_column.left.hand.sprites);
