@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 /// <summary>
 /// Loads the single head-sprite table into _Image.head_Sprites indexed by variant and row.
 /// </summary>
@@ -86,12 +87,12 @@ public class Init__Db__Image__Head_Sprite : MyBehaviour {
 	private void Progress_Set (int Line) {
 		// An unparsable or empty cell leaves the angle at 0.
 		float.TryParse (db.db[Line][_column.root.angle],
-			out _Image.head_Sprites[image.id, Line].root.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.head_Sprites[image.id, Line].root.angle);
 		db.Vector2_Set (
 			ref _Image.head_Sprites[image.id, Line].pivot.scale, Line,
 			_column.pivot.scale.x, _column.pivot.scale.y);
 		float.TryParse (db.db[Line][_column.pivot.angle],
-			out _Image.head_Sprites[image.id, Line].pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.head_Sprites[image.id, Line].pivot.angle);
 		db.Vector2_Set (
 			ref _Image.head_Sprites[image.id, Line].offset, Line,
 			_column.offset.x, _column.offset.y);
