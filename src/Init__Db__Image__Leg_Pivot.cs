@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 /// <summary>
 /// Loads the leg-pivot table into _Image.leg_Pivots indexed by variant and row.
 /// </summary>
@@ -153,7 +154,7 @@ public class Init__Db__Image__Leg_Pivot : MyBehaviour {
 			_column.pivot.position.x, _column.pivot.position.y);
 		// right
 		float.TryParse (db.db[Line][_column.right.upper.pivot.angle],
-			out _Image.leg_Pivots[image.id, Line].right.upper.pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.leg_Pivots[image.id, Line].right.upper.pivot.angle);
 		db.Vector2_Set (
 			ref _Image.leg_Pivots[image.id, Line].right.upper.sprite_Offset, Line,
 			_column.right.upper.sprite_Offset.x, _column.right.upper.sprite_Offset.y);
@@ -162,7 +163,7 @@ public class Init__Db__Image__Leg_Pivot : MyBehaviour {
 			_column.right.lower.pivot.position.x,
 			_column.right.lower.pivot.position.y);
 		float.TryParse (db.db[Line][_column.right.lower.pivot.angle],
-			out _Image.leg_Pivots[image.id, Line].right.lower.pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.leg_Pivots[image.id, Line].right.lower.pivot.angle);
 		db.Vector2_Set (
 			ref _Image.leg_Pivots[image.id, Line].right.lower.sprite_Offset, Line,
 			_column.right.lower.sprite_Offset.x, _column.right.lower.sprite_Offset.y);
@@ -171,10 +172,10 @@ public class Init__Db__Image__Leg_Pivot : MyBehaviour {
 			_column.right.foot.pivot.position.x,
 			_column.right.foot.pivot.position.y);
 		float.TryParse (db.db[Line][_column.right.foot.pivot.angle],
-			out _Image.leg_Pivots[image.id, Line].right.foot.pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.leg_Pivots[image.id, Line].right.foot.pivot.angle);
 		// left
 		float.TryParse (db.db[Line][_column.left.upper.pivot.angle],
-			out _Image.leg_Pivots[image.id, Line].left.upper.pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.leg_Pivots[image.id, Line].left.upper.pivot.angle);
 		db.Vector2_Set (
 			ref _Image.leg_Pivots[image.id, Line].left.upper.sprite_Offset, Line,
 			_column.left.upper.sprite_Offset.x, _column.left.upper.sprite_Offset.y);
@@ -183,7 +184,7 @@ public class Init__Db__Image__Leg_Pivot : MyBehaviour {
 			_column.left.lower.pivot.position.x,
 			_column.left.lower.pivot.position.y);
 		float.TryParse (db.db[Line][_column.left.lower.pivot.angle],
-			out _Image.leg_Pivots[image.id, Line].left.lower.pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.leg_Pivots[image.id, Line].left.lower.pivot.angle);
 		db.Vector2_Set (
 			ref _Image.leg_Pivots[image.id, Line].left.lower.sprite_Offset, Line,
 			_column.left.lower.sprite_Offset.x, _column.left.lower.sprite_Offset.y);
@@ -192,6 +193,6 @@ public class Init__Db__Image__Leg_Pivot : MyBehaviour {
 			_column.left.foot.pivot.position.x,
 			_column.left.foot.pivot.position.y);
 		float.TryParse (db.db[Line][_column.left.foot.pivot.angle],
-			out _Image.leg_Pivots[image.id, Line].left.foot.pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.leg_Pivots[image.id, Line].left.foot.pivot.angle);
 	}
 }
