@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 /// <summary>
 /// Loads the skin and white neck-sprite tables into _Image.neck_Sprites indexed by variant and row.
 /// </summary>
@@ -83,7 +84,7 @@ public class Init__Db__Image__Neck_Sprite : MyBehaviour {
 	private void Progress_Set (int Line) {
 		// A non-numeric angle cell leaves the value at 0.
 		float.TryParse (db.db[Line][_column.pivot.angle],
-			out _Image.neck_Sprites[image.id, Line].pivot.angle);
+			NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.neck_Sprites[image.id, Line].pivot.angle);
 		db.Vector2_Set (
 			ref _Image.neck_Sprites[image.id, Line].offset, Line,
 			_column.offset.x, _column.offset.y);
