@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Loads the layout table for characters holding items: body pivot, angle, sprite and colour, plus
@@ -81,14 +82,14 @@ public Init__Db__Image image;
                                             private void Progress_Set(int Line)
 {
                                     db.Vector2_Set(ref _Image.plus_Sprites[image.id, Line].body.pivot.position, Line, _column.body.pivot.position.x, _column.body.pivot.position.y);
-                                float.TryParse(db.db[Line][_column.body.pivot.angle], out _Image.plus_Sprites[image.id, Line].body.pivot.angle);
+                                float.TryParse(db.db[Line][_column.body.pivot.angle], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.plus_Sprites[image.id, Line].body.pivot.angle);
                             image.Sprite_Set(ref _Image.plus_Sprites[image.id, Line].body.sprite, Line, _column.body.sprite);
                         db.Color_Set(ref _Image.plus_Sprites[image.id, Line].body._color, db.db[Line][_column.body._color]);
-                    float.TryParse(db.db[Line][_column.hand.right.pivot.angle], out _Image.plus_Sprites[image.id, Line].hand.right.pivot.angle);
+                    float.TryParse(db.db[Line][_column.hand.right.pivot.angle], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.plus_Sprites[image.id, Line].hand.right.pivot.angle);
                 image.Sprite_Set(ref _Image.plus_Sprites[image.id, Line].hand.right.sprite, Line, _column.hand.right.sprite);
             db.Depth_Set(ref _Image.plus_Sprites[image.id, Line].hand.right.depth, Line, _column.hand.right.depth);
         db.Color_Set(ref _Image.plus_Sprites[image.id, Line].hand.right._color, db.db[Line][_column.hand.right._color]);
-    float.TryParse(db.db[Line][_column.hand.left.pivot.angle], out _Image.plus_Sprites[image.id, Line].hand.left.pivot.angle);
+    float.TryParse(db.db[Line][_column.hand.left.pivot.angle], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Image.plus_Sprites[image.id, Line].hand.left.pivot.angle);
 image.Sprite_Set(ref _Image.plus_Sprites[image.id, Line].hand.left.sprite, Line, _column.hand.left.sprite);
 db.Depth_Set(ref _Image.plus_Sprites[image.id, Line].hand.left.depth, Line, _column.hand.left.depth);
 db.Color_Set(ref _Image.plus_Sprites[image.id, Line].hand.left._color, db.db[Line][_column.hand.left._color]);
