@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Builds the tile catalogue from the tile data file. Init assigns index numbers and column
@@ -506,11 +507,11 @@ public class Init__Db__Tile : MyBehaviour {
             True(ref _Tile.tiles[Id].slot.hide);
         // TryParse writes 0 to the field when a cell cannot be parsed, so a bad or blank cell
         // silently becomes 0.
-        float.TryParse(db.db[Id][_column.slot.position.x], out
+        float.TryParse(db.db[Id][_column.slot.position.x], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out
         _Tile.tiles[Id].slot.position.x);
-        float.TryParse(db.db[Id][_column.slot.position.y], out
+        float.TryParse(db.db[Id][_column.slot.position.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out
         _Tile.tiles[Id].slot.position.y);
-        float.TryParse(db.db[Id][_column.slot.scale], out
+        float.TryParse(db.db[Id][_column.slot.scale], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out
         _Tile.tiles[Id].slot.scale);
 //--------------------------------------------------------
         Set(ref _progress.type, db.db[Id][_column.type]);
@@ -785,17 +786,17 @@ public class Init__Db__Tile : MyBehaviour {
         _Tile.tiles[Id].size.width);
         int.TryParse(db.db[Id][_column.size.height], out
         _Tile.tiles[Id].size.height);
-        float.TryParse(db.db[Id][_column.position.x], out
+        float.TryParse(db.db[Id][_column.position.x], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out
         _Tile.tiles[Id].sprite.position.x);
-        float.TryParse(db.db[Id][_column.position.y], out
+        float.TryParse(db.db[Id][_column.position.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out
         _Tile.tiles[Id].sprite.position.y);
         int.TryParse(db.db[Id][_column.sprite.width], out
         _Tile.tiles[Id].sprite.size.width);
         int.TryParse(db.db[Id][_column.sprite.height], out
         _Tile.tiles[Id].sprite.size.height);
-        float.TryParse(db.db[Id][_column.scale.x], out
+        float.TryParse(db.db[Id][_column.scale.x], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out
         _Tile.tiles[Id].sprite.scale.x);
-        float.TryParse(db.db[Id][_column.scale.y], out
+        float.TryParse(db.db[Id][_column.scale.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out
         _Tile.tiles[Id].sprite.scale.y);
         int.TryParse(db.db[Id][_column.angle], out
         _Tile.tiles[Id].sprite.angle);
