@@ -3,8 +3,8 @@ using Xunit;
 
 // The core play from the start (Game: Init -> Title -> Main): the player walks on the move control, and a tile
 // chosen in the tile menu is put into the world and read back from the auto save when the world loads again;
-// a flower in hand goes into an empty pot; Action beside a car switches its light; an animal put down and erased
-// stays gone when the world loads again.
+// a flower in hand goes into an empty pot and a mug in hand goes down facing the player; Action beside a car
+// switches its light; an animal put down and erased stays gone when the world loads again.
 public class PlayTests
 {
 	[Fact]
@@ -103,6 +103,19 @@ public class PlayTests
 		Down_Kept_While_Action_Is_Tapped(g);
 		Assert.True(mag.player.Term__Handheld__Empty());
 		Assert.Equal(_Tile.id.home.garden.potting._orange_A.flower.single.yellow, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
+	}
+
+	[Fact]
+	public void Down_Kept_While_Action_Is_Tapped_Puts_The_Mug_In_Hand_Down_Facing_The_Player()
+	{
+		Manager mag = Game.Play();
+		// The player starts facing left, so the mug goes down as its left-facing (hide) tile.
+		Vector2 cell = mag.player.phy.position.tile;
+		mag.tile.change.Remove(cell, _Tile.depth.front);
+		mag.player.Handheld__Change(_Dressing._id.handheld.cup.mug.white);
+		Down_Kept_While_Action_Is_Tapped(mag.ui.gameplay);
+		Assert.True(mag.player.Term__Handheld__Empty());
+		Assert.Equal(_Tile.id.drink.hide.cup.mug.white.left, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
 	}
 
 	[Fact]
