@@ -74,4 +74,34 @@ public class DataTests
 		}, 3000), "the loaded world did not start");
 		Assert.Equal(id, loaded.tile.tiles[x, y, depth].id);
 	}
+
+	[Fact]
+	public void A_New_Worlds_Seagrass_Is_Saved_With_It()
+	{
+		int Seagrass(Manager m)
+		{
+			int id = _Tile.id.nature._object.sea.seagrass.green, n = 0;
+			for (int x = 0; x < m.tile.world_Size.width; x++)
+				for (int y = 0; y < m.tile.world_Size.height; y++)
+					if (m.tile.tiles[x, y, _Tile.tiles[id].depth].id == id) n++;
+			return n;
+		}
+
+		// The first start generates a nature world; its seagrass is counted once generated, as its save begins
+		// (with its tiles made, so Main's init has numbered its steps).
+		Game.ToTitle();
+		Manager made = null;
+		Assert.True(Game.RunUntil(() =>
+		{
+			if (Host.CurrentScene == "Title") Host.Touch(Screen.width / 2f, Screen.height / 2f, 0);
+			Manager now = Object.FindObjectOfType<Manager>();
+			if (Host.CurrentScene == "Main" && now != null && now.tile.tiles != null && now.init.step == now.init._step.data_New && now.data.step == now.data._new._steps.generate.data_Save.land) made = now;
+			return made != null;
+		}), "the new world was not generated");
+		int placed = Seagrass(made);
+		Assert.True(placed > 0, "the lake has no seagrass");
+
+		// The world is played from its save, where all of that seagrass stands.
+		Assert.Equal(placed, Seagrass(Game.Gameplay()));
+	}
 }
