@@ -115,20 +115,25 @@ public class ServerTests : IDisposable
 		Assert.True(Wait(() => mag.main.state == _State.network.account.friend_Verify.success), "the friend was not verified");
 		account.main.Logout__Confirm__Yes();
 
-		// Bob gets the pass at login and writes from the message list.
+		// Bob gets the pass at login and writes twice from the message list.
 		Assert.True(Login(mag, "bobby01", "secret1"));
 		account.message_List._Start(account.message_List._from.main);
 		Assert.Equal("alice01", account.message_List.users[0].elvito_Id);
 		account.message_List.Input__User(0);
-		Call(account.message_Chat, "Input_Field__Set", "Hello Alice");
-		account.message_Chat.Input__Send();
-		Game.RunUntil(() => false, 30);
+		foreach (string text in new[] { "Hi", "Hello Alice" })
+		{
+			Call(account.message_Chat, "Input_Field__Set", text);
+			account.message_Chat.Input__Send();
+			Game.RunUntil(() => false, 30);
+		}
 		account.main.Logout__Confirm__Yes();
 
+		// Alice has three unread: the friends note and Bob's two messages.
 		Assert.True(Login(mag, "alice01", "secret1"));
 		account.message_List._Start(account.message_List._from.main);
 		Assert.Equal("bobby01", account.message_List.users[0].elvito_Id);
 		Assert.Equal("Hello Alice", account.message_List.users[0].content);
+		Assert.Equal(3, account.message_List.users[0].prompt);
 	}
 
 	[Fact]
