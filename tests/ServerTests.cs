@@ -189,6 +189,26 @@ public class ServerTests : IDisposable
 	}
 
 	[Fact]
+	public void Share_With_The_Server_Gone_Fails_Back_To_Its_Detail()
+	{
+		Manager mag = Game.ToMain();
+		UI__Menu__World world = mag.ui.menu.world;
+		Network__Single__World_Cloud cloud = mag.network.single.world_Cloud;
+		bool effect = true;
+		world.Save();
+		world.Input_Data_Slot(0);
+		world.Save_Ready(ref effect);
+		Assert.True(Wait(() => mag.main.state == _State.menu._world.save && world.Slot__Exist__Check__World_Cloud__Upload(1)), "the world was not saved");
+		cloud.share.Select();
+		world.Input_Data_Slot(0);
+		cloud.share.Select__Input__Button();
+		server.Stop();
+		cloud.share.Detail__Input__Share();
+		Assert.True(Wait(() => mag.main.state == _State.network.single.world_Cloud.share.detail), "the share did not fail");
+		Assert.Contains(mag.ui.note_Text_Labels, l => l.text == cloud.share._upload._text.fail);
+	}
+
+	[Fact]
 	public void Second_Share_Is_Refused_During_The_Wait_And_Taken_After_It()
 	{
 		Manager mag = Game.ToMain();
