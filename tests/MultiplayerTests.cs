@@ -47,6 +47,29 @@ public class MultiplayerTests
 	}
 
 	[Fact]
+	public void The_Lock_Button_Makes_A_Saved_Private_Room_Public()
+	{
+		PhotonNetwork.Reset();
+		Manager mag = Game.ToMain();
+		var create = mag.network.single.multiplayer.world.create;
+		var room = Global.multiplayer.world.create.room;
+		room.type = room._type._private;
+		room.password = "1234";
+
+		// Multiplayer, Create, Configure, the name's Next, the lock button, and Yes to the rules: the room is public.
+		mag.network.single.Menu();
+		mag.network.single.Multiplayer();
+		create.Process();
+		create.Process__Input__Configure();
+		create.configure.Room_Name__Input__Button_Bottom();
+		create.configure.Type__Input__Button_Lock();
+		create.configure.Setting__Confirm__Input__Yes();
+		Assert.True(Game.RunUntil(() => mag.multi.Term_Server_Mode() && mag.main.state == _State.gameplay.active, 60), "the room was not made");
+		create.Process();
+		Assert.Equal(room._type._public, room.type);
+	}
+
+	[Fact]
 	public void Hosting_Five_Minutes_With_A_Guest_Completes_The_Multiplayer_Task()
 	{
 		PhotonNetwork.Reset();
