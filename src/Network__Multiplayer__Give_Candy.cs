@@ -149,7 +149,7 @@ public class Network__Multiplayer__Give_Candy : MyBehaviour
 	}
 	public void Reset ()
 	{
-		if (mag.guest.Term_Have_Guest ()) {
+		if (mag.guest.guests.Count > guest_Profile.select) {
 			Label_Text (ref cls.guest_Name_Label, 	mag.guest.guests[guest_Profile.select].account.user_Name);
 			Label_Language_Alignment (ref cls.guest_Name_Label);
 		}
