@@ -96,6 +96,35 @@ public class MultiplayerTests
 	}
 
 	[Fact]
+	public void A_Guests_Screens_Still_Open_After_An_Earlier_Guest_Leaves()
+	{
+		PhotonNetwork.Reset();
+		Manager mag = Game.ToMain();
+		Network__Multiplayer multi = mag.multi;
+		Game.HostRoom(mag);
+		foreach (string name in new[] { "first", "second" })
+		{
+			// A guest joins and its profile reply comes (not logged in).
+			mag.guest.Add(name, 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+			mag.guest.Account__Common(name, false, string.Empty, mag.account.DateTime__System_To_MySql(), Global.account.portrait, string.Empty);
+		}
+
+		// The second guest's profile is open when the first leaves, so its index is past the list's end.
+		multi.guest_Profile.select = 1;
+		multi.guest_Profile._Start();
+		mag.guest.Remove("first");
+		multi.guest_Profile.Input__Detail();
+		Assert.Equal(_State.network.multiplayer.common.menu.guest_Detail, mag.main.state);
+		multi.guest_Detail.Back();
+		multi.guest_Profile.Input__Give_Candy();
+		multi.give_Candy_Confirm._Start();
+		Assert.Equal(_State.network.multiplayer.common.menu.give_Candy.confirm, mag.main.state);
+		int logged = Host.Exceptions;
+		Host.Frames(30);
+		Assert.Equal(logged, Host.Exceptions);
+	}
+
+	[Fact]
 	public void Candy_Packs_Are_Given_Only_For_A_Purchase_Billing_Reports()
 	{
 		// Billing as a new process finds it, with one pack (the second) paid by this test's own call.
