@@ -167,9 +167,9 @@ public class Guest__State__Standard__Action__Hand :
     // スラップ -> アクション -> 更新
     public void Slap__Action__Update()
     {
-        // The second image is set only once, while the step is 1 and its timer expires. After the
+        // The second image is set only once, while the step is 0 and its timer expires. After the
         // timer advances the step, this branch no longer fires.
-        if (guest._sprite.step == 1 && Term_Timer_Step(ref guest._sprite.step, ref guest._sprite.timer, guest._sprite.time))
+        if (guest._sprite.step == 0 && Term_Timer_Step(ref guest._sprite.step, ref guest._sprite.timer, guest._sprite.time))
         {
             // 共通
             int a = 1;
