@@ -3,8 +3,9 @@ using Xunit;
 
 // The core play from the start (Game: Init -> Title -> Main): the player walks on the move control, and a tile
 // chosen in the tile menu is put into the world and read back from the auto save when the world loads again;
-// a flower in hand goes into an empty pot and a mug in hand goes down facing the player; Action beside a car
-// switches its light; an animal put down and erased stays gone when the world loads again.
+// a flower in hand goes into an empty pot, and stays in hand when Up and Action meet a potted one; a mug in hand
+// goes down facing the player; Action beside a car switches its light; an animal put down and erased stays gone
+// when the world loads again.
 public class PlayTests
 {
 	[Fact]
@@ -116,6 +117,26 @@ public class PlayTests
 		Down_Kept_While_Action_Is_Tapped(mag.ui.gameplay);
 		Assert.True(mag.player.Term__Handheld__Empty());
 		Assert.Equal(_Tile.id.drink.hide.cup.mug.white.left, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
+	}
+
+	[Fact]
+	public void Up_Kept_While_Action_Is_Tapped_At_A_Potted_Flower_Leaves_The_Flower_In_Hand()
+	{
+		Manager mag = Game.Play();
+		var g = mag.ui.gameplay;
+		// The pot with a flower in the cell above the player, where Up and Action reach; another flower in hand.
+		Vector2 cell = mag.player.phy.position.tile + new Vector2(0, 1);
+		int pot = _Tile.id.home.garden.potting._orange_A.flower.single.yellow, red = _Dressing._id.handheld.flower.single.red;
+		Game.Put(mag, pot, cell);
+		mag.player.Handheld__Change(red);
+		string up = Host.Path(g.button_Up_Objs[0]);
+		Assert.True(Host.Press(up));
+		Host.Frames(5);
+		Assert.True(Host.Touch(Host.Path(g.button_Action), 0));
+		Assert.True(Host.Release(up));
+		Host.Frames(30);
+		Assert.Equal(red, mag.player.dressing_Id[_Dressing._type.handheld]);
+		Assert.Equal(pot, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
 	}
 
 	[Fact]
