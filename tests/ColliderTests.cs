@@ -3,7 +3,7 @@ using Xunit;
 
 // The tile table's collider columns from the start (Game: Init -> Title -> Main): a brick wall stops the
 // player walking into it; a wooden platform holds him when he comes down on it, and Down kept while Jump is
-// tapped drops him through it.
+// tapped drops him through it; a dash slide down a block's face onto the world's floor ends there.
 public class ColliderTests
 {
 	[Fact]
@@ -96,5 +96,32 @@ public class ColliderTests
 		Assert.True(Host.Touch(Host.Path(g.button_Jump), 60));
 		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 300), "he did not land");
 		Assert.Equal(cell.y + 4, mag.player.phy.position.tile.y);
+	}
+
+	[Fact]
+	public void A_Dash_Slide_Down_A_Block_Face_Onto_The_World_Floor_Ends_There()
+	{
+		Manager mag = Game.Play();
+		int ex = Host.Exceptions, x = (int)mag.player.phy.position.tile.x, solid = _Tile.id.village.brick.standard.grey.solid;
+		// On the world's cleared bottom rows: bricks, two high but for the left end, where a slide land tile's
+		// round edge (slide._1.outside.bottom.left) tops the bottom brick; the player stands on the right.
+		for (int i = -3; i <= 8; i++)
+			for (int j = 0; j < 7; j++) { mag.tile.change.Remove(new Vector2(x + i, j), _Tile.tiles[solid].depth); mag.tile.change.Remove(new Vector2(x + i, j), _Tile.depth.front); }
+		for (int i = 0; i <= 6; i++) { Game.Put(mag, solid, new Vector2(x + i, 0)); if (i > 0) Game.Put(mag, solid, new Vector2(x + i, 1)); }
+		Game.Put(mag, _Tile.id.nature.element.land.slide.grass.light._1.outside.bottom.left, new Vector2(x, 1));
+		mag.player.phy.position.world = MyExtension.TPS(new Vector2(x + 5.5f, 2));
+		Assert.True(Game.RunUntil(() => mag.player.phy.contact.bottom, 200), "he did not land");
+		Host.Frames(10);
+
+		// Left tapped, then kept: a dash, slid round the edge and down the bottom brick's left face to the floor.
+		string left = Host.Path(mag.ui.gameplay.button_Left_Objs[0]);
+		Assert.True(Host.Touch(left, 2));
+		Host.Frames(2);
+		Assert.True(Host.Press(left));
+		Host.Frames(40);
+		Assert.True(Host.Release(left));
+		Assert.Equal(0, mag.player.phy.position.tile.y);
+		Assert.False(mag.character.state.term.standard.Dash_Slide(mag.player.state));
+		Assert.Equal(ex, Host.Exceptions);
 	}
 }
