@@ -5,7 +5,7 @@ using Xunit;
 // chosen in the tile menu is put into the world and read back from the auto save when the world loads again;
 // a flower in hand goes into an empty pot, and stays in hand when Up and Action meet a potted one; a mug in hand
 // goes down facing the player; Action beside a car switches its light; an animal put down and erased stays gone
-// when the world loads again.
+// when the world loads again; a swing left moving sounds once at each of its sound steps.
 public class PlayTests
 {
 	[Fact]
@@ -193,6 +193,42 @@ public class PlayTests
 		Host.Load("Main");
 		Manager loaded = Game.Gameplay();
 		Assert.Equal(other, Assert.Single(loaded.objects.kinds[kind].objects).phy.position.tile);
+	}
+
+	[Fact]
+	public void A_Swing_Left_Moving_Plays_Its_Sound_Once_Each_Time_It_Passes_A_Sound_Step()
+	{
+		Manager mag = Game.Play();
+		UI__Gameplay g = mag.ui.gameplay;
+		int id = _Tile.id.park.swing.orange_B, depth = _Tile.tiles[id].depth;
+		Vector2 cell = mag.player.phy.position.tile;
+		Game.Put(mag, id, cell);
+		Host.Frames(2);
+
+		// Up sits him on the swing, Action pushes it, Jump leaves it swinging; he walks off.
+		Assert.True(Host.Touch(Host.Path(g.button_Up_Objs[0]), 3));
+		for (int k = 0; k < 8; k++) { Assert.True(Host.Touch(Host.Path(g.button_Action), 0)); Host.Frames(5); }
+		Assert.True(Host.Touch(Host.Path(g.button_Jump), 0));
+		Assert.True(Host.Touch(Host.Path(g.button_Left_Objs[0]), 40));
+
+		// The tile keeps the zero-based step the player gave it (0 to 17), and each step 6 or 16 reached starts
+		// the swing sound once.
+		var sounds = _Sound._audio[_Sound._id.se.swing].audios;
+		int passed = 0, started = 0, step = -1;
+		for (int f = 0; f < 300; f++)
+		{
+			var timers = new System.Collections.Generic.Dictionary<_Sound.Audios, float>();
+			foreach (var a in sounds) timers[a] = a.play.timer;
+			Host.Frames(1);
+			int now = mag.tile.tiles[(int)cell.x, (int)cell.y, depth].state.step;
+			Assert.InRange(now, 0, 17);
+			if (now != step && (now == 6 || now == 16)) passed++;
+			step = now;
+			foreach (var a in sounds)
+				if (a.play.is_Active && (!timers.ContainsKey(a) || a.play.timer < timers[a])) started++;
+		}
+		Assert.True(passed > 2);
+		Assert.Equal(passed, started);
 	}
 
 	// One finger kept on Down while another taps Action.
