@@ -4,7 +4,7 @@ using Xunit;
 
 // The tile table's filled words from the start (Game: Init -> Title -> Main): a tool's panel reached from its
 // tile, a door in toggle mode, a washer's states kept, the TNT trigger's explosion, a hen put down as an object,
-// a priced tile bought.
+// a priced tile bought, an old clock's hands.
 public class TileDataTests
 {
 	// The cell a touch at a screen point reaches, as the game takes it: the touch's local point
@@ -98,6 +98,24 @@ public class TileDataTests
 			if (kv.Key.StartsWith("Tile__Manager/") && kv.Value.GetComponent<UISprite>() is UISprite s && (s.spriteName ?? "").StartsWith(number)) shown.Add(s.spriteName);
 		shown.Sort(); expected.Sort();
 		Assert.Equal(expected, shown);
+	}
+
+	[Fact]
+	public void An_Old_Clock_Shows_The_Time()
+	{
+		Manager mag = Game.Play();
+		Game.Put(mag, _Tile.id.home._object.clock.old.hang.brown_B_Light, mag.player.phy.position.tile);
+		Host.Frames(2);
+
+		// Its hour hand (_Hand_Clock) turns with the hours, its minute hand with the minutes, clockwise.
+		float minute = mag.ui.gameplay._clock.minute / 60f, hour = mag.ui.gameplay._clock.hour % 12 / 12f;
+		var hands = new System.Collections.Generic.Dictionary<string, float>();
+		foreach (var kv in Host.Active())
+			if (kv.Key.StartsWith("Tile__Manager/") && kv.Value.GetComponent<UISprite>() is UISprite s && (s.spriteName ?? "").StartsWith("Tile_Clock_Old_Hang_Hand"))
+				hands[s.spriteName] = kv.Value.transform.rotation.eulerAngles.z;
+		float Off(float a, float b) => ((a - b) % 360f + 540f) % 360f - 180f;
+		Assert.Equal(0f, Off(hands["Tile_Clock_Old_Hang_Hand_Clock"], -(hour * 360f + minute * 30f)), 2);
+		Assert.Equal(0f, Off(hands["Tile_Clock_Old_Hang_Hand_Minute"], -(minute * 360f)), 2);
 	}
 
 	[Fact]
