@@ -23,6 +23,8 @@ public class UI__Gameplay__Vibraphone : MyBehaviour {
 		public class Input
 		{
 			public bool[][] keys;
+			// Indexed by key id: the note last started on that key.
+			public int[] sounds;
 		}
 	}
 	
@@ -79,6 +81,7 @@ public class UI__Gameplay__Vibraphone : MyBehaviour {
 		Order(ref _, ref _key.id.c_High);
 		_++;
 		int keys_Length = _;
+		_keyboard.input.sounds = new int[keys_Length];
 		for(int i = 0; i < _keyboard.input.keys.Length; i++)
 		{
 			_keyboard.input.keys[i] = new bool[keys_Length];
@@ -523,6 +526,7 @@ public class UI__Gameplay__Vibraphone : MyBehaviour {
 			else if(Id == _key.id.b) Set(ref self, _Sound._id.se.vibraphone.self.b_4);
 			else if(Id == _key.id.c_High) Set(ref self, _Sound._id.se.vibraphone.self.c_5);
 		}
+		_keyboard.input.sounds[Id] = self;
 		mag.sound.Vibraphone(self);
 		// Other players get the "other" sound id, not the local "self" id, so remote playback can
 		// differ from the local sound.
@@ -547,8 +551,7 @@ public class UI__Gameplay__Vibraphone : MyBehaviour {
 	}
 	void Input_Key_End(int Id)
 	{
-		// The note to stop is worked out from the tone as it is now, not from the tone when the
-		// key was pressed. This mapping must stay in step with the one in Input_Key_Down.
+		// The note to stop is the one Input_Key_Down started on this key, whatever the tone is now.
 		int self = 0;
 		if(instrument._tone.step == instrument._tone._step.middle)
 		{
@@ -583,6 +586,7 @@ public class UI__Gameplay__Vibraphone : MyBehaviour {
 			else if(Id == _key.id.b) Set(ref self, _Sound._id.se.vibraphone.self.b_4);
 			else if(Id == _key.id.c_High) Set(ref self, _Sound._id.se.vibraphone.self.c_5);
 		}
+		Set(ref self, _keyboard.input.sounds[Id]);
 		mag.sound.Stop(self);
 		int other = Id_Self_To_Other(self);
 		mag.multi.passage.Sound__Stop(other);
