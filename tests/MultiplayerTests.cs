@@ -144,4 +144,24 @@ public class MultiplayerTests
 		Host.Frames(5);
 		Assert.Equal(candy + shop.candys.packs[1], Global.currency.candy);
 	}
+
+	[Fact]
+	public void A_Host_Over_The_Object_Limit_Tells_Its_Guests_Which_Object_It_Removes()
+	{
+		PhotonNetwork.Reset();
+		Manager mag = Game.Play();
+		int logged = Host.Exceptions;
+		Game.HostRoom(mag);
+		Game.AddGuest(mag);
+
+		// One ball more than the limit, off the screen: the host removes the oldest and sends its removal on.
+		int kind = _Objects.id._object.ball.red;
+		for (int i = 0; i <= mag.objects.number_Limit; i++) mag.objects.Add(kind, mag.player.phy.position.tile + new Vector2(40, 5));
+		PhotonNetwork.sentToOthers = new System.Collections.Generic.List<object[]>();
+		Host.Frames(5);
+		Assert.Equal(mag.objects.number_Limit, mag.objects.kinds[kind].objects.Count);
+		int remove = mag.multi.world.method.server.client.objects.remove;
+		Assert.Contains(PhotonNetwork.sentToOthers, p => (int)p[0] == remove && (string)p[2] == kind + "¦0");
+		Assert.Equal(logged, Host.Exceptions);
+	}
 }
