@@ -4,7 +4,8 @@ using UnityEngine;
 using Xunit;
 
 // The in-world instrument and tool from the start (Game: Init -> Title -> Main): a piano put down with the tile
-// menu is played through its own panel, and the camera writes its photo and shows it in the photo menu.
+// menu is played through its own panel (a key stops the note it started, whatever octave is held at its
+// release), and the camera writes its photo and shows it in the photo menu.
 public class ToolsTests
 {
 	[Fact]
@@ -35,6 +36,22 @@ public class ToolsTests
 		Assert.Equal(mag.character.state._id.piano.front._2, mag.player.state);
 		Assert.Contains(mag.effect.effects, e => e.active && e.effect_Id == mag.effect._id.instrument.musical_Note);
 		Assert.Equal(ex, Host.Exceptions);
+	}
+
+	[Fact]
+	public void A_Piano_Key_Let_Go_After_The_Octave_Button_Stops_Its_Own_Note()
+	{
+		Manager mag = Game.Play();
+		Game.Put(mag, _Tile.id.stage.piano.standard_Black_Front, mag.player.phy.position.tile);
+		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Up_Objs[0]), 5));
+		UI__Gameplay__Piano piano = mag.ui.gameplay.piano;
+
+		// The upper octave held, C pressed (C5), the octave let go, then C let go: C5 fades out.
+		string upper = Host.Path(piano.cls.button_Upper_Obj), c = Host.Path(piano.cls.key_White_Objs[piano._keyboard.id.white.c]);
+		Assert.True(Host.Press(upper) && Host.Press(c));
+		var c5 = Assert.Single(_Sound._audio[_Sound._id.se.piano.self.c_5].audios);
+		Assert.True(Host.Release(upper) && Host.Release(c));
+		Assert.True(c5.fade.is_Fade, "the C5 note kept sounding");
 	}
 
 	[Fact]
