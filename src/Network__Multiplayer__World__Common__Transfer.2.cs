@@ -13,7 +13,7 @@ public partial class Network__Multiplayer__World__Common__Transfer : MyBehaviour
 	public void Guest__Profile__Name__Send() { transfer.Send(this.method.common.guest.profile.name, Global.account.user_Name); }
 	public void Guest__Profile__Name__Receive(string Sender, string Data) { this.mag.guest.Account__User_Name(Sender, Data); }
 	public void Guest__Profile__Gender__Send() { transfer.Send(this.method.common.guest.profile.gender, Global.account.gender.ToString()); }
-	public void Guest__Profile__Gender__Receive(string Sender, string Data) { this.mag.guest.Account__Gender(Sender, _User.Gender__String_To_Id(Data)); }
+	public void Guest__Profile__Gender__Receive(string Sender, string Data) { this.mag.guest.Account__Gender(Sender, String__To__Int(Data)); }
 	public void Guest__Profile__Birthday__Day__Send() { transfer.Send(this.method.common.guest.profile.birthday.day, Global.account.birthday.day.ToString()); }
 	public void Guest__Profile__Birthday__Day__Receive(string Sender, string Data) { this.mag.guest.Account__Birthday_Day(Sender, String__To__Int(Data)); }
 	public void Guest__Profile__Birthday__Month__Send() { transfer.Send(this.method.common.guest.profile.birthday.month, Global.account.birthday.month.ToString()); }
