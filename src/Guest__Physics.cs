@@ -118,7 +118,7 @@ public class Guest__Physics : MyBehaviour
 
     private void End()
     {
-        Set(ref guest.phy.position.world_End.x, Set_Loop(guest.phy.position.world_End.x, (float)MyExtension.TPS(mag.tile.world_Size.width)));
+        Set(ref guest.phy.position.world_End.x, Set_Loop(guest.phy.position.world_End.x, MyExtension.TPS(mag.tile.world_Size.width)));
         Set(ref guest.phy.position.world, guest.phy.position.world_End);
         False(ref guest.phy.is_Refresh);
     }

@@ -527,7 +527,7 @@ public class Player__Physics : MyBehaviour
     private void End() // End
     {
         // x wraps at the world width in pixels, so the world loops horizontally.
-        MyBehaviour.PosSetX(ref ply.phy.position.world_End, MyBehaviour.Set_Loop(ply.phy.position.world_End.x, (float)MyExtension.TPS(mag.tile.world_Size.width)));
+        MyBehaviour.PosSetX(ref ply.phy.position.world_End, MyBehaviour.Set_Loop(ply.phy.position.world_End.x, MyExtension.TPS(mag.tile.world_Size.width)));
         MyBehaviour.Set(ref ply.phy.position.world, ply.phy.position.world_End);
         // Refresh forces a single collision pass, so it is consumed here.
         MyBehaviour.False(ref ply.phy.is_Refresh);
