@@ -36,20 +36,20 @@ public static class Program
 
 	static string Command(string line)
 	{
-		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-		string rest = line.Substring(w[0].Length).Trim();
+		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		string rest = line.Substring(words[0].Length).Trim();
 		float x, y, n;
-		switch (w[0])
+		switch (words[0])
 		{
 			case "wait":
-				if (w.Length != 2 || !int.TryParse(w[1], out int frames)) return "error: wait N";
+				if (words.Length != 2 || !int.TryParse(words[1], out int frames)) return "error: wait N";
 				Host.Frames(frames);
 				return "ok";
 			case "tap":
-				if (w.Length == 3 && Number(w[1], out x) && Number(w[2], out y)) { Host.Touch(x, y, 0); return "ok"; }
-				if (w.Length >= 4 && Number(w[w.Length - 2], out x) && Number(w[w.Length - 1], out y))
+				if (words.Length == 3 && Number(words[1], out x) && Number(words[2], out y)) { Host.Touch(x, y, 0); return "ok"; }
+				if (words.Length >= 4 && Number(words[words.Length - 2], out x) && Number(words[words.Length - 1], out y))
 				{
-					string path = string.Join(" ", w, 1, w.Length - 3);
+					string path = string.Join(" ", words, 1, words.Length - 3);
 					return Host.Touch(path, x, y, 0) ? "ok" : "error: no active object with a collider at " + path;
 				}
 				return Host.Touch(rest, 0) ? "ok" : "error: no active object with a collider at " + rest;
@@ -58,25 +58,25 @@ public static class Program
 			case "release":
 				return Host.Release(rest) ? "ok" : "error: " + rest + " is not pressed";
 			case "hold":
-				if (w.Length == 4 && Number(w[1], out x) && Number(w[2], out y) && Number(w[3], out n)) { Host.Touch(x, y, (int)n); return "ok"; }
-				if (w.Length >= 3 && Number(w[w.Length - 1], out n))
+				if (words.Length == 4 && Number(words[1], out x) && Number(words[2], out y) && Number(words[3], out n)) { Host.Touch(x, y, (int)n); return "ok"; }
+				if (words.Length >= 3 && Number(words[words.Length - 1], out n))
 				{
-					string path = rest.Substring(0, rest.Length - w[w.Length - 1].Length).Trim();
+					string path = rest.Substring(0, rest.Length - words[words.Length - 1].Length).Trim();
 					return Host.Touch(path, (int)n) ? "ok" : "error: no active object with a collider at " + path;
 				}
 				return "error: hold X Y N | hold PATH N";
 			case "drag":
-				if (w.Length == 6 && Number(w[1], out x) && Number(w[2], out y) && Number(w[3], out float x2) && Number(w[4], out float y2) && Number(w[5], out n)) { Host.Drag(x, y, x2, y2, (int)n); return "ok"; }
-				if (w.Length >= 5 && Number(w[w.Length - 3], out x) && Number(w[w.Length - 2], out y) && Number(w[w.Length - 1], out n))
+				if (words.Length == 6 && Number(words[1], out x) && Number(words[2], out y) && Number(words[3], out float x2) && Number(words[4], out float y2) && Number(words[5], out n)) { Host.Drag(x, y, x2, y2, (int)n); return "ok"; }
+				if (words.Length >= 5 && Number(words[words.Length - 3], out x) && Number(words[words.Length - 2], out y) && Number(words[words.Length - 1], out n))
 				{
-					string path = string.Join(" ", w, 1, w.Length - 4);
+					string path = string.Join(" ", words, 1, words.Length - 4);
 					return Host.Drag(path, x, y, (int)n) ? "ok" : "error: no active object with a collider at " + path;
 				}
 				return "error: drag X1 Y1 X2 Y2 N | drag PATH X2 Y2 N";
 			case "type":
 				return Host.Type(rest) ? "ok" : "error: no keyboard is open";
 			case "key":
-				if (w.Length != 2 || !Enum.TryParse(w[1], true, out KeyCode key)) return "error: key NAME";
+				if (words.Length != 2 || !Enum.TryParse(words[1], true, out KeyCode key)) return "error: key NAME";
 				Host.Key(key);
 				return "ok";
 			case "look":
@@ -92,7 +92,7 @@ public static class Program
 				Host.Quit();
 				return "ok";
 			default:
-				return "error: unknown command " + w[0];
+				return "error: unknown command " + words[0];
 		}
 	}
 }
