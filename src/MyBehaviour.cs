@@ -3153,8 +3153,7 @@ public partial class MyBehaviour : MonoBehaviour
 	public static string[] String_Resolve(string String, char Char = '¦')
 	{
 		// Split of an empty string yields one empty entry, not zero entries.
-		string[] Strings = String.Split(Char);
-		return Strings;
+		return String.Split(Char);
 	}
 	public static List<string> String_Resolve__List(string String, char Char = '¦')
 	{
