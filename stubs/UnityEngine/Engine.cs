@@ -1,7 +1,7 @@
 // Stand-in for the Unity player loop: the frame loop (fixed Time.deltaTime of 1/60 s), the component life cycle
 // (Awake on add, Start before the first Update, Update/LateUpdate while active and enabled), coroutines,
 // Destroy, Instantiate (copies of object trees), scenes (LoadLevel drops all but the kept objects) and
-// the placeholder filling of serialized fields (scene data is not written; see shared/DESIGN.md).
+// the placeholder filling of serialized fields (scene data is not written; see README.md).
 // Internal helpers here (LiveComponents, Call, Broadcast, BeforeFrame/AfterFrame) are for the other
 // stand-ins of this assembly (NGUI, Photon) that deliver callbacks by method name.
 using System;
