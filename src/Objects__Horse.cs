@@ -1690,8 +1690,8 @@ public class Objects__Horse:MyBehaviour {
 
 	// Underwater *
 	void Sprite__Underwater() {
-		// Sets(…, 0, 0) copies only the first base name. Every other part's working name already
-		// holds whatever the previous pose wrote before the underwater suffix is appended.
+		// Sets(…, 0, 0) copies every base name (an End of 0 is the whole array), so each part's
+		// underwater suffix is appended to its base name.
 		Sets(ref __sprite.names, om.sprite_Names, 0, 0);
 		Sprite_Name__Hair(__sprite.name.underwater, 0);
 		Sprite_Name__Tail(__sprite.name.underwater, 0);

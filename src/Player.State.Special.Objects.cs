@@ -34,8 +34,8 @@ public class Player__State__Special__Objects : MyBehaviour {
 	}
 	
 	/// <summary>
-	/// Flat ground always allows a jump; on a slope it is refused only while moving downhill, so
-	/// standing still or climbing still jumps.
+	/// Flat ground always allows a jump; on a slope it is refused only while climbing, so
+	/// standing still or moving downhill still jumps.
 	/// </summary>
 	public bool Term__Jump() {
 
