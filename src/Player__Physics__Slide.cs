@@ -2095,29 +2095,29 @@ public class Player__Physics__Slide : MyBehaviour
 							return;
 						}
 
-					// The same column one row up carries the face on.
-					Set( ref tile_x_1 , tile_x );
+						// The same column one row up carries the face on.
+						Set( ref tile_x_1 , tile_x );
 
-					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.border.left.enable ) )
-					{
-						return;
-					}
-					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._1.inside.bottom.left.enable ) )
-					{
-						return;
-					}
-					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._2.inside.bottom.left._1.enable ) )
-					{
-						return;
-					}
-					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._1.outside.bottom.left.enable ) )
-					{
-						return;
-					}
-					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._2.outside.bottom.left._1.enable ) )
-					{
-						return;
-					}
+						if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.border.left.enable ) )
+						{
+							return;
+						}
+						if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._1.inside.bottom.left.enable ) )
+						{
+							return;
+						}
+						if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._2.inside.bottom.left._1.enable ) )
+						{
+							return;
+						}
+						if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._1.outside.bottom.left.enable ) )
+						{
+							return;
+						}
+						if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._2.outside.bottom.left._1.enable ) )
+						{
+							return;
+						}
 					}
 				}
 				else
@@ -2150,28 +2150,28 @@ public class Player__Physics__Slide : MyBehaviour
 							return;
 						}
 
-					Set( ref tile_x_1 , tile_x );
+						Set( ref tile_x_1 , tile_x );
 
-					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.border.left.enable ) )
-					{
-						return;
-					}
-					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._1.inside.top.left.enable ) )
-					{
-						return;
-					}
-					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._2.inside.top.left._1.enable ) )
-					{
-						return;
-					}
-					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._1.outside.top.left.enable ) )
-					{
-						return;
-					}
-					if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._2.outside.top.left._1.enable ) )
-					{
-						return;
-					}
+						if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.border.left.enable ) )
+						{
+							return;
+						}
+						if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._1.inside.top.left.enable ) )
+						{
+							return;
+						}
+						if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._2.inside.top.left._1.enable ) )
+						{
+							return;
+						}
+						if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._1.outside.top.left.enable ) )
+						{
+							return;
+						}
+						if( Term__Next__Collider( tile_x_1 , tile_y_1 , mag.tile._collider.slide._2.outside.top.left._1.enable ) )
+						{
+							return;
+						}
 					}
 				}
 			}
