@@ -152,6 +152,20 @@ public class ServerTests : IDisposable
 		Assert.Equal(_State.network.account.friend_Verify.verify.main, mag.main.state);
 	}
 
+	// The world is saved into the first slot, and that slot is picked on the share screen.
+	void Save_And_Pick_For_Share(Manager mag)
+	{
+		UI__Menu__World world = mag.ui.menu.world;
+		bool effect = true;
+		world.Save();
+		world.Input_Data_Slot(0);
+		world.Save_Ready(ref effect);
+		Assert.True(Wait(() => mag.main.state == _State.menu._world.save && world.Slot__Exist__Check__World_Cloud__Upload(1)), "the world was not saved");
+		mag.network.single.world_Cloud.share.Select();
+		world.Input_Data_Slot(0);
+		mag.network.single.world_Cloud.share.Select__Input__Button();
+	}
+
 	[Fact]
 	public void Shared_World_Is_Found_And_Downloaded_Into_Another_Slot()
 	{
@@ -160,14 +174,7 @@ public class ServerTests : IDisposable
 		Network__Single__World_Cloud cloud = mag.network.single.world_Cloud;
 		bool effect = true;
 
-		// The world is saved into the first slot, then shared from it.
-		world.Save();
-		world.Input_Data_Slot(0);
-		world.Save_Ready(ref effect);
-		Assert.True(Wait(() => mag.main.state == _State.menu._world.save && world.Slot__Exist__Check__World_Cloud__Upload(1)), "the world was not saved");
-		cloud.share.Select();
-		world.Input_Data_Slot(0);
-		cloud.share.Select__Input__Button();
+		Save_And_Pick_For_Share(mag);
 		string title = cloud._detail.world_Title;
 		cloud.share.Detail__Input__Share();
 		Assert.True(Wait(() => cloud.share._timer.active), "the world was not shared");
@@ -192,16 +199,8 @@ public class ServerTests : IDisposable
 	public void Share_With_The_Server_Gone_Fails_Back_To_Its_Detail()
 	{
 		Manager mag = Game.ToMain();
-		UI__Menu__World world = mag.ui.menu.world;
 		Network__Single__World_Cloud cloud = mag.network.single.world_Cloud;
-		bool effect = true;
-		world.Save();
-		world.Input_Data_Slot(0);
-		world.Save_Ready(ref effect);
-		Assert.True(Wait(() => mag.main.state == _State.menu._world.save && world.Slot__Exist__Check__World_Cloud__Upload(1)), "the world was not saved");
-		cloud.share.Select();
-		world.Input_Data_Slot(0);
-		cloud.share.Select__Input__Button();
+		Save_And_Pick_For_Share(mag);
 		server.Stop();
 		cloud.share.Detail__Input__Share();
 		Assert.True(Wait(() => mag.main.state == _State.network.single.world_Cloud.share.detail), "the share did not fail");
