@@ -90,8 +90,8 @@ public static class Game
 	}
 
 	// A guest in the room, as a join adds one, dressed as the player.
-	public static void AddGuest(Manager mag)
+	public static void AddGuest(Manager mag, string Name = "guest")
 	{
-		mag.guest.Add("guest", 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+		mag.guest.Add(Name, 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
 	}
 }

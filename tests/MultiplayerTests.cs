@@ -105,7 +105,7 @@ public class MultiplayerTests
 		foreach (string name in new[] { "first", "second" })
 		{
 			// A guest joins and its profile reply comes (not logged in).
-			mag.guest.Add(name, 0, 0, 1, mag.player.state, -1, -1, string.Empty, -1, _Dressing.Id_To_String(mag.player.dressing_Id));
+			Game.AddGuest(mag, name);
 			mag.guest.Account__Common(name, false, string.Empty, mag.account.DateTime__System_To_MySql(), Global.account.portrait, string.Empty);
 		}
 

@@ -88,7 +88,7 @@ public class PlayTests
 		// over and leaves the empty pot.
 		Vector2 cell = mag.player.phy.position.tile;
 		Game.Put(mag, _Tile.id.home.garden.potting._orange_A.flower.single.yellow, cell);
-		Down_Kept_While_Action_Is_Tapped(g);
+		Kept_While_Action_Is_Tapped(g, g.button_Down_Objs[0]);
 		Assert.False(mag.player.Term__Handheld__Empty());
 		Assert.Equal(_Tile.id.home.garden.potting.orange_A, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
 	}
@@ -101,7 +101,7 @@ public class PlayTests
 		Vector2 cell = mag.player.phy.position.tile;
 		Game.Put(mag, _Tile.id.home.garden.potting.orange_A, cell);
 		mag.player.Handheld__Change(_Dressing._id.handheld.flower.single.yellow);
-		Down_Kept_While_Action_Is_Tapped(g);
+		Kept_While_Action_Is_Tapped(g, g.button_Down_Objs[0]);
 		Assert.True(mag.player.Term__Handheld__Empty());
 		Assert.Equal(_Tile.id.home.garden.potting._orange_A.flower.single.yellow, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
 	}
@@ -114,7 +114,7 @@ public class PlayTests
 		Vector2 cell = mag.player.phy.position.tile;
 		mag.tile.change.Remove(cell, _Tile.depth.front);
 		mag.player.Handheld__Change(_Dressing._id.handheld.cup.mug.white);
-		Down_Kept_While_Action_Is_Tapped(mag.ui.gameplay);
+		Kept_While_Action_Is_Tapped(mag.ui.gameplay, mag.ui.gameplay.button_Down_Objs[0]);
 		Assert.True(mag.player.Term__Handheld__Empty());
 		Assert.Equal(_Tile.id.drink.hide.cup.mug.white.left, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
 	}
@@ -129,11 +129,7 @@ public class PlayTests
 		int pot = _Tile.id.home.garden.potting._orange_A.flower.single.yellow, red = _Dressing._id.handheld.flower.single.red;
 		Game.Put(mag, pot, cell);
 		mag.player.Handheld__Change(red);
-		string up = Host.Path(g.button_Up_Objs[0]);
-		Assert.True(Host.Press(up));
-		Host.Frames(5);
-		Assert.True(Host.Touch(Host.Path(g.button_Action), 0));
-		Assert.True(Host.Release(up));
+		Kept_While_Action_Is_Tapped(g, g.button_Up_Objs[0]);
 		Host.Frames(30);
 		Assert.Equal(red, mag.player.dressing_Id[_Dressing._type.handheld]);
 		Assert.Equal(pot, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
@@ -231,13 +227,13 @@ public class PlayTests
 		Assert.Equal(passed, started);
 	}
 
-	// One finger kept on Down while another taps Action.
-	static void Down_Kept_While_Action_Is_Tapped(UI__Gameplay g)
+	// One finger kept on a move button (Down, Up) while another taps Action.
+	static void Kept_While_Action_Is_Tapped(UI__Gameplay g, GameObject Button)
 	{
-		string down = Host.Path(g.button_Down_Objs[0]);
-		Assert.True(Host.Press(down));
+		string kept = Host.Path(Button);
+		Assert.True(Host.Press(kept));
 		Host.Frames(5);
 		Assert.True(Host.Touch(Host.Path(g.button_Action), 0));
-		Assert.True(Host.Release(down));
+		Assert.True(Host.Release(kept));
 	}
 }

@@ -34,6 +34,28 @@ public class TileDataTests
 		return new Vector2(cell.x + dx, cell.y);
 	}
 
+	// The tile sprites shown whose names begin with Prefix.
+	static System.Collections.Generic.IEnumerable<UISprite> TileSprites(string Prefix)
+	{
+		foreach (var kv in Host.Active())
+			if (kv.Key.StartsWith("Tile__Manager/") && kv.Value.GetComponent<UISprite>() is UISprite s && (s.spriteName ?? "").StartsWith(Prefix)) yield return s;
+	}
+
+	// The tile put on a cell on screen, tapped Taps times in toggle mode, and its state after the world loads again.
+	static int Toggled_Then_Loaded_Again(Manager mag, int Id, int Taps, int Expected)
+	{
+		Vector2 cell = CellOnScreen(mag);
+		Game.Put(mag, Id, cell);
+		int depth = _Tile.tiles[Id].depth;
+		ToggleMode(mag);
+		Vector2 point = ScreenOf(mag, cell);
+		for (int i = 0; i < Taps; i++) Host.Touch(point.x, point.y, 0);
+		Assert.Equal(Expected, mag.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
+		Host.Frames(2);
+		Host.Load("Main");
+		return Game.Gameplay().tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state;
+	}
+
 	static void ToggleMode(Manager mag)
 	{
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.storage.button_Root), 0));
@@ -94,8 +116,7 @@ public class TileDataTests
 		if (day.Length == 1) expected.Add(number);
 		foreach (char d in day) expected.Add(number + "_" + d);
 		var shown = new System.Collections.Generic.List<string>();
-		foreach (var kv in Host.Active())
-			if (kv.Key.StartsWith("Tile__Manager/") && kv.Value.GetComponent<UISprite>() is UISprite s && (s.spriteName ?? "").StartsWith(number)) shown.Add(s.spriteName);
+		foreach (UISprite s in TileSprites(number)) shown.Add(s.spriteName);
 		shown.Sort(); expected.Sort();
 		Assert.Equal(expected, shown);
 	}
@@ -110,9 +131,7 @@ public class TileDataTests
 		// Its hour hand (_Hand_Clock) turns with the hours, its minute hand with the minutes, clockwise.
 		float minute = mag.ui.gameplay._clock.minute / 60f, hour = mag.ui.gameplay._clock.hour % 12 / 12f;
 		var hands = new System.Collections.Generic.Dictionary<string, float>();
-		foreach (var kv in Host.Active())
-			if (kv.Key.StartsWith("Tile__Manager/") && kv.Value.GetComponent<UISprite>() is UISprite s && (s.spriteName ?? "").StartsWith("Tile_Clock_Old_Hang_Hand"))
-				hands[s.spriteName] = kv.Value.transform.rotation.eulerAngles.z;
+		foreach (UISprite s in TileSprites("Tile_Clock_Old_Hang_Hand")) hands[s.spriteName] = s.transform.rotation.eulerAngles.z;
 		float Off(float a, float b) => ((a - b) % 360f + 540f) % 360f - 180f;
 		Assert.Equal(0f, Off(hands["Tile_Clock_Old_Hang_Hand_Clock"], -(hour * 360f + minute * 30f)), 2);
 		Assert.Equal(0f, Off(hands["Tile_Clock_Old_Hang_Hand_Minute"], -(minute * 360f)), 2);
@@ -143,47 +162,16 @@ public class TileDataTests
 	[Fact]
 	public void A_Bed_Lamp_Switched_On_In_Toggle_Mode_Is_Still_On_When_The_World_Loads_Again()
 	{
-		Manager mag = Game.Play();
-		int id = _Tile.id.home._object.bed_Lamp.yellow.brown_B;
-		Vector2 cell = CellOnScreen(mag);
-		Game.Put(mag, id, cell);
-		int depth = _Tile.tiles[id].depth;
-
-		ToggleMode(mag);
-		Vector2 point = ScreenOf(mag, cell);
-		Host.Touch(point.x, point.y, 0);
-		Assert.Equal(1, mag.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
-
-		Host.Frames(2);
-		Host.Load("Main");
-		Manager loaded = Game.Gameplay();
-		Assert.Equal(1, loaded.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
+		Assert.Equal(1, Toggled_Then_Loaded_Again(Game.Play(), _Tile.id.home._object.bed_Lamp.yellow.brown_B, 1, 1));
 	}
 
 	// The washer's four states (off, running, stopped, door open) come round with the taps and the last is kept.
 	[Fact]
 	public void A_Washer_Tapped_To_Its_Open_Door_In_Toggle_Mode_Shows_It_Open_When_The_World_Loads_Again()
 	{
-		Manager mag = Game.Play();
-		int id = _Tile.id.home.toilet.washer.white;
-		Vector2 cell = CellOnScreen(mag);
-		Game.Put(mag, id, cell);
-		int depth = _Tile.tiles[id].depth;
-
-		ToggleMode(mag);
-		Vector2 point = ScreenOf(mag, cell);
-		for (int i = 0; i < 3; i++) Host.Touch(point.x, point.y, 0);
-		Assert.Equal(3, mag.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
-
+		Assert.Equal(3, Toggled_Then_Loaded_Again(Game.Play(), _Tile.id.home.toilet.washer.white, 3, 3));
 		Host.Frames(2);
-		Host.Load("Main");
-		Manager loaded = Game.Gameplay();
-		Assert.Equal(3, loaded.tile.tiles[(int)cell.x, (int)cell.y, depth].toggle.state);
-		Host.Frames(2);
-		bool open = false;
-		foreach (var kv in Host.Active())
-			if (kv.Key.StartsWith("Tile__Manager/") && kv.Value.GetComponent<UISprite>() is UISprite s && s.spriteName == "Tile_Washer_White_Front_Open") open = true;
-		Assert.True(open, "the washer's door is not drawn open");
+		Assert.Contains(TileSprites("Tile_Washer_White_Front"), s => s.spriteName == "Tile_Washer_White_Front_Open");
 	}
 
 	[Fact]
