@@ -77,11 +77,10 @@ public class _Path : MonoBehaviour
 		public class Server
 		{
 			/// <summary>
-			/// Server endpoints are plain http, so requests and replies are not encrypted in
-			/// transit.
+			/// Server endpoints are https, so requests and replies are encrypted in transit.
 			/// </summary>
-			public string root = "http://api.game-server.example/";
-			public string version = "http://api.game-server.example/version/";
+			public string root = "https://api.game-server.example/";
+			public string version = "https://api.game-server.example/version/";
 
 			public Account account = new Account();
 			/// <summary>
@@ -93,30 +92,30 @@ public class _Path : MonoBehaviour
 				public Login login = new Login();
 				public class Login
 				{
-					public string submit = "http://api.game-server.example/user/login__submit.php";
-					public string reset_Password = "http://api.game-server.example/user/login__reset_password.php";
+					public string submit = "https://api.game-server.example/user/login__submit.php";
+					public string reset_Password = "https://api.game-server.example/user/login__reset_password.php";
 				}
 				public Sign_Up sign_Up = new Sign_Up();
 				public class Sign_Up
 				{
-					public string id_Check = "http://api.game-server.example/user/sign_up__id_check.php";
-					public string sign_Up = "http://api.game-server.example/user/sign_up__submit.php";
+					public string id_Check = "https://api.game-server.example/user/sign_up__id_check.php";
+					public string sign_Up = "https://api.game-server.example/user/sign_up__submit.php";
 				}
 				public Message message = new Message();
 				public class Message
 				{
-					public string send = "http://api.game-server.example/user/message__send.php";
-					public string network_State = "http://api.game-server.example/user/message__network_state.php";
+					public string send = "https://api.game-server.example/user/message__send.php";
+					public string network_State = "https://api.game-server.example/user/message__network_state.php";
 				}
 				public Friend_List friend_List = new Friend_List();
 				public class Friend_List
 				{
-					public string download = "http://api.game-server.example/user/friend_list__download.php";
+					public string download = "https://api.game-server.example/user/friend_list__download.php";
 					public User user = new User();
 					public class User
 					{
-						public string download = "http://api.game-server.example/user/friend_list__user__download.php";
-						public string upload = "http://api.game-server.example/user/friend_list__user__upload.php";
+						public string download = "https://api.game-server.example/user/friend_list__user__download.php";
+						public string upload = "https://api.game-server.example/user/friend_list__user__upload.php";
 					}
 				}
 				/// <summary>
@@ -126,43 +125,43 @@ public class _Path : MonoBehaviour
 				public Friend_Profile friend_Profile = new Friend_Profile();
 				public class Friend_Profile
 				{
-					public string reject = "http://api.game-server.example/user/friend__reject_message.php";
-					public string relieve = "http://api.game-server.example/user/friend__relieve_reject.php";
-					public string remove = "http://api.game-server.example/user/friend__remove.php";
-					public string remove_Blacklist = "http://api.game-server.example/user/friend__remove_blacklist.php";
+					public string reject = "https://api.game-server.example/user/friend__reject_message.php";
+					public string relieve = "https://api.game-server.example/user/friend__relieve_reject.php";
+					public string remove = "https://api.game-server.example/user/friend__remove.php";
+					public string remove_Blacklist = "https://api.game-server.example/user/friend__remove_blacklist.php";
 				}
 				public Friend_Verify friend_Verify = new Friend_Verify();
 				public class Friend_Verify
 				{
-					public string add = "http://api.game-server.example/user/friend_verify__add.php";
+					public string add = "https://api.game-server.example/user/friend_verify__add.php";
 				}
 				public Add_Friend add_Friend = new Add_Friend();
 				public class Add_Friend
 				{
-					public string search = "http://api.game-server.example/user/add_friend__search.php";
-					public string submit = "http://api.game-server.example/user/add_friend__submit.php";
+					public string search = "https://api.game-server.example/user/add_friend__search.php";
+					public string submit = "https://api.game-server.example/user/add_friend__submit.php";
 				}
 				public Blacklist blacklist = new Blacklist();
 				public class Blacklist
 				{
-					public string add = "http://api.game-server.example/user/blacklist__add.php";
-					public string remove = "http://api.game-server.example/user/blacklist__remove.php";
+					public string add = "https://api.game-server.example/user/blacklist__add.php";
+					public string remove = "https://api.game-server.example/user/blacklist__remove.php";
 				}
 				public Edit edit = new Edit();
 				public class Edit
 				{
-					public string introduce = "http://api.game-server.example/user/personal__edit__introduce.php";
-					public string email = "http://api.game-server.example/user/personal__edit__email.php";
-					public string portrait = "http://api.game-server.example/user/personal__edit__portrait.php";
-					public string profile = "http://api.game-server.example/user/personal__edit__profile.php";
+					public string introduce = "https://api.game-server.example/user/personal__edit__introduce.php";
+					public string email = "https://api.game-server.example/user/personal__edit__email.php";
+					public string portrait = "https://api.game-server.example/user/personal__edit__portrait.php";
+					public string profile = "https://api.game-server.example/user/personal__edit__profile.php";
 				}
 				public Change_Password change_Password = new Change_Password();
 				public class Change_Password
 				{
-					public string check = "http://api.game-server.example/user/password__check.php";
-					public string change = "http://api.game-server.example/user/password__change.php";
+					public string check = "https://api.game-server.example/user/password__check.php";
+					public string change = "https://api.game-server.example/user/password__change.php";
 				}
-				public string user_Update = "http://api.game-server.example/user/user_update.php";
+				public string user_Update = "https://api.game-server.example/user/user_update.php";
 				public _Update _update = new _Update();
 				/// <summary>
 				/// Endpoints that poll for changes since the last check, plus the call that
@@ -173,7 +172,7 @@ public class _Path : MonoBehaviour
 					public Check check = new Check();
 					public class Check
 					{
-						public string message = "http://api.game-server.example/user/update__check__message.php";
+						public string message = "https://api.game-server.example/user/update__check__message.php";
 						/// <summary>
 						/// This Friend_Verify is nested inside Check and is a different type from
 						/// Account.Friend_Verify with the same name.
@@ -181,16 +180,16 @@ public class _Path : MonoBehaviour
 						public Friend_Verify friend_Verify = new Friend_Verify();
 						public class Friend_Verify
 						{
-							public string request = "http://api.game-server.example/user/update__check__friend_verify__request.php";
+							public string request = "https://api.game-server.example/user/update__check__friend_verify__request.php";
 							public Pass pass = new Pass();
 							public class Pass
 							{
-								public string download = "http://api.game-server.example/user/update__check__friend_verify__pass__download.php";
-								public string upload = "http://api.game-server.example/user/update__check__friend_verify__pass__upload.php";
+								public string download = "https://api.game-server.example/user/update__check__friend_verify__pass__download.php";
+								public string upload = "https://api.game-server.example/user/update__check__friend_verify__pass__upload.php";
 							}
 						}
 					}
-					public string last_Online = "http://api.game-server.example/user/update__last_online.php";
+					public string last_Online = "https://api.game-server.example/user/update__last_online.php";
 				}
 			}
 			public World_Cloud world_Cloud = new World_Cloud();
@@ -200,31 +199,31 @@ public class _Path : MonoBehaviour
 			/// </summary>
 			public class World_Cloud
 			{
-				public string root = "http://api.game-server.example/creation/world_cloud/";
+				public string root = "https://api.game-server.example/creation/world_cloud/";
 				public Upload upload = new Upload();
 				/// <summary>
 				/// Create_directory is listed first, ahead of the txt, screenshot and zip uploads.
 				/// </summary>
 				public class Upload
 				{
-					public string create_directory = "http://api.game-server.example/creation/world_cloud/upload__create_directory.php";
-					public string txt = "http://api.game-server.example/creation/world_cloud/upload__txt.php";
-					public string screenshot = "http://api.game-server.example/creation/world_cloud/upload__screenshot.php";
-					public string zip = "http://api.game-server.example/creation/world_cloud/upload__zip.php";
-					public string database = "http://api.game-server.example/creation/world_cloud/common/upload__database.php";
+					public string create_directory = "https://api.game-server.example/creation/world_cloud/upload__create_directory.php";
+					public string txt = "https://api.game-server.example/creation/world_cloud/upload__txt.php";
+					public string screenshot = "https://api.game-server.example/creation/world_cloud/upload__screenshot.php";
+					public string zip = "https://api.game-server.example/creation/world_cloud/upload__zip.php";
+					public string database = "https://api.game-server.example/creation/world_cloud/common/upload__database.php";
 				}
 				public Search search = new Search();
 				public class Search
 				{
-					public string standard = "http://api.game-server.example/creation/world_cloud/search__standard.php";
-					public string date = "http://api.game-server.example/creation/world_cloud/search__date.php";
-					public string keyword = "http://api.game-server.example/creation/world_cloud/search__keyword.php";
-					public string date_Keyword = "http://api.game-server.example/creation/world_cloud/search__date_keyword.php";
+					public string standard = "https://api.game-server.example/creation/world_cloud/search__standard.php";
+					public string date = "https://api.game-server.example/creation/world_cloud/search__date.php";
+					public string keyword = "https://api.game-server.example/creation/world_cloud/search__keyword.php";
+					public string date_Keyword = "https://api.game-server.example/creation/world_cloud/search__date_keyword.php";
 				}
 				public Download download = new Download();
 				public class Download
 				{
-					public string rate = "http://api.game-server.example/creation/world_cloud/common/download__rate.php";
+					public string rate = "https://api.game-server.example/creation/world_cloud/common/download__rate.php";
 				}
 			}
 		}

@@ -1,4 +1,4 @@
-// Stand-in for the game's PHP server (http://api.game-server.example/): a small HttpListener bound to
+// Stand-in for the game's PHP server (https://api.game-server.example/): a small HttpListener bound to
 // 127.0.0.1 that answers every endpoint of _Path.url.server the game calls through WWW/WWWForm, in the
 // reply forms its callers parse ("Status¤record¤record", fields split by '¦'). It keeps its data in
 // files under the folder it is given (Accounts.cs, Worlds.cs) and serves version/ and creation/world_cloud/ files

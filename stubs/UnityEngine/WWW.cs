@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.WWW and WWWForm over HttpClient: GET, or POST of a form's fields (url-encoded, or
 // multipart when it holds binary data); text is decoded as UTF-8. The game's server address
-// (http://api.game-server.example/...) is pointed at the setting PROGRAM_SERVER (a base URL such as
+// (https://api.game-server.example/...) is pointed at the setting PROGRAM_SERVER (a base URL such as
 // http://127.0.0.1:8085/); without the setting such requests fail at once with an error, as offline.
 // A request is waited for the first time its result is looked at (isDone, text, a yield), so a run doesn't
 // depend on how fast the machine is.
@@ -40,7 +40,7 @@ namespace UnityEngine
 
 	public class WWW : IDisposable
 	{
-		const string GameServer = "http://api.game-server.example/";
+		const string GameServer = "https://api.game-server.example/";
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 		readonly Task<(byte[] body, string error)> task;
 		byte[] body;
