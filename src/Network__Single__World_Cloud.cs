@@ -141,7 +141,7 @@ public class Network__Single__World_Cloud : MyBehaviour {
 		// the same crop.
 		if (_detail.world_Title.Length == 0) {
 			string tx = share._detail._text.content;
-			String_Replace(ref tx, str_Key_Player_Name, tx);
+			String_Replace(ref tx, str_Key_Player_Name, Global.account.user_Name);
 			Detail__World_Title__Set(tx);
 		}
 	}

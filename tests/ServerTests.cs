@@ -208,6 +208,17 @@ public class ServerTests : IDisposable
 	}
 
 	[Fact]
+	public void Share_With_An_Empty_Title_Takes_The_Default_With_The_Player_Name()
+	{
+		Manager mag = Game.ToMain();
+		Network__Single__World_Cloud cloud = mag.network.single.world_Cloud;
+		Save_And_Pick_For_Share(mag);
+		cloud.Detail__World_Title__Set(string.Empty);
+		cloud.share.Detail__Input__Share();
+		Assert.Equal(Global.account.user_Name + "'s World", cloud._detail.world_Title);
+	}
+
+	[Fact]
 	public void Second_Share_Is_Refused_During_The_Wait_And_Taken_After_It()
 	{
 		Manager mag = Game.ToMain();
