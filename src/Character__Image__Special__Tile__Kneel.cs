@@ -26,18 +26,17 @@ public class Character__Image__Special__Tile__Kneel : MyBehaviour
 		Clapping__End              (_Image.state.kneel.clapping);
 
 		Rock_Paper_Scissors__Ready ();
+		// Drink gives the three rock/paper/scissors states their left arm depths. It runs before
+		// Rock_Paper_Scissors__Action, whose right arm order then replaces Drink's.
+		Drink                      (_Image.state.kneel.rock_Paper_Scissors           .rock              );
+		Drink                      (_Image.state.kneel.rock_Paper_Scissors           .paper             );
+		Drink                      (_Image.state.kneel.rock_Paper_Scissors           .scissors          );
 		Rock_Paper_Scissors__Action(_Image.state.kneel.rock_Paper_Scissors.rock    );
 		Rock_Paper_Scissors__Action(_Image.state.kneel.rock_Paper_Scissors.paper   );
 		Rock_Paper_Scissors__Action(_Image.state.kneel.rock_Paper_Scissors.scissors);
 
 		Standard                   (_Image.state.kneel.smell_Flower);
 
-		// These three rock/paper/scissors states were already set by Rock_Paper_Scissors__Action
-		// above. Drink runs later, so its right arm values replace those, and the frames also gain
-		// left arm depths.
-		Drink                      (_Image.state.kneel.rock_Paper_Scissors           .rock              );
-		Drink                      (_Image.state.kneel.rock_Paper_Scissors           .paper             );
-		Drink                      (_Image.state.kneel.rock_Paper_Scissors           .scissors          );
 		Drink                      (_Image.state.kneel.drink.standard.ready           );
 		Drink                      (_Image.state.kneel.drink.standard.action          );
 		Drink                      (_Image.state.kneel.drink.clink   .ready           );

@@ -2,7 +2,8 @@ using UnityEngine;
 using Xunit;
 
 // The player as the start brings it into the gameplay scene (the character's classes, its images from the image
-// tables), then a motorcycle tile put down from the toolbar and ridden through the motorcycle states, and a horse ridden.
+// tables), then a motorcycle tile put down from the toolbar and ridden through the motorcycle states, a horse ridden,
+// and rock played kneeling on a cushion.
 public class CharacterTests
 {
 	[Fact]
@@ -65,5 +66,32 @@ public class CharacterTests
 		Assert.True(Host.Touch(Host.Path(g.button_Down_Objs[0]), 5));
 		Assert.True(Game.RunUntil(() => !mag.character.state.term.special.Horse(ply.state), 120), "Down did not dismount");
 		Assert.Equal(logged, Host.Exceptions);
+	}
+
+	[Fact]
+	public void Rock_Played_Kneeling_Keeps_Its_Own_Right_Arm_Depths()
+	{
+		Manager mag = Game.Play();
+		Player__Manager ply = mag.player;
+		var g = mag.ui.gameplay;
+		Vector2 cell = ply.phy.position.tile;
+		g.toolbar.Eraser();
+		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
+		Game.Put(mag, _Tile.id.japanese._object.cushion_Kneel.single.red, cell);
+		Assert.True(Host.Touch(Host.Path(g.button_Up_Objs[0]), 5));
+		Assert.True(mag.character.state.term.special.kneel.Kneel(ply.state), "Up did not kneel on the cushion");
+
+		// Action held with rock-paper-scissors in hand, then the facing direction: rock.
+		ply.Handheld__Change(_Dressing._id.handheld.empty.rock_Paper_Scissors);
+		Assert.True(Host.Press(Host.Path(g.button_Action)));
+		Assert.True(Host.Press(Host.Path((ply.phy.direction > 0 ? g.button_Right_Objs : g.button_Left_Objs)[0])));
+		Assert.Equal(mag.character.state._id.kneel.rock_Paper_Scissors.rock, ply.state);
+
+		// The rock pose's right arm order (1, 0, 3, 2) on the middle depths, its left arm on the back depths.
+		var arm = mag.character._images[_Image.state.kneel.rock_Paper_Scissors.rock].depth.arm;
+		var depth = mag.character.image._arm.depth;
+		Assert.Equal(depth.middles[1], arm.right.upper.front);
+		Assert.Equal(depth.middles[3], arm.right.lower.front);
+		Assert.Equal(depth.backs[3], arm.left.upper.front);
 	}
 }
