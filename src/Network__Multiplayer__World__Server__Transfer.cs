@@ -61,7 +61,7 @@ public class Network__Multiplayer__World__Server__Transfer : MyBehaviour
         bool _Permission_Build = String__To__Bool(_Data[_Count]);
         _Count++;
 
-        if (multi._setting.allow_Build || _Permission_Build)
+        if (multi._setting.allow_Build || _Permission_Build && Term__Enforcement__Replace(_X, _Y, _Depth, _Type))
         {
             Vector2 _Position = new Vector2(_X, _Y);
 
@@ -90,7 +90,7 @@ public class Network__Multiplayer__World__Server__Transfer : MyBehaviour
         bool _Permission_Build = String__To__Bool(_Data[_Count]);
         _Count++;
 
-        if (multi._setting.allow_Build || _Permission_Build)
+        if (multi._setting.allow_Build || _Permission_Build && Term__Enforcement__Add(_X, _Y, _Type))
         {
             Vector2 _Position = new Vector2(_X, _Y);
 
@@ -115,7 +115,7 @@ public class Network__Multiplayer__World__Server__Transfer : MyBehaviour
         bool _Permission_Build = String__To__Bool(_Data[_Count]);
         _Count++;
 
-        if (multi._setting.allow_Build || _Permission_Build)
+        if (multi._setting.allow_Build || _Permission_Build && Term__Enforcement__Remove(_X, _Y, _Depth))
         {
             Vector2 _Position = new Vector2(_X, _Y);
 
@@ -123,6 +123,30 @@ public class Network__Multiplayer__World__Server__Transfer : MyBehaviour
 
             Tile__Remove__Send(_Position, _Depth, _Type);
         }
+    }
+    // The guest's own permission flag is its word only: while building is off the host lets a change
+    // through only when its own tiles show the step the guest takes there (a chair turned where it sits,
+    // a tile watered, a drink put down on a free platform cell or picked up).
+    bool Term__Enforcement__Replace(int X, int Y, int Depth, int Tile_Id)
+    {
+        if (!mag.tile.Inside__World(X, Y) || !Depth.Inside_Equal(0, _Tile.depth.number - 1)) return false;
+
+        int _Id = mag.tile.tiles[X, Y, Depth].id;
+        bool _Is_Sit = false; int _Right = -1, _Left = -1, _Front = -1;
+        mag.converter.tile.Sit__Change_Direction__Right(ref _Is_Sit, ref _Right, _Id);
+        mag.converter.tile.Sit__Change_Direction__Left(ref _Is_Sit, ref _Left, _Id);
+        mag.converter.tile.Sit__Change_Direction__Front(ref _Is_Sit, ref _Front, _Id);
+        int _Watering = mag.converter.tile.Watering__Change(_Id);
+
+        return _Is_Sit && (Tile_Id == _Right || Tile_Id == _Left || Tile_Id == _Front) || !mag.tile.term.Id__Empty(_Id) && _Watering != -1 && Tile_Id == _Watering;
+    }
+    bool Term__Enforcement__Add(int X, int Y, int Tile_Id)
+    {
+        return mag.tile.Inside__World(X, Y) && mag.tile.Inside__World__Y(Y - 1) && mag.tile.term.Id__Drink(Tile_Id) && !mag.tile.tiles[X, Y, _Tile.depth.front].exist && mag.tile.Term__Position__Solid__Platform(X, Y - 1);
+    }
+    bool Term__Enforcement__Remove(int X, int Y, int Depth)
+    {
+        return Depth == _Tile.depth.front && mag.tile.Inside__World(X, Y) && mag.tile.tiles[X, Y, Depth].exist && mag.tile.term.Id__Drink(mag.tile.Origin_Id(X, Y, Depth));
     }
     public void Tile__Clear__Request__Receive(string Data)
     {
