@@ -52,9 +52,15 @@ public class Network__Multiplayer__World__Server__Invite : MyBehaviour
     //――――――――――――――――――――
     public void Single__Invite_Verify__Receive(string Sender, string Data)
     {
+        // The request is the guest's name and the password it typed. In a private room a wrong
+        // password is turned back at once, with a second value that tells the guest so.
+        string[] datas = String_Resolve(Data, '¦');
+        if (multi.room.type == Global.multiplayer.world.create.room._type._private && datas[Last(datas.Length)] != multi.room.password)
+            world.transfer.Send(world.method.server.single.invite_Reject, String_Merge(new string[] { Sender, string.Empty }, "¦"));
+
         // A request is listed only if the sender is not already a client, is not banned, and is
         // not already pending. This keeps every name unique across the three lists.
-        if (Term__Single__Invite_Verify(Sender))
+        else if (Term__Single__Invite_Verify(Sender))
         {
             multi._name.invites.Add(new Network__Multiplayer._Player());
 
@@ -63,7 +69,7 @@ public class Network__Multiplayer__World__Server__Invite : MyBehaviour
             int last = Last(multi._name.invites.Count);
             multi._name.invites[last] = new Network__Multiplayer._Player();
             Set(ref multi._name.invites[last].network, Sender);
-            Set(ref multi._name.invites[last].user_Name, Data);
+            Set(ref multi._name.invites[last].user_Name, datas[0]);
 
             if (mag.main.Term__State(_State.gameplay.active))
                 mag.ui.gameplay.Network__Refresh();

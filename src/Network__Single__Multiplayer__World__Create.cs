@@ -197,11 +197,10 @@ public class Network__Single__Multiplayer__World__Create : MyBehaviour
       ExitGames.Client.Photon.Hashtable customRoomProperties = new ExitGames.Client.Photon.Hashtable()
       {
          { "type", Global.multiplayer.world.create.room.type },
-         { "password", Global.multiplayer.world.create.room.password },
          { "width", mag.tile.world_Size.width },
          { "height", mag.tile.world_Size.height }
       };
-      string[] customRoomPropertiesForLobby = new string[4] { "type", "password", "width", "height" };
+      string[] customRoomPropertiesForLobby = new string[3] { "type", "width", "height" };
       RoomOptions annotation = new RoomOptions()
       {
          customRoomProperties         = customRoomProperties,

@@ -527,20 +527,11 @@ public class Network__Single__Multiplayer__World__Join__Select_Room : MyBehaviou
 		{
 			if (mag.ui.Term__Keyboard__Inputted())
 			{
-				// Compare password.
-				if (room_Info.arrays[_select.array_Id].customProperties["password"].ToString() == mag.ui.keyboard.text)
-				{
-					// Set type, and input room id, password.
-					Set(ref multi.room.type, Global.multiplayer.world.create.room._type._private);
-					Set(ref multi.room.password, mag.ui.keyboard.text);
-					// Change state.
-					Join_Room();
-				}
-				// If you mistake the password, show message(wrong).
-				else
-				{
-					Password_Wrong();
-				}
+				// Set type, and input room id, password: the host checks it on the join request.
+				Set(ref multi.room.type, Global.multiplayer.world.create.room._type._private);
+				Set(ref multi.room.password, mag.ui.keyboard.text);
+				// Change state.
+				Join_Room();
 			}
 			// Cancel input by no text.
 			else
@@ -577,8 +568,8 @@ public class Network__Single__Multiplayer__World__Join__Select_Room : MyBehaviou
 	}
 	public void Join_Room_Success()
 	{
-		// Send name to server for client check.
-		mag.multi.world.transfer.Send_Server(mag.multi.world.method.single.invite_Verify, Global.account.user_Name);
+		// Send name and password (empty in a public room) to server for client check.
+		mag.multi.world.transfer.Send_Server(mag.multi.world.method.single.invite_Verify, String_Merge(new string[] { Global.account.user_Name, multi.room.password }, "¦"));
 	}
 	public void Join_Room_Fail()
 	{
@@ -608,9 +599,14 @@ public class Network__Single__Multiplayer__World__Join__Select_Room : MyBehaviou
 	}
 	public void Invite_Rejected__Receive(string Data)
 	{
-		if (PhotonNetwork.playerName == Data)
+		string[] values = String_Resolve(Data, '¦');
+		if (PhotonNetwork.playerName == values[0])
 		{
-			mag.ui.message.OK(_State.network.single._multiplayer.world.join.invite_Rejected, _text.invite_Rejected.title, _text.invite_Rejected.content, mag.ui.message.common.texts.ok);
+			// A second value is the host's answer to a wrong password.
+			if (values.Length > 1)
+				mag.ui.message.OK(_State.network.single._multiplayer.world.join.invite_Rejected, _text.password_Wrong.title, _text.password_Wrong.content, mag.ui.message.common.texts.ok);
+			else
+				mag.ui.message.OK(_State.network.single._multiplayer.world.join.invite_Rejected, _text.invite_Rejected.title, _text.invite_Rejected.content, mag.ui.message.common.texts.ok);
 			// Leave room now.
 			PhotonNetwork.LeaveRoom(true);
 		}

@@ -70,6 +70,24 @@ public class MultiplayerTests
 	}
 
 	[Fact]
+	public void A_Private_Room_Lists_A_Guest_Only_With_Its_Password()
+	{
+		PhotonNetwork.Reset();
+		Manager mag = Game.ToMain();
+		var room = Global.multiplayer.world.create.room;
+		room.type = room._type._private;
+		room.password = "1234";
+		Game.HostRoom(mag);
+
+		// A guest's join request with a wrong password is turned back; with the right one it waits for the host.
+		var world = mag.multi.world;
+		world.transfer.Send_Server(world.method.single.invite_Verify, "guest¦0000");
+		Assert.Empty(mag.multi._name.invites);
+		world.transfer.Send_Server(world.method.single.invite_Verify, "guest¦1234");
+		Assert.Equal("guest", Assert.Single(mag.multi._name.invites).user_Name);
+	}
+
+	[Fact]
 	public void Hosting_Five_Minutes_With_A_Guest_Completes_The_Multiplayer_Task()
 	{
 		PhotonNetwork.Reset();
