@@ -42,14 +42,16 @@ public class Network__Multiplayer__Photon : MyBehaviour {
 		Photon_Network.JoinLobby ();
 	}
 	/// <summary>
-	/// Joining the lobby leads to room creation only in a creating state. In room selection the
-	/// peer stays in the lobby to receive room lists. In any other state it disconnects.
+	/// Joining the lobby leads to room creation only in a creating state. In room selection, and on
+	/// the message of a turned-back join that returns to it, the peer stays in the lobby to receive
+	/// room lists. In any other state it disconnects.
 	/// </summary>
 	public void OnJoinedLobby() {
 		if (mag.main.Term__State (State.network.single._multiplayer.world.create.process.quick_Create.creating) || 
 			mag.main.Term__State (State.network.single._multiplayer.world.create.setting.creating)) {
 			mag.network.single.multiplayer.world.create.Connect__Room__Create ();
-		} else if (!mag.main.Term__State (State.network.single._multiplayer.world.join.select_Room)) {
+		} else if (!mag.main.Term__State (State.network.single._multiplayer.world.join.select_Room) &&
+			!mag.main.Term__State (State.network.single._multiplayer.world.join.invite_Rejected)) {
 				Photon_Network.Disconnect ();
 		}
 	}

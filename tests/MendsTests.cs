@@ -6,10 +6,10 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Mends found from the start: a joiner handed its host's world becomes the host's client, a guest's birthday
-// year, a joiner let in placed where it starts, an explosion sent on to the guests, a host's moves sent
-// only when they change, and a save with no slot picked. The host's messages are handed to the game's [PunRPC]
-// Receive as the Photon stand-in delivers an RPC.
+// Mends found from the start: a joiner handed its host's world becomes the host's client, a joiner told of a
+// wrong room password, a guest's birthday year, a joiner let in placed where it starts, an explosion sent on to
+// the guests, a host's moves sent only when they change, and a save with no slot picked. The host's messages are
+// handed to the game's [PunRPC] Receive as the Photon stand-in delivers an RPC.
 public class MendsTests
 {
 	static void Deliver(Manager mag, int Method, string Data, string Sender = "host")
@@ -78,6 +78,35 @@ public class MendsTests
 		Assert.False(PhotonNetwork.isMasterClient);
 		Assert.Equal(mag.tile.world_Size.width, joiner.tile.world_Size.width);
 		Assert.Equal(logged, Host.Exceptions);
+	}
+
+	[Fact]
+	public void A_Wrong_Room_Password_Turned_Back_By_The_Host_Is_Told_And_The_Room_Stays_Listed()
+	{
+		PhotonNetwork.Reset();
+		Manager mag = Game.ToMain();
+		PhotonNetwork.AddPeerRoom("host room", new ExitGames.Client.Photon.Hashtable
+		{
+			{ "type", Global.multiplayer.world.create.room._type._private },
+			{ "width", mag.tile.world_Size.width }, { "height", mag.tile.world_Size.height }
+		});
+		var join = mag.network.single.multiplayer.world.join;
+		mag.network.single.Menu();
+		mag.network.single.Multiplayer();
+		join.Process();
+		join.Process__Input__Quick_Join();
+		int slot = -1;
+		Assert.True(Game.RunUntil(() => (slot = Array.FindIndex(join.select_Room.cls.column_Objs, c => c.activeSelf)) >= 0, 60), "no room listed");
+		join.select_Room.Input_Join(slot);
+		Assert.True(Host.Type("0000"));
+		Assert.True(Game.RunUntil(() => PhotonNetwork.connectionStateDetailed == ClientState.Joined, 60), "the room was not joined");
+
+		// The host's answer to a wrong password; the guest leaves, is told, and its room list is live again.
+		Deliver(mag, mag.multi.world.method.server.single.invite_Reject, PhotonNetwork.playerName + "¦");
+		Assert.Contains(mag.ui.message.title_Labels, l => l.text == join.select_Room._text.password_Wrong.title);
+		Game.RunUntil(() => false, 30);
+		join.select_Room.Input_Invite_Rejected_Ok();
+		Assert.True(Game.RunUntil(() => Array.FindIndex(join.select_Room.cls.column_Objs, c => c.activeSelf) >= 0, 60), "the room list went dead");
 	}
 
 	[Fact]
