@@ -18,6 +18,27 @@ public class MendsTests
 			.Invoke(mag.multi.world.transfer, new object[] { Method, Sender, Data });
 	}
 
+	// The host's room, listed in the lobby; Multiplayer, Join, Quick Join and its join button (and the password
+	// typed for a private room), until the room is joined.
+	static Network__Single__Multiplayer__World__Join Join_Listed_Room(Manager mag, int Type, string Password = "")
+	{
+		PhotonNetwork.AddPeerRoom("host room", new ExitGames.Client.Photon.Hashtable
+		{
+			{ "type", Type }, { "width", mag.tile.world_Size.width }, { "height", mag.tile.world_Size.height }
+		});
+		var join = mag.network.single.multiplayer.world.join;
+		mag.network.single.Menu();
+		mag.network.single.Multiplayer();
+		join.Process();
+		join.Process__Input__Quick_Join();
+		int slot = -1;
+		Assert.True(Game.RunUntil(() => (slot = Array.FindIndex(join.select_Room.cls.column_Objs, c => c.activeSelf)) >= 0, 60), "no room listed");
+		join.select_Room.Input_Join(slot);
+		if (Password.Length > 0) Assert.True(Host.Type(Password));
+		Assert.True(Game.RunUntil(() => PhotonNetwork.connectionStateDetailed == ClientState.Joined, 60), "the room was not joined");
+		return join;
+	}
+
 	[Fact]
 	public void A_Joiner_Handed_The_Hosts_World_Becomes_Its_Client()
 	{
@@ -33,21 +54,7 @@ public class MendsTests
 		string position = (int)mag.player.phy.position.tile.x + "," + (int)mag.player.phy.position.tile.y;
 		int background = mag.bg.background.id, period = mag.bg.period.id, weather = mag.bg.weather.id;
 
-		// The host's room, listed in the lobby; Multiplayer, Join, Quick Join and its join button.
-		PhotonNetwork.AddPeerRoom("host room", new ExitGames.Client.Photon.Hashtable
-		{
-			{ "type", Global.multiplayer.world.create.room._type._public }, { "password", string.Empty },
-			{ "width", mag.tile.world_Size.width }, { "height", mag.tile.world_Size.height }
-		});
-		var join = mag.network.single.multiplayer.world.join;
-		mag.network.single.Menu();
-		mag.network.single.Multiplayer();
-		join.Process();
-		join.Process__Input__Quick_Join();
-		int slot = -1;
-		Assert.True(Game.RunUntil(() => (slot = Array.FindIndex(join.select_Room.cls.column_Objs, c => c.activeSelf)) >= 0, 60), "no room listed");
-		join.select_Room.Input_Join(slot);
-		Assert.True(Game.RunUntil(() => PhotonNetwork.connectionStateDetailed == ClientState.Joined, 60), "the room was not joined");
+		Join_Listed_Room(mag, Global.multiplayer.world.create.room._type._public);
 
 		// The host lets the joiner in and answers its requests one by one, then sends the world's files.
 		var single = mag.multi.world.method.server.single;
@@ -85,21 +92,7 @@ public class MendsTests
 	{
 		PhotonNetwork.Reset();
 		Manager mag = Game.ToMain();
-		PhotonNetwork.AddPeerRoom("host room", new ExitGames.Client.Photon.Hashtable
-		{
-			{ "type", Global.multiplayer.world.create.room._type._private },
-			{ "width", mag.tile.world_Size.width }, { "height", mag.tile.world_Size.height }
-		});
-		var join = mag.network.single.multiplayer.world.join;
-		mag.network.single.Menu();
-		mag.network.single.Multiplayer();
-		join.Process();
-		join.Process__Input__Quick_Join();
-		int slot = -1;
-		Assert.True(Game.RunUntil(() => (slot = Array.FindIndex(join.select_Room.cls.column_Objs, c => c.activeSelf)) >= 0, 60), "no room listed");
-		join.select_Room.Input_Join(slot);
-		Assert.True(Host.Type("0000"));
-		Assert.True(Game.RunUntil(() => PhotonNetwork.connectionStateDetailed == ClientState.Joined, 60), "the room was not joined");
+		var join = Join_Listed_Room(mag, Global.multiplayer.world.create.room._type._private, "0000");
 
 		// The host's answer to a wrong password; the guest leaves, is told, and its room list is live again.
 		Deliver(mag, mag.multi.world.method.server.single.invite_Reject, PhotonNetwork.playerName + "¦");
