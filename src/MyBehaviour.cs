@@ -3019,7 +3019,7 @@ public partial class MyBehaviour : MonoBehaviour
 	public static bool Rect_Contact_Rect(Vector2 Position_1, Vector2 Radius_1, Vector2 Position_2, Vector2 Radius_2)
 	{
 		// Tests whether a vertical edge of either rectangle falls within the other's x span while
-		// one of its horizontal edges falls within the other's y span. Both orders are tried.
+		// the two y spans overlap. Both orders are tried.
 		if (Rect_Contact_Rect_(Position_1.x + Radius_1.x, Position_1, Radius_1, Position_2, Radius_2))
 		{
 			return true;
@@ -3047,6 +3047,10 @@ public partial class MyBehaviour : MonoBehaviour
 				return true;
 			}
 			else if ((Position_1.y - Radius_1.y).Inside_Equal(Position_2.y - Radius_2.y, Position_2.y + Radius_2.y))
+			{
+				return true;
+			}
+			else if ((Position_2.y + Radius_2.y).Inside_Equal(Position_1.y - Radius_1.y, Position_1.y + Radius_1.y))
 			{
 				return true;
 			}

@@ -1,7 +1,9 @@
+using UnityEngine;
 using Xunit;
 
 // The game's helpers as the start and the screens use them: the start's table load
-// (_Database.Read of a shipped table) and a range rule (MyExtension.Outside at its bounds).
+// (_Database.Read of a shipped table), a range rule (MyExtension.Outside at its bounds) and the
+// hit boxes' rectangle contact rule.
 public class HelpersTests
 {
 	[Fact]
@@ -32,5 +34,16 @@ public class HelpersTests
 		year = 10000; month = 13; day = 1;
 		MyBehaviour.Date_Check(ref year, ref month, ref day);
 		Assert.Equal((0, 0, 1), (year, month, day));
+	}
+
+	[Fact]
+	public void Rect_Contact_Rect_Finds_Crossing_Rectangles()
+	{
+		// No hit box the game has today is both wider and flatter than one it meets, so no run reaches
+		// a cross: a broom's wide flat sweep (11.5 x 2.5 half) through a tall thin box (2 x 8 half).
+		Vector2 sweep = new Vector2(11.5f, 2.5f), tall = new Vector2(2f, 8f);
+		Assert.True(MyBehaviour.Rect_Contact_Rect(Vector2.zero, sweep, new Vector2(3f, 1f), tall));
+		Assert.True(MyBehaviour.Rect_Contact_Rect(new Vector2(3f, 1f), tall, Vector2.zero, sweep));
+		Assert.False(MyBehaviour.Rect_Contact_Rect(Vector2.zero, sweep, new Vector2(14f, 1f), tall));
 	}
 }
