@@ -153,6 +153,8 @@ public class Character__Image__Standard__Action : MyBehaviour
         Fart__Action(_Image.state.fart.standard.action);
         Fart__Ready(_Image.state.fart.close.ready);
         Fart__Action(_Image.state.fart.close.action);
+        ground.Idle__Leg_Close(_Image.state.fart.close.ready);
+        ground.Idle__Leg_Close(_Image.state.fart.close.action);
 
         Stand__Side(_Image.state.give.ready);
         Give__Action();
@@ -1286,7 +1288,7 @@ public class Character__Image__Standard__Action : MyBehaviour
     }
 
     /// <summary>
-    /// Fart ready and action differ in the right-arm order, and only ready sets close legs.
+    /// Fart ready and action differ in the right-arm order; Init gives the close ones close legs.
     /// </summary>
     void Fart__Ready(int Image_State)
     {
@@ -1297,7 +1299,6 @@ public class Character__Image__Standard__Action : MyBehaviour
         Set(ref chr._images[Image_State].depth.arm.left.lower.back, image._arm.depth.backs[1]);
         Set(ref chr._images[Image_State].depth.arm.left.sleeve, image._arm.depth.backs[4]);
         Set(ref chr._images[Image_State].depth.arm.left.hand, image._arm.depth.fronts[5]);
-        ground.Idle__Leg_Close(Image_State);
     }
     void Fart__Action(int Image_State)
     {

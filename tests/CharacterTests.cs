@@ -3,7 +3,7 @@ using Xunit;
 
 // The player as the start brings it into the gameplay scene (the character's classes, its images from the image
 // tables), then a motorcycle tile put down from the toolbar and ridden through the motorcycle states, a horse ridden,
-// and rock played kneeling on a cushion.
+// rock played kneeling on a cushion, and a fart in a standard and a slim outfit.
 public class CharacterTests
 {
 	[Fact]
@@ -93,5 +93,31 @@ public class CharacterTests
 		Assert.Equal(depth.middles[1], arm.right.upper.front);
 		Assert.Equal(depth.middles[3], arm.right.lower.front);
 		Assert.Equal(depth.backs[3], arm.left.upper.front);
+	}
+
+	[Fact]
+	public void Fart_Poses_Take_Close_Legs_Only_In_A_Close_Outfit()
+	{
+		Manager mag = Game.Play();
+		Player__Manager ply = mag.player;
+		string action = Host.Path(mag.ui.gameplay.button_Action);
+		var images = mag.character._images;
+		int[] Legs(int image) { var d = images[image].depth; return new[] { d.leg.right.lower, d.foot.right.upper, d.foot.right.lower, d.leg.left.lower, d.foot.left.upper, d.foot.left.lower }; }
+
+		// Action held with the fart in hand readies it: in the standard outfit, with the standard idle's legs.
+		ply.Handheld__Change(_Dressing._id.handheld.empty.fart);
+		Assert.True(Host.Press(action));
+		Assert.True(mag.character.state.term.standard.action.Fart__Ready(ply.state));
+		Assert.Equal(Legs(_Image.state.idle.standard.standard), Legs(ply.image_State));
+		Assert.True(Host.Release(action));
+		Assert.True(Game.RunUntil(() => ply.state == mag.character.state._id.idle.standard, 600), "the fart did not end");
+
+		// In a slim outfit (close legs) the fart let go shows the slim idle's legs.
+		_Dressing.bodys[ply.dressing_Id[_Dressing._type.body]].body.idle = _Dressing._body.idle.slim;
+		Assert.True(Host.Press(action));
+		Assert.True(Host.Release(action));
+		Assert.True(mag.character.state.term.standard.action.Fart__Action(ply.state));
+		Assert.Equal(_Image.state.fart.close.action, ply.image_State);
+		Assert.Equal(Legs(_Image.state.idle.standard.slim), Legs(ply.image_State));
 	}
 }
