@@ -1337,9 +1337,10 @@ public partial class MyBehaviour : MonoBehaviour
 	}
 	public static void Sprite_Color(ref UISprite Sprite, Color Color_, float Alpha = 1f)
 	{
-		if (Sprite.color != Color_)
+		Color Color = new Color(Color_.r, Color_.g, Color_.b, Alpha);
+		if (Sprite.color != Color)
 		{
-			Sprite.color = new Color(Color_.r, Color_.g, Color_.b, Alpha);
+			Sprite.color = Color;
 		}
 	}
 	public static void Sprite_Color(ref UISprite Sprite, float Color_, float Alpha = 1f)

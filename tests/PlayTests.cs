@@ -2,10 +2,11 @@ using UnityEngine;
 using Xunit;
 
 // The core play from the start (Game: Init -> Title -> Main): the player walks on the move control, and a tile
-// chosen in the tile menu is put into the world and read back from the auto save when the world loads again;
-// a flower in hand goes into an empty pot, and stays in hand when Up and Action meet a potted one; a mug in hand
-// goes down facing the player; Action beside a car switches its light; an animal put down and erased stays gone
-// when the world loads again; a swing left moving sounds once at each of its sound steps.
+// chosen in the tile menu is put into the world and read back from the auto save when the world loads again; a
+// flower in hand goes into an empty pot, and stays in hand when Up and Action meet a potted one; a mug in hand
+// goes down facing the player; Action beside a car switches its light; a bicycle put down shows its wheel net
+// faint; an animal put down and erased stays gone when the world loads again; a swing left moving sounds once at
+// each of its sound steps.
 public class PlayTests
 {
 	[Fact]
@@ -167,6 +168,19 @@ public class PlayTests
 		Assert.True(Host.Touch(Host.Path(mag.ui.gameplay.button_Action), 0));
 		Assert.True(Game.RunUntil(() => car.car._light.step != step, 30), "the car's light did not switch");
 		Assert.Equal(ex, Host.Exceptions);
+	}
+
+	[Fact]
+	public void A_Bicycle_Put_Down_Shows_Its_Wheel_Net_Faint()
+	{
+		Manager mag = Game.Play();
+		Vector2 cell = mag.player.phy.position.tile - new Vector2(1, 0);
+		mag.ui.gameplay.toolbar.Eraser();
+		mag.tile.change.Change(MyExtension.TPS(cell), cell, Vector2.zero);
+		Game.Put(mag, _Tile.id.vehicle.bicycle.red, cell);
+		Objects__Main bicycle = Assert.Single(mag.objects.kinds[_Objects.id._object.bicycle.red].objects);
+		Host.Frames(10);
+		Assert.Equal(bicycle.bicycle.__sprite.wheel_Net_Alpha, bicycle.sprites[bicycle.bicycle.__sprite.id.wheel_Net].alpha);
 	}
 
 	[Fact]
