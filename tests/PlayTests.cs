@@ -3,10 +3,10 @@ using Xunit;
 
 // The core play from the start (Game: Init -> Title -> Main): the player walks on the move control, and a tile
 // chosen in the tile menu is put into the world and read back from the auto save when the world loads again; a
-// flower in hand goes into an empty pot, and stays in hand when Up and Action meet a potted one; a mug in hand
-// goes down facing the player; Action beside a car switches its light; a bicycle put down shows its wheel net
-// faint; an animal put down and erased stays gone when the world loads again; a swing left moving sounds once at
-// each of its sound steps.
+// yellow bud picked from the ground shows yellow petals in hand; a flower in hand goes into an empty pot, and
+// stays in hand when Up and Action meet a potted one; a mug in hand goes down facing the player; Action beside a
+// car switches its light; a bicycle put down shows its wheel net faint; an animal put down and erased stays gone
+// when the world loads again; a swing left moving sounds once at each of its sound steps.
 public class PlayTests
 {
 	[Fact]
@@ -92,6 +92,17 @@ public class PlayTests
 		Kept_While_Action_Is_Tapped(g, g.button_Down_Objs[0]);
 		Assert.False(mag.player.Term__Handheld__Empty());
 		Assert.Equal(_Tile.id.home.garden.potting.orange_A, mag.tile.tiles[(int)cell.x, (int)cell.y, _Tile.depth.front].id);
+	}
+
+	[Fact]
+	public void A_Yellow_Bud_Picked_From_The_Ground_Shows_Yellow_Petals_In_Hand()
+	{
+		Manager mag = Game.Play();
+		Game.Put(mag, _Tile.id.nature._object.flower.step_1.yellow, mag.player.phy.position.tile);
+		Kept_While_Action_Is_Tapped(mag.ui.gameplay, mag.ui.gameplay.button_Down_Objs[0]);
+		Host.Frames(30);
+		Assert.Equal(_Dressing._id.handheld.flower.step_1.yellow, mag.player.dressing_Id[_Dressing._type.handheld]);
+		Assert.Equal(MyBehaviour._Palette.yellow, mag.player.image.handheld_Sprites[1].color);
 	}
 
 	[Fact]
